@@ -1,0 +1,89 @@
+using TordeZo;
+using UnityEngine;
+using Application = UnityEngine.Application;
+
+namespace VelbeRex.CYTERIA
+{
+    public class GameStarter : BaseMono
+    {
+        bool _startUpIsCalled = false;
+
+        protected override void Start()
+        {
+            base.Start();
+
+            if (Application.isPlaying)
+            {
+                App.Instance.StartUpPrepare();
+            }
+
+            if (FrameworkConst.Debug)
+            {
+                DebugEx.LogWarning("======= Game Start =======");
+            }
+        }
+
+        private void Update()
+        {
+            if (Input.GetKeyDown(KeyCode.Escape))
+            {
+                Data data = new Data();
+                data.Set("method", "onBackPressed");
+                App.Instance.SendNotification(NotiConst.SendNativeMessage, data);
+            }
+        }
+
+        private void QuitApp()
+        {
+            if(SingletonMono<LuaManager>.Instance.isInited)
+            {
+                SingletonMono<LuaManager>.Instance.CallFunction(string.Empty, "Quit", false);
+            }
+            Application.Quit();
+        }
+
+        protected override void OnDestroy()
+        {
+            base.OnDestroy();
+        }
+
+        void OnApplicationPause(bool isPause)
+        {
+            App.isPaused = isPause;
+
+            if (!isPause)
+            {
+                Facade.Instance.SendNotification(NotiConst.OnAppPauseResume);
+            }
+        }
+
+        public void OnMsgFromNative(string str)
+        {
+            if (FrameworkConst.Debug)
+            {
+                DebugEx.Log("OnMsgFromNative: {0}", str);
+            }
+
+            string[] strArray = str.Split(',');
+
+            Data data = new Data();
+            data.Set("method", strArray[0]);
+            string param = string.Empty;
+
+            if (strArray.Length > 1)
+            {
+                param = strArray[1];
+                data.Set("param", param);
+            }
+
+            if (!_startUpIsCalled && strArray[0].Equals("StartUp"))
+            {
+                _startUpIsCalled = true;
+                App.Instance.StartUp(param);
+                return;
+            }
+
+            App.Instance.SendNotification(NotiConst.ReceiveNativeMessage, data);
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+using VelbeRex.CYTERIA.Highlights.Core.Ai;
+using VelbeRex.CYTERIA.Highlights.Object;
+using VelbeRex.CYTERIA.Highlights.Config;
+
+namespace VelbeRex.CYTERIA.Highlights.Ai
+{
+    /// <summary>
+    /// 足球AI控制器
+    /// </summary>
+    [RequireComponent(typeof(Ball))]
+    public class BallAiController : AiController
+    {
+
+    }
+}
