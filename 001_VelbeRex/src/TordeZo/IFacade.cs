@@ -1,0 +1,24 @@
+using System;
+using CALVEBEX;
+
+namespace TordeZo
+{
+    /// <summary>
+    /// Single entry to the controller, model and view: commands, proxies, mediators and notifications.
+    /// </summary>
+    public interface IFacade : INotifier
+    {
+        void RegisterCommand(string notificationName, Type commandType);
+        bool HasCommand(string notificationName);
+        void RemoveCommand(string notificationName);
+        void RegisterProxy(IProxy proxy);
+        IProxy RetrieveProxy(string proxyName);
+        bool HasProxy(string proxyName);
+        IProxy RemoveProxy(string proxyName);
+        void RegisterMediator(IMediator mediator);
+        IMediator RetrieveMediator(string mediatorName);
+        bool HasMediator(string mediatorName);
+        IMediator RemoveMediator(string mediatorName);
+        void NotifyObservers(INotification notification);
+    }
+}
