@@ -1,0 +1,10 @@
+namespace TordeZo
+{
+    /// <summary>
+    /// A record: values by field name.
+    /// </summary>
+    public interface IData
+    {
+        object Get(string key);
+    }
+}
