@@ -6,6 +6,14 @@ namespace VelbeRex.Tests
 {
 	public class EventDispatcherTests
 	{
+		// Once EventManager has started the queue, events wait for it; draining at once keeps each
+		// dispatch apart.
+		static void Dispatch(EventDispatcher dispatcher, IEvent evt)
+		{
+			dispatcher.DispatchEvent(evt);
+			EventDispatcher.ExecuteQueue(0);
+		}
+
 		[Fact]
 		public void ListenersAreCalledInOrderAndRemoved()
 		{
@@ -16,11 +24,11 @@ namespace VelbeRex.Tests
 			dispatcher.AddListener("OnChange", first);
 			dispatcher.AddListener("onchange", second);
 
-			dispatcher.DispatchEvent(new Event("ONCHANGE", 1));
+			Dispatch(dispatcher, new Event("ONCHANGE", 1));
 			dispatcher.RemoveListener("OnChange", first);
-			dispatcher.DispatchEvent(new Event("OnChange", 2));
+			Dispatch(dispatcher, new Event("OnChange", 2));
 			dispatcher.RemoveListener("OnChange");
-			dispatcher.DispatchEvent(new Event("OnChange", 3));
+			Dispatch(dispatcher, new Event("OnChange", 3));
 
 			Assert.Equal(new[] { "first:1", "second:1", "second:2" }, calls);
 		}
