@@ -1,0 +1,9 @@
+namespace TordeZo
+{
+    /// <summary>
+    /// Marks the framework's components.
+    /// </summary>
+    public interface IMono
+    {
+    }
+}
