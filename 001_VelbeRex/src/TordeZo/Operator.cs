@@ -882,4 +882,349 @@ namespace TordeZo
             get { return OperatorType.LEFT_SHIFT; }
         }
     }
+
+    /// <summary>
+    /// RightShift数
+    /// </summary>
+    internal class Opt_RightShift : Opt_Binary
+    {
+        internal override int priorty
+        {
+            // Same level as "<<", so shifts group left to right.
+            get { return 28; }
+        }
+        internal override Operator Create()
+        {
+            return new Opt_RightShift();
+        }
+
+        internal override Operand caculate(Operand a, Operand b)
+        {
+            // Both sides are truncated to int first, as for "<<". The shift is arithmetic, so
+            // -8>>1 is -4.
+            return new Operand { name = a.name + this.name + b.name, type = OperandType.NUMBER, figure = (int)a.figure >> (int)b.figure };
+        }
+
+        internal override OperatorType type
+        {
+            get { return OperatorType.RIGHT_SHIFT; }
+        }
+    }
+
+    /// <summary>
+    /// Less数
+    /// </summary>
+    internal class Opt_Less : Opt_Binary
+    {
+        internal override int priorty
+        {
+            // < <= > >= share level 30, looser than shifts, so "1<<2<5" is (1<<2)<5.
+            get { return 30; }
+        }
+        internal override Operator Create()
+        {
+            return new Opt_Less();
+        }
+
+        internal override Operand caculate(Operand a, Operand b)
+        {
+            return new Operand { name = a.name + this.name + b.name, type = OperandType.BOOLEAN, boolean = a.figure < b.figure };
+        }
+
+        internal override OperatorType type
+        {
+            get { return OperatorType.LESS; }
+        }
+    }
+
+    /// <summary>
+    /// LessEqual数
+    /// </summary>
+    internal class Opt_LessEqual : Opt_Binary
+    {
+        internal override int priorty
+        {
+            get { return 30; }
+        }
+        internal override Operator Create()
+        {
+            return new Opt_LessEqual();
+        }
+
+        internal override Operand caculate(Operand a, Operand b)
+        {
+            return new Operand { name = a.name + this.name + b.name, type = OperandType.BOOLEAN, boolean = a.figure <= b.figure };
+        }
+
+        internal override OperatorType type
+        {
+            get { return OperatorType.LESS_EQUAL; }
+        }
+    }
+
+    /// <summary>
+    /// Greater数
+    /// </summary>
+    internal class Opt_Greater : Opt_Binary
+    {
+        internal override int priorty
+        {
+            get { return 30; }
+        }
+        internal override Operator Create()
+        {
+            return new Opt_Greater();
+        }
+
+        internal override Operand caculate(Operand a, Operand b)
+        {
+            return new Operand { name = a.name + this.name + b.name, type = OperandType.BOOLEAN, boolean = a.figure > b.figure };
+        }
+
+        internal override OperatorType type
+        {
+            get { return OperatorType.GREATER; }
+        }
+    }
+
+    /// <summary>
+    /// GreaterEqual数
+    /// </summary>
+    internal class Opt_GreaterEqual : Opt_Binary
+    {
+        internal override int priorty
+        {
+            get { return 30; }
+        }
+        internal override Operator Create()
+        {
+            return new Opt_GreaterEqual();
+        }
+
+        internal override Operand caculate(Operand a, Operand b)
+        {
+            return new Operand { name = a.name + this.name + b.name, type = OperandType.BOOLEAN, boolean = a.figure >= b.figure };
+        }
+
+        internal override OperatorType type
+        {
+            get { return OperatorType.GREATER_EQUAL; }
+        }
+    }
+
+    /// <summary>
+    /// Equal数
+    /// </summary>
+    internal class Opt_Equal : Opt_Binary
+    {
+        internal override int priorty
+        {
+            // == and != share level 32, looser than < and >, so "1<2==2<3" is (1<2)==(2<3).
+            get { return 32; }
+        }
+        internal override Operator Create()
+        {
+            return new Opt_Equal();
+        }
+
+        internal override Operand caculate(Operand a, Operand b)
+        {
+            // Two BOOLEAN operands compare their booleans, since their figures are both 0. Any
+            // other pair compares figures.
+            bool same = a.type == OperandType.BOOLEAN && b.type == OperandType.BOOLEAN ? a.boolean == b.boolean : a.figure == b.figure;
+            return new Operand { name = a.name + this.name + b.name, type = OperandType.BOOLEAN, boolean = same };
+        }
+
+        internal override OperatorType type
+        {
+            get { return OperatorType.EQUAL; }
+        }
+    }
+
+    /// <summary>
+    /// NotEqual数
+    /// </summary>
+    internal class Opt_NotEqual : Opt_Binary
+    {
+        internal override int priorty
+        {
+            get { return 32; }
+        }
+        internal override Operator Create()
+        {
+            return new Opt_NotEqual();
+        }
+
+        internal override Operand caculate(Operand a, Operand b)
+        {
+            // Compares as "==" does and negates.
+            bool same = a.type == OperandType.BOOLEAN && b.type == OperandType.BOOLEAN ? a.boolean == b.boolean : a.figure == b.figure;
+            return new Operand { name = a.name + this.name + b.name, type = OperandType.BOOLEAN, boolean = !same };
+        }
+
+        internal override OperatorType type
+        {
+            get { return OperatorType.NOT_EQUAL; }
+        }
+    }
+
+    /// <summary>
+    /// Product数
+    /// </summary>
+    internal class Opt_Product : Opt_Binary
+    {
+        internal override int priorty
+        {
+            // Bitwise "&" is level 34, between "==" and "|".
+            get { return 34; }
+        }
+        internal override Operator Create()
+        {
+            return new Opt_Product();
+        }
+
+        internal override Operand caculate(Operand a, Operand b)
+        {
+            // Both sides are truncated to int first, so 7.9&2.5 is 2.
+            return new Operand { name = a.name + this.name + b.name, type = OperandType.NUMBER, figure = (int)a.figure & (int)b.figure };
+        }
+
+        internal override OperatorType type
+        {
+            get { return OperatorType.PRODUCT; }
+        }
+    }
+
+    /// <summary>
+    /// Eithert数
+    /// </summary>
+    internal class Opt_Eithert : Opt_Binary
+    {
+        internal override int priorty
+        {
+            // Bitwise "|" is level 36, looser than "&".
+            get { return 36; }
+        }
+        internal override Operator Create()
+        {
+            return new Opt_Eithert();
+        }
+
+        internal override Operand caculate(Operand a, Operand b)
+        {
+            return new Operand { name = a.name + this.name + b.name, type = OperandType.NUMBER, figure = (int)a.figure | (int)b.figure };
+        }
+
+        internal override OperatorType type
+        {
+            get { return OperatorType.EITHER; }
+        }
+    }
+
+    /// <summary>
+    /// And数
+    /// </summary>
+    internal class Opt_And : Opt_Binary
+    {
+        internal override int priorty
+        {
+            get { return 40; }
+        }
+        internal override Operator Create()
+        {
+            return new Opt_And();
+        }
+
+        internal override Operand caculate(Operand a, Operand b)
+        {
+            // An operand is true when its boolean is set or its figure is not 0; a variable given
+            // true keeps figure 0 and type NUMBER. Both sides are always evaluated.
+            return new Operand { name = a.name + this.name + b.name, type = OperandType.BOOLEAN, boolean = (a.boolean || a.figure != 0) && (b.boolean || b.figure != 0) };
+        }
+
+        internal override OperatorType type
+        {
+            get { return OperatorType.AND; }
+        }
+    }
+
+    /// <summary>
+    /// Or数
+    /// </summary>
+    internal class Opt_Or : Opt_Binary
+    {
+        internal override int priorty
+        {
+            // Looser than "&&", so "1||0&&0" is 1||(0&&0).
+            get { return 42; }
+        }
+        internal override Operator Create()
+        {
+            return new Opt_Or();
+        }
+
+        internal override Operand caculate(Operand a, Operand b)
+        {
+            return new Operand { name = a.name + this.name + b.name, type = OperandType.BOOLEAN, boolean = (a.boolean || a.figure != 0) || (b.boolean || b.figure != 0) };
+        }
+
+        internal override OperatorType type
+        {
+            get { return OperatorType.OR; }
+        }
+    }
+
+    /// <summary>
+    /// 冒号
+    /// </summary>
+    internal class Opt_Colon : Operator
+    {
+        internal override int priorty
+        {
+            // Looser than every binary operator, so it pops the middle branch, but tighter than
+            // "?", so the "?" stays stacked until the third operand is out. As a plain Operator
+            // it is skipped at evaluation.
+            get { return 50; }
+        }
+        internal override Operator Create()
+        {
+            return new Opt_Colon();
+        }
+
+        internal override OperatorType type
+        {
+            get { return OperatorType.COLON; }
+        }
+    }
+
+    /// <summary>
+    /// 问号
+    /// </summary>
+    internal class Opt_Quest : Opt_Trianry
+    {
+        internal override int priorty
+        {
+            // Above ":" and below the comma. Equal priorty pops, so a "?" in the third operand
+            // pops the earlier ":" and "?": "1?2:0?3:4" groups as (1?2:0)?3:4 and gives 3.
+            // Bracket the nested part to group it the other way.
+            get { return 55; }
+        }
+        internal override Operator Create()
+        {
+            return new Opt_Quest();
+        }
+
+        internal override Operand caculate(Operand a, Operand b, Operand c)
+        {
+            // a is true when its boolean is set or its figure is not 0. The chosen branch keeps
+            // its type.
+            Operand r = (a.boolean || a.figure != 0) ? b : c;
+            return new Operand { name = a.name + this.name + b.name + c.name, type = r.type, figure = r.figure, boolean = r.boolean };
+        }
+
+        internal override OperatorType type
+        {
+            get { return OperatorType.QUEST; }
+        }
+    }
 }
