@@ -41,8 +41,8 @@ namespace TordeZo
 		}
 
 		/// <summary>
-		/// A limit of zero or less drains the whole queue; a positive limit stops after limit plus
-		/// one items, since the check follows the increment.
+		/// A limit of zero or less drains the whole queue; a positive limit stops after limit
+		/// items.
 		/// </summary>
 		public static void ExecuteQueue (int limit)
 		{
@@ -58,7 +58,7 @@ namespace TordeZo
 					continue;
 
 				count++;
-				if (count > limit) {
+				if (count >= limit) {
 					break;
 				}
 			}
