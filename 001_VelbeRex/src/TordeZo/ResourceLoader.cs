@@ -208,7 +208,7 @@ namespace TordeZo
 
 			var verInfo = Singleton<VersionManager>.Instance.GetVersionInfo(assetName);
 
-			if (verInfo.type == VersionData.Type.Resources) {
+			if (verInfo.type == VersionData.Type.Resource) {
 				assetObj = Resources.Load(assetName, type);
 				// Comparing with false uses UnityEngine.Object's bool conversion, so destroyed
 				// objects count as missing.
@@ -406,7 +406,7 @@ namespace TordeZo
 
 				var verInfo = vm.GetVersionInfo(assetName);
 
-				if (verInfo.type == VersionData.Type.Resources) {
+				if (verInfo.type == VersionData.Type.Resource) {
 					MoveNext(assetName, verInfo);
 
 					continue;

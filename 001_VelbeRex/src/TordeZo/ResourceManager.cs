@@ -118,7 +118,7 @@ namespace TordeZo
             }, ignoreError);
         }
 
-        public T Get<T> (string assetName, bool unref) where T:UnityEngine.Object
+        public T Get<T> (string assetName, bool unref = false) where T:UnityEngine.Object
         {
             return Get(assetName, typeof(T).Name, unref) as T;
         }

@@ -122,7 +122,7 @@ namespace TordeZo
             if(mediator == null) return;
             RemoveFromParent(mediator.MediatorName);
             CloseChilds(mediator.MediatorName);
-            mediator.SetState(destroy? ViewState.Destroy : ViewState.Hide);
+            mediator.SetState(destroy? ViewState.Close : ViewState.Hide);
         }
 
         public void CloseAll (bool destroy = true)

@@ -225,7 +225,7 @@ namespace TordeZo
         {
             var mediator = evt.Target as IViewMediator;
             if (mediator == null) { return; }
-            Singleton<UIManager>.instance.OpenChilds(mediator.MediatorName);
+            Singleton<UIManager>.Instance.OpenChilds(mediator.MediatorName);
             mediator.RemoveListener("OnInit", OnOpenDelegate);
         }
 
