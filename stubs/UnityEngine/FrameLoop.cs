@@ -162,6 +162,12 @@ namespace UnityEngine
             {
                 return;
             }
+            if (!(obj is GameObject) && !(obj is Component))
+            {
+                // An asset (texture, material, text...): it only goes.
+                obj.destroyed = true;
+                return;
+            }
             if (obj is Transform)
             {
                 Debug.LogError("Destroying the transform component is not allowed.");

@@ -55,7 +55,8 @@ namespace UnityEngine
 
         public override string ToString()
         {
-            return name + " (" + GetType().FullName + ")";
+            // A destroyed object prints "null", as in the engine.
+            return destroyed ? "null" : name + " (" + GetType().FullName + ")";
         }
 
         public static void Destroy(Object obj, float t = 0f)
