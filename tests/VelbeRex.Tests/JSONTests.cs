@@ -6,59 +6,59 @@ using Xunit;
 
 namespace VelbeRex.Tests
 {
-	public class JSONTests
-	{
-		const string Text = "{\"id\": 7, \"name\": \"Ann \\\"A\\\"\", \"tags\": [\"x\", \"y\"], \"team\": {\"rows\": [{\"n\": \"1\"}]}, \"empty\": \"\"}";
+    public class JSONTests
+    {
+        const string Text = "{\"id\": 7, \"name\": \"Ann \\\"A\\\"\", \"tags\": [\"x\", \"y\"], \"team\": {\"rows\": [{\"n\": \"1\"}]}, \"empty\": \"\"}";
 
-		static void AssertModel(Data data)
-		{
-			Assert.Equal("7", data.Get("id"));
-			Assert.Equal("Ann \"A\"", data.GetString("name"));
-			var tags = data.Get<List<IData>>("tags");
-			Assert.Equal(new[] { "x", "y" }, tags.ConvertAll(t => (string)t.Get("Value")));
-			var rows = data.Get<Data>("team").Get<List<IData>>("rows");
-			Assert.Equal(1, ((Data)rows[0]).GetInt("n"));
-			Assert.Null(data.Get("empty"));
-			Assert.Equal(new[] { "id", "name", "tags", "team" }, data.Keys);
-		}
+        static void AssertModel(Data data)
+        {
+            Assert.Equal("7", data.Get("id"));
+            Assert.Equal("Ann \"A\"", data.GetString("name"));
+            var tags = data.Get<List<IData>>("tags");
+            Assert.Equal(new[] { "x", "y" }, tags.ConvertAll(t => (string)t.Get("Value")));
+            var rows = data.Get<Data>("team").Get<List<IData>>("rows");
+            Assert.Equal(1, ((Data)rows[0]).GetInt("n"));
+            Assert.Null(data.Get("empty"));
+            Assert.Equal(new[] { "id", "name", "tags", "team" }, data.Keys);
+        }
 
-		[Fact]
-		public void JsonParsesIntoDataAndListsWithOrWithoutTheGameParser()
-		{
-			Data parsed = null;
-			JSON.asyncParser = null;
-			JSON.Parse(Text, d => parsed = d);
-			AssertModel(parsed);
+        [Fact]
+        public void JsonParsesIntoDataAndListsWithOrWithoutTheGameParser()
+        {
+            Data parsed = null;
+            JSON.asyncParser = null;
+            JSON.Parse(Text, d => parsed = d);
+            AssertModel(parsed);
 
-			parsed = null;
-			JSON.asyncParser = JSONParser.Parse;
-			try
-			{
-				JSON.Parse(Text, d => parsed = d);
-				for (int i = 0; i < 100000 && parsed == null; i++)
-				{
-					FrameLoop.RunFrame();
-					System.Threading.Thread.Yield();
-				}
-			}
-			finally
-			{
-				JSON.asyncParser = null;
-			}
-			AssertModel(parsed);
-		}
+            parsed = null;
+            JSON.asyncParser = JSONParser.Parse;
+            try
+            {
+                JSON.Parse(Text, d => parsed = d);
+                for (int i = 0; i < 100000 && parsed == null; i++)
+                {
+                    FrameLoop.RunFrame();
+                    System.Threading.Thread.Yield();
+                }
+            }
+            finally
+            {
+                JSON.asyncParser = null;
+            }
+            AssertModel(parsed);
+        }
 
-		[Fact]
-		public void MalformedJsonGivesAnEmptyData()
-		{
-			Data parsed = null;
-			JSON.Parse("{\"a\": \"b", d => parsed = d);
-			Assert.Empty(parsed.Keys);
+        [Fact]
+        public void MalformedJsonGivesAnEmptyData()
+        {
+            Data parsed = null;
+            JSON.Parse("{\"a\": \"b", d => parsed = d);
+            Assert.Empty(parsed.Keys);
 
-			parsed = null;
-			var parse = JSONParser.Parse("{\"a\": \"b", d => parsed = d);
-			while (parse.MoveNext()) System.Threading.Thread.Yield();
-			Assert.Empty(parsed.Keys);
-		}
-	}
+            parsed = null;
+            var parse = JSONParser.Parse("{\"a\": \"b", d => parsed = d);
+            while (parse.MoveNext()) System.Threading.Thread.Yield();
+            Assert.Empty(parsed.Keys);
+        }
+    }
 }
