@@ -84,6 +84,8 @@ namespace UnityEngine
             return t.gameObject;
         }
 
+        // A simple name matches component types only: other assemblies have types of the same
+        // name (System.Private.Xml has a "Text").
         internal static Type FindType(string name)
         {
             if (!types.TryGetValue(name, out Type found))
@@ -95,7 +97,7 @@ namespace UnityEngine
                     {
                         try
                         {
-                            found = Array.Find(a.GetTypes(), t => t.Name == name);
+                            found = Array.Find(a.GetTypes(), t => t.Name == name && typeof(Component).IsAssignableFrom(t));
                         }
                         catch (ReflectionTypeLoadException)
                         {
