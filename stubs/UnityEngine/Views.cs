@@ -95,7 +95,7 @@ namespace UnityEngine
                     {
                         try
                         {
-                            found = Array.Find(a.GetTypes(), t => t.Name == name);
+                            found = Array.Find(a.GetTypes(), t => t.Name == name && typeof(Component).IsAssignableFrom(t));
                         }
                         catch (ReflectionTypeLoadException)
                         {
