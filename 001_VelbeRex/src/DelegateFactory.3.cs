@@ -10,6 +10,383 @@ using Object = UnityEngine.Object;
 public partial class DelegateFactory
 {
     // Methods
+    /// <summary>
+    /// Builds a TweenCallback over a Lua function. It has the shape of System.Action but is a
+    /// separate type, so it has its own factory, check and push.
+    /// </summary>
+    public TweenCallback DG_Tweening_TweenCallback(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            TweenCallback local1 = delegate {
+            };
+            return local1;
+        }
+        if (!flag)
+        {
+            DG_Tweening_TweenCallback_Event target = new DG_Tweening_TweenCallback_Event(func);
+            TweenCallback local2 = new TweenCallback(target.Call);
+            target.method = local2.Method;
+            return local2;
+        }
+        DG_Tweening_TweenCallback_Event event3 = new DG_Tweening_TweenCallback_Event(func, self);
+        TweenCallback local4 = new TweenCallback(event3.CallWithSelf);
+        event3.method = local4.Method;
+        return local4;
+    }
+
+    private bool Check_DG_Tweening_TweenCallback(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(TweenCallback), L, pos);
+    }
+
+    private void Push_DG_Tweening_TweenCallback(IntPtr L, TweenCallback o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    /// <summary>
+    /// Builds a DOGetter&lt;float&gt; over a Lua function, with the same flag and self rules as
+    /// the ulong getter.
+    /// </summary>
+    public DOGetter<float> DG_Tweening_Core_DOGetter_float(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DOGetter<float> local1 = delegate {
+                // A missing getter yields 0, so a tween with no getter starts from zero.
+                return 0f;
+            };
+            return local1;
+        }
+        if (!flag)
+        {
+            DG_Tweening_Core_DOGetter_float_Event target = new DG_Tweening_Core_DOGetter_float_Event(func);
+            DOGetter<float> local2 = new DOGetter<float>(target.Call);
+            target.method = local2.Method;
+            return local2;
+        }
+        DG_Tweening_Core_DOGetter_float_Event event3 = new DG_Tweening_Core_DOGetter_float_Event(func, self);
+        DOGetter<float> local4 = new DOGetter<float>(event3.CallWithSelf);
+        event3.method = local4.Method;
+        return local4;
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_float(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DOGetter<float>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOGetter_float(IntPtr L, DOGetter<float> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    /// <summary>
+    /// Builds a DOSetter&lt;float&gt;. The null func gives a setter that ignores every value.
+    /// </summary>
+    public DOSetter<float> DG_Tweening_Core_DOSetter_float(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DOSetter<float> local1 = delegate(float param0) {
+            };
+            return local1;
+        }
+        if (!flag)
+        {
+            DG_Tweening_Core_DOSetter_float_Event target = new DG_Tweening_Core_DOSetter_float_Event(func);
+            DOSetter<float> local2 = new DOSetter<float>(target.Call);
+            target.method = local2.Method;
+            return local2;
+        }
+        DG_Tweening_Core_DOSetter_float_Event event3 = new DG_Tweening_Core_DOSetter_float_Event(func, self);
+        DOSetter<float> local4 = new DOSetter<float>(event3.CallWithSelf);
+        event3.method = local4.Method;
+        return local4;
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_float(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DOSetter<float>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOSetter_float(IntPtr L, DOSetter<float> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    /// <summary>
+    /// Builds a DOGetter&lt;double&gt;. The null-func branch returns 0.0.
+    /// </summary>
+    public DOGetter<double> DG_Tweening_Core_DOGetter_double(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DOGetter<double> local1 = delegate {
+                return 0.0;
+            };
+            return local1;
+        }
+        if (!flag)
+        {
+            DG_Tweening_Core_DOGetter_double_Event target = new DG_Tweening_Core_DOGetter_double_Event(func);
+            DOGetter<double> local2 = new DOGetter<double>(target.Call);
+            target.method = local2.Method;
+            return local2;
+        }
+        DG_Tweening_Core_DOGetter_double_Event event3 = new DG_Tweening_Core_DOGetter_double_Event(func, self);
+        DOGetter<double> local4 = new DOGetter<double>(event3.CallWithSelf);
+        event3.method = local4.Method;
+        return local4;
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_double(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DOGetter<double>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOGetter_double(IntPtr L, DOGetter<double> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    /// <summary>
+    /// Builds a DOSetter&lt;double&gt;. The null func gives a setter that ignores every value.
+    /// </summary>
+    public DOSetter<double> DG_Tweening_Core_DOSetter_double(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DOSetter<double> local1 = delegate(double param0) {
+            };
+            return local1;
+        }
+        if (!flag)
+        {
+            DG_Tweening_Core_DOSetter_double_Event target = new DG_Tweening_Core_DOSetter_double_Event(func);
+            DOSetter<double> local2 = new DOSetter<double>(target.Call);
+            target.method = local2.Method;
+            return local2;
+        }
+        DG_Tweening_Core_DOSetter_double_Event event3 = new DG_Tweening_Core_DOSetter_double_Event(func, self);
+        DOSetter<double> local4 = new DOSetter<double>(event3.CallWithSelf);
+        event3.method = local4.Method;
+        return local4;
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_double(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DOSetter<double>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOSetter_double(IntPtr L, DOSetter<double> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    /// <summary>
+    /// Builds a DOGetter&lt;int&gt;. The null-func branch returns 0.
+    /// </summary>
+    public DOGetter<int> DG_Tweening_Core_DOGetter_int(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DOGetter<int> local1 = delegate {
+                return 0;
+            };
+            return local1;
+        }
+        if (!flag)
+        {
+            DG_Tweening_Core_DOGetter_int_Event target = new DG_Tweening_Core_DOGetter_int_Event(func);
+            DOGetter<int> local2 = new DOGetter<int>(target.Call);
+            target.method = local2.Method;
+            return local2;
+        }
+        DG_Tweening_Core_DOGetter_int_Event event3 = new DG_Tweening_Core_DOGetter_int_Event(func, self);
+        DOGetter<int> local4 = new DOGetter<int>(event3.CallWithSelf);
+        event3.method = local4.Method;
+        return local4;
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_int(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DOGetter<int>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOGetter_int(IntPtr L, DOGetter<int> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    /// <summary>
+    /// Builds a DOSetter&lt;int&gt;. The null func gives a setter that ignores every value.
+    /// </summary>
+    public DOSetter<int> DG_Tweening_Core_DOSetter_int(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DOSetter<int> local1 = delegate(int param0) {
+            };
+            return local1;
+        }
+        if (!flag)
+        {
+            DG_Tweening_Core_DOSetter_int_Event target = new DG_Tweening_Core_DOSetter_int_Event(func);
+            DOSetter<int> local2 = new DOSetter<int>(target.Call);
+            target.method = local2.Method;
+            return local2;
+        }
+        DG_Tweening_Core_DOSetter_int_Event event3 = new DG_Tweening_Core_DOSetter_int_Event(func, self);
+        DOSetter<int> local4 = new DOSetter<int>(event3.CallWithSelf);
+        event3.method = local4.Method;
+        return local4;
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_int(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DOSetter<int>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOSetter_int(IntPtr L, DOSetter<int> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    /// <summary>
+    /// Builds a DOGetter&lt;uint&gt;. The null-func branch returns 0.
+    /// </summary>
+    public DOGetter<uint> DG_Tweening_Core_DOGetter_uint(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DOGetter<uint> local1 = delegate {
+                return 0;
+            };
+            return local1;
+        }
+        if (!flag)
+        {
+            DG_Tweening_Core_DOGetter_uint_Event target = new DG_Tweening_Core_DOGetter_uint_Event(func);
+            DOGetter<uint> local2 = new DOGetter<uint>(target.Call);
+            target.method = local2.Method;
+            return local2;
+        }
+        DG_Tweening_Core_DOGetter_uint_Event event3 = new DG_Tweening_Core_DOGetter_uint_Event(func, self);
+        DOGetter<uint> local4 = new DOGetter<uint>(event3.CallWithSelf);
+        event3.method = local4.Method;
+        return local4;
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_uint(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DOGetter<uint>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOGetter_uint(IntPtr L, DOGetter<uint> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    /// <summary>
+    /// Builds a DOSetter&lt;uint&gt;. The null func gives a setter that ignores every value.
+    /// </summary>
+    public DOSetter<uint> DG_Tweening_Core_DOSetter_uint(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DOSetter<uint> local1 = delegate(uint param0) {
+            };
+            return local1;
+        }
+        if (!flag)
+        {
+            DG_Tweening_Core_DOSetter_uint_Event target = new DG_Tweening_Core_DOSetter_uint_Event(func);
+            DOSetter<uint> local2 = new DOSetter<uint>(target.Call);
+            target.method = local2.Method;
+            return local2;
+        }
+        DG_Tweening_Core_DOSetter_uint_Event event3 = new DG_Tweening_Core_DOSetter_uint_Event(func, self);
+        DOSetter<uint> local4 = new DOSetter<uint>(event3.CallWithSelf);
+        event3.method = local4.Method;
+        return local4;
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_uint(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DOSetter<uint>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOSetter_uint(IntPtr L, DOSetter<uint> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    /// <summary>
+    /// Builds a DOGetter&lt;long&gt;. The null-func branch returns 0L.
+    /// </summary>
+    public DOGetter<long> DG_Tweening_Core_DOGetter_long(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DOGetter<long> local1 = delegate {
+                return 0L;
+            };
+            return local1;
+        }
+        if (!flag)
+        {
+            DG_Tweening_Core_DOGetter_long_Event target = new DG_Tweening_Core_DOGetter_long_Event(func);
+            DOGetter<long> local2 = new DOGetter<long>(target.Call);
+            target.method = local2.Method;
+            return local2;
+        }
+        DG_Tweening_Core_DOGetter_long_Event event3 = new DG_Tweening_Core_DOGetter_long_Event(func, self);
+        DOGetter<long> local4 = new DOGetter<long>(event3.CallWithSelf);
+        event3.method = local4.Method;
+        return local4;
+    }
+
+    private bool Check_DG_Tweening_Core_DOGetter_long(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DOGetter<long>), L, pos);
+    }
+
+    private void Push_DG_Tweening_Core_DOGetter_long(IntPtr L, DOGetter<long> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    /// <summary>
+    /// Builds a DOSetter&lt;long&gt;. The null func gives a setter that ignores every value.
+    /// </summary>
+    public DOSetter<long> DG_Tweening_Core_DOSetter_long(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DOSetter<long> local1 = delegate(long param0) {
+            };
+            return local1;
+        }
+        if (!flag)
+        {
+            DG_Tweening_Core_DOSetter_long_Event target = new DG_Tweening_Core_DOSetter_long_Event(func);
+            DOSetter<long> local2 = new DOSetter<long>(target.Call);
+            target.method = local2.Method;
+            return local2;
+        }
+        DG_Tweening_Core_DOSetter_long_Event event3 = new DG_Tweening_Core_DOSetter_long_Event(func, self);
+        DOSetter<long> local4 = new DOSetter<long>(event3.CallWithSelf);
+        event3.method = local4.Method;
+        return local4;
+    }
+
+    private bool Check_DG_Tweening_Core_DOSetter_long(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DOSetter<long>), L, pos);
+    }
+
     private void Push_DG_Tweening_Core_DOSetter_long(IntPtr L, DOSetter<long> o)
     {
         // The cast to Delegate sends this through the same ToLua.Push overload as the other

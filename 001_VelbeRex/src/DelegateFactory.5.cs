@@ -49,6 +49,42 @@ public partial class DelegateFactory
             func.EndPCall();
         }
     }
+    /// <summary>
+    /// Builds a no-argument UnityAction. A null function gives a handler that does nothing.
+    /// </summary>
+    public UnityEngine.Events.UnityAction UnityEngine_Events_UnityAction(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            UnityEngine.Events.UnityAction fn = delegate ()
+            {
+            };
+
+            return fn;
+        }
+        else if (!flag)
+        {
+            UnityEngine_Events_UnityAction_Event target = new UnityEngine_Events_UnityAction_Event(func);
+            UnityEngine.Events.UnityAction d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            UnityEngine_Events_UnityAction_Event target = new UnityEngine_Events_UnityAction_Event(func, self);
+            UnityEngine.Events.UnityAction d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+    private bool Check_UnityEngine_Events_UnityAction(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UnityEngine.Events.UnityAction), L, pos);
+    }
+    private void Push_UnityEngine_Events_UnityAction(IntPtr L, UnityEngine.Events.UnityAction o)
+    {
+        ToLua.Push(L, o);
+    }
     public TordeZo.EventListener.Delegate TordeZo_EventListener_Delegate(LuaFunction func, LuaTable self, bool flag)
     {
         // A null function yields a do-nothing delegate, so game code can invoke the result without
@@ -129,6 +165,222 @@ public partial class DelegateFactory
     {
         // Hands an existing delegate back to the script side on the stack of state L. The Push
         // methods that follow do the same for their own delegate types.
+        ToLua.Push(L, o);
+    }
+    /// <summary>
+    /// UnityAction over one IData item. A null function gives a handler that ignores the item.
+    /// </summary>
+    public UnityEngine.Events.UnityAction<TordeZo.IData> UnityEngine_Events_UnityAction_TordeZo_IData(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            UnityEngine.Events.UnityAction<TordeZo.IData> fn = delegate (TordeZo.IData param0)
+            {
+            };
+
+            return fn;
+        }
+        else if (!flag)
+        {
+            UnityEngine_Events_UnityAction_TordeZo_IData_Event target = new UnityEngine_Events_UnityAction_TordeZo_IData_Event(func);
+            UnityEngine.Events.UnityAction<TordeZo.IData> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            UnityEngine_Events_UnityAction_TordeZo_IData_Event target = new UnityEngine_Events_UnityAction_TordeZo_IData_Event(func, self);
+            UnityEngine.Events.UnityAction<TordeZo.IData> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+    private bool Check_UnityEngine_Events_UnityAction_TordeZo_IData(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UnityEngine.Events.UnityAction<TordeZo.IData>), L, pos);
+    }
+    private void Push_UnityEngine_Events_UnityAction_TordeZo_IData(IntPtr L, UnityEngine.Events.UnityAction<TordeZo.IData> o)
+    {
+        ToLua.Push(L, o);
+    }
+    /// <summary>
+    /// Func over an int that returns an int. A null function answers 0 for every input.
+    /// </summary>
+    public System.Func<int, int> System_Func_int_int(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Func<int, int> fn = delegate (int param0)
+            {
+                return 0;
+            };
+
+            return fn;
+        }
+        else if (!flag)
+        {
+            System_Func_int_int_Event target = new System_Func_int_int_Event(func);
+            System.Func<int, int> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Func_int_int_Event target = new System_Func_int_int_Event(func, self);
+            System.Func<int, int> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+    private bool Check_System_Func_int_int(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Func<int, int>), L, pos);
+    }
+    private void Push_System_Func_int_int(IntPtr L, System.Func<int, int> o)
+    {
+        ToLua.Push(L, o);
+    }
+    public System.Predicate<int> System_Predicate_int(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Predicate<int> fn = delegate (int param0)
+            {
+                // With no script function, no int passes this filter.
+                return false;
+            };
+
+            return fn;
+        }
+        else if (!flag)
+        {
+            System_Predicate_int_Event target = new System_Predicate_int_Event(func);
+            System.Predicate<int> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Predicate_int_Event target = new System_Predicate_int_Event(func, self);
+            System.Predicate<int> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+    private bool Check_System_Predicate_int(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Predicate<int>), L, pos);
+    }
+    private void Push_System_Predicate_int(IntPtr L, System.Predicate<int> o)
+    {
+        ToLua.Push(L, o);
+    }
+    public System.Action<int> System_Action_int(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Action<int> fn = delegate (int param0)
+            {
+            };
+
+            return fn;
+        }
+        else if (!flag)
+        {
+            System_Action_int_Event target = new System_Action_int_Event(func);
+            System.Action<int> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Action_int_Event target = new System_Action_int_Event(func, self);
+            System.Action<int> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+    private bool Check_System_Action_int(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Action<int>), L, pos);
+    }
+    private void Push_System_Action_int(IntPtr L, System.Action<int> o)
+    {
+        ToLua.Push(L, o);
+    }
+    public System.Comparison<int> System_Comparison_int(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Comparison<int> fn = delegate (int param0, int param1)
+            {
+                // Every pair of ints compares equal, so a sort driven by this imposes no order of its
+                // own.
+                return 0;
+            };
+
+            return fn;
+        }
+        else if (!flag)
+        {
+            System_Comparison_int_Event target = new System_Comparison_int_Event(func);
+            System.Comparison<int> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Comparison_int_Event target = new System_Comparison_int_Event(func, self);
+            System.Comparison<int> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+    private bool Check_System_Comparison_int(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Comparison<int>), L, pos);
+    }
+    private void Push_System_Comparison_int(IntPtr L, System.Comparison<int> o)
+    {
+        ToLua.Push(L, o);
+    }
+    /// <summary>
+    /// Func over an IData item that answers a bool. It is a separate key from
+    /// Predicate&lt;IData&gt; even though the shape is the same.
+    /// </summary>
+    public System.Func<TordeZo.IData, bool> System_Func_TordeZo_IData_bool(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Func<TordeZo.IData, bool> fn = delegate (TordeZo.IData param0)
+            {
+                // With no script function, no IData item is accepted.
+                return false;
+            };
+
+            return fn;
+        }
+        else if (!flag)
+        {
+            System_Func_TordeZo_IData_bool_Event target = new System_Func_TordeZo_IData_bool_Event(func);
+            System.Func<TordeZo.IData, bool> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Func_TordeZo_IData_bool_Event target = new System_Func_TordeZo_IData_bool_Event(func, self);
+            System.Func<TordeZo.IData, bool> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+    private bool Check_System_Func_TordeZo_IData_bool(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Func<TordeZo.IData, bool>), L, pos);
+    }
+    private void Push_System_Func_TordeZo_IData_bool(IntPtr L, System.Func<TordeZo.IData, bool> o)
+    {
         ToLua.Push(L, o);
     }
     /// <summary>
@@ -783,6 +1035,43 @@ public partial class DelegateFactory
         return TypeChecker.CheckDelegateType(typeof(UnityEngine.Events.UnityAction<bool>), L, pos);
     }
     private void Push_UnityEngine_Events_UnityAction_bool(IntPtr L, UnityEngine.Events.UnityAction<bool> o)
+    {
+        ToLua.Push(L, o);
+    }
+    /// <summary>
+    /// Builds a System.Action. Its wrapper, System_Action_Event, is split over this file and
+    /// DelegateFactory.6.cs.
+    /// </summary>
+    public System.Action System_Action(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Action fn = delegate ()
+            {
+            };
+
+            return fn;
+        }
+        else if (!flag)
+        {
+            System_Action_Event target = new System_Action_Event(func);
+            System.Action d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Action_Event target = new System_Action_Event(func, self);
+            System.Action d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+    private bool Check_System_Action(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Action), L, pos);
+    }
+    private void Push_System_Action(IntPtr L, System.Action o)
     {
         ToLua.Push(L, o);
     }

@@ -782,5 +782,638 @@ public partial class DelegateFactory {
             func.EndPCall ();
         }
     }
+    // DG.Tweening.Core.DOGetter`1[UnityEngine.Vector3][DG.Tweening.Core.DOGetter<UnityEngine.Vector3>]
+    private class DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event : LuaInterface.LuaDelegate {
+        public DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public UnityEngine.Vector3 Call() {
+            func.BeginPCall ();
+            func.PCall ();
+            // Vector3 is a struct, so this is an unboxing cast, as in the Rect getter.
+            UnityEngine.Vector3 __r = (UnityEngine.Vector3) func.CheckObject (typeof(UnityEngine.Vector3));
+            func.EndPCall ();
+            return __r;
+        }
+        public UnityEngine.Vector3 CallWithSelf() {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PCall ();
+            UnityEngine.Vector3 __r = (UnityEngine.Vector3) func.CheckObject (typeof(UnityEngine.Vector3));
+            func.EndPCall ();
+            return __r;
+        }
+    }
+    // DG.Tweening.Core.DOSetter`1[UnityEngine.Vector3][DG.Tweening.Core.DOSetter<UnityEngine.Vector3>]
+    private class DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event : LuaInterface.LuaDelegate {
+        public DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(UnityEngine.Vector3 param0) {
+            func.BeginPCall ();
+            // Vector3 is a value type and goes through PushValue, like Rect and the surrogate
+            // wrappers.
+            func.PushValue (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(UnityEngine.Vector3 param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushValue (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // System.Func`2[System.String,UnityEngine.Sprite][System.Func<string, UnityEngine.Sprite>]
+    private class System_Func_string_UnityEngine_Sprite_Event : LuaInterface.LuaDelegate {
+        public System_Func_string_UnityEngine_Sprite_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Func_string_UnityEngine_Sprite_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public UnityEngine.Sprite Call(string param0) {
+            func.BeginPCall ();
+            func.Push (param0);
+            func.PCall ();
+            // Sprite is a class, so a null from CheckObject passes through as null.
+            UnityEngine.Sprite __r = (UnityEngine.Sprite) func.CheckObject (typeof(UnityEngine.Sprite));
+            func.EndPCall ();
+            return __r;
+        }
+        public UnityEngine.Sprite CallWithSelf(string param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.Push (param0);
+            func.PCall ();
+            UnityEngine.Sprite __r = (UnityEngine.Sprite) func.CheckObject (typeof(UnityEngine.Sprite));
+            func.EndPCall ();
+            return __r;
+        }
+    }
+    // System.Action`2[UnityEngine.UI.Image,System.String][System.Action<UnityEngine.UI.Image, string>]
+    private class System_Action_UnityEngine_UI_Image_string_Event : LuaInterface.LuaDelegate {
+        public System_Action_UnityEngine_UI_Image_string_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Action_UnityEngine_UI_Image_string_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(UnityEngine.UI.Image param0, string param1) {
+            func.BeginPCall ();
+            func.PushObject (param0);
+            func.Push (param1);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(UnityEngine.UI.Image param0, string param1) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.Push (param1);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // System.Action`1[TordeZo.Data][System.Action<TordeZo.Data>]
+    private class System_Action_TordeZo_Data_Event : LuaInterface.LuaDelegate {
+        public System_Action_TordeZo_Data_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Action_TordeZo_Data_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(TordeZo.Data param0) {
+            func.BeginPCall ();
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(TordeZo.Data param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // System.Predicate`1[System.String][System.Predicate<string>]
+    private class System_Predicate_string_Event : LuaInterface.LuaDelegate {
+        public System_Predicate_string_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Predicate_string_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public bool Call(string param0) {
+            func.BeginPCall ();
+            func.Push (param0);
+            func.PCall ();
+            bool __r = func.CheckBoolean ();
+            func.EndPCall ();
+            return __r;
+        }
+        public bool CallWithSelf(string param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.Push (param0);
+            func.PCall ();
+            bool __r = func.CheckBoolean ();
+            func.EndPCall ();
+            return __r;
+        }
+    }
+    // System.Action`1[System.String][System.Action<string>]
+    private class System_Action_string_Event : LuaInterface.LuaDelegate {
+        public System_Action_string_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Action_string_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(string param0) {
+            func.BeginPCall ();
+            func.Push (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(string param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.Push (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // System.Comparison`1[System.String][System.Comparison<string>]
+    private class System_Comparison_string_Event : LuaInterface.LuaDelegate {
+        public System_Comparison_string_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Comparison_string_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public int Call(string param0, string param1) {
+            func.BeginPCall ();
+            func.Push (param0);
+            func.Push (param1);
+            func.PCall ();
+            int __r = (int)func.CheckNumber ();
+            func.EndPCall ();
+            return __r;
+        }
+        public int CallWithSelf(string param0, string param1) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.Push (param0);
+            func.Push (param1);
+            func.PCall ();
+            int __r = (int)func.CheckNumber ();
+            func.EndPCall ();
+            return __r;
+        }
+    }
+    // System.Predicate`1[TordeZo.IData][System.Predicate<TordeZo.IData>]
+    private class System_Predicate_TordeZo_IData_Event : LuaInterface.LuaDelegate {
+        public System_Predicate_TordeZo_IData_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Predicate_TordeZo_IData_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public bool Call(TordeZo.IData param0) {
+            func.BeginPCall ();
+            func.PushObject (param0);
+            func.PCall ();
+            bool __r = func.CheckBoolean ();
+            func.EndPCall ();
+            return __r;
+        }
+        public bool CallWithSelf(TordeZo.IData param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.PCall ();
+            bool __r = func.CheckBoolean ();
+            func.EndPCall ();
+            return __r;
+        }
+    }
+    // System.Action`1[TordeZo.IData][System.Action<TordeZo.IData>]
+    private class System_Action_TordeZo_IData_Event : LuaInterface.LuaDelegate {
+        public System_Action_TordeZo_IData_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Action_TordeZo_IData_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(TordeZo.IData param0) {
+            func.BeginPCall ();
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(TordeZo.IData param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // System.Comparison`1[TordeZo.IData][System.Comparison<TordeZo.IData>]
+    private class System_Comparison_TordeZo_IData_Event : LuaInterface.LuaDelegate {
+        public System_Comparison_TordeZo_IData_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Comparison_TordeZo_IData_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public int Call(TordeZo.IData param0, TordeZo.IData param1) {
+            func.BeginPCall ();
+            func.PushObject (param0);
+            func.PushObject (param1);
+            func.PCall ();
+            int __r = (int)func.CheckNumber ();
+            func.EndPCall ();
+            return __r;
+        }
+        public int CallWithSelf(TordeZo.IData param0, TordeZo.IData param1) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.PushObject (param1);
+            func.PCall ();
+            int __r = (int)func.CheckNumber ();
+            func.EndPCall ();
+            return __r;
+        }
+    }
+    // System.Predicate`1[UnityEngine.GameObject][System.Predicate<UnityEngine.GameObject>]
+    private class System_Predicate_UnityEngine_GameObject_Event : LuaInterface.LuaDelegate {
+        public System_Predicate_UnityEngine_GameObject_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Predicate_UnityEngine_GameObject_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public bool Call(UnityEngine.GameObject param0) {
+            func.BeginPCall ();
+            func.PushObject (param0);
+            func.PCall ();
+            bool __r = func.CheckBoolean ();
+            func.EndPCall ();
+            return __r;
+        }
+        public bool CallWithSelf(UnityEngine.GameObject param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.PCall ();
+            bool __r = func.CheckBoolean ();
+            func.EndPCall ();
+            return __r;
+        }
+    }
+    // System.Action`1[UnityEngine.GameObject][System.Action<UnityEngine.GameObject>]
+    private class System_Action_UnityEngine_GameObject_Event : LuaInterface.LuaDelegate {
+        public System_Action_UnityEngine_GameObject_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Action_UnityEngine_GameObject_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(UnityEngine.GameObject param0) {
+            func.BeginPCall ();
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(UnityEngine.GameObject param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // System.Comparison`1[UnityEngine.GameObject][System.Comparison<UnityEngine.GameObject>]
+    private class System_Comparison_UnityEngine_GameObject_Event : LuaInterface.LuaDelegate {
+        public System_Comparison_UnityEngine_GameObject_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Comparison_UnityEngine_GameObject_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public int Call(UnityEngine.GameObject param0, UnityEngine.GameObject param1) {
+            func.BeginPCall ();
+            func.PushObject (param0);
+            func.PushObject (param1);
+            func.PCall ();
+            int __r = (int)func.CheckNumber ();
+            func.EndPCall ();
+            return __r;
+        }
+        public int CallWithSelf(UnityEngine.GameObject param0, UnityEngine.GameObject param1) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.PushObject (param1);
+            func.PCall ();
+            int __r = (int)func.CheckNumber ();
+            func.EndPCall ();
+            return __r;
+        }
+    }
+    // System.Func`2[TordeZo.ProgressInfo,System.String][System.Func<TordeZo.ProgressInfo, string>]
+    private class System_Func_TordeZo_ProgressInfo_string_Event : LuaInterface.LuaDelegate {
+        public System_Func_TordeZo_ProgressInfo_string_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Func_TordeZo_ProgressInfo_string_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public string Call(TordeZo.ProgressInfo param0) {
+            func.BeginPCall ();
+            func.PushObject (param0);
+            func.PCall ();
+            string __r = func.CheckString ();
+            func.EndPCall ();
+            return __r;
+        }
+        public string CallWithSelf(TordeZo.ProgressInfo param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.PCall ();
+            string __r = func.CheckString ();
+            func.EndPCall ();
+            return __r;
+        }
+    }
+    // System.Action`2[System.Double,System.Double][System.Action<double, double>]
+    private class System_Action_double_double_Event : LuaInterface.LuaDelegate {
+        public System_Action_double_double_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Action_double_double_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(double param0, double param1) {
+            func.BeginPCall ();
+            func.Push (param0);
+            func.Push (param1);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(double param0, double param1) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.Push (param0);
+            func.Push (param1);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // System.Action`3[UnityEngine.GameObject,TordeZo.IData,System.Int32][System.Action<UnityEngine.GameObject, TordeZo.IData, int>]
+    private class System_Action_UnityEngine_GameObject_TordeZo_IData_int_Event : LuaInterface.LuaDelegate {
+        public System_Action_UnityEngine_GameObject_TordeZo_IData_int_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Action_UnityEngine_GameObject_TordeZo_IData_int_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(UnityEngine.GameObject param0, TordeZo.IData param1, int param2) {
+            func.BeginPCall ();
+            func.PushObject (param0);
+            func.PushObject (param1);
+            func.Push (param2);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(UnityEngine.GameObject param0, TordeZo.IData param1, int param2) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.PushObject (param1);
+            func.Push (param2);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // System.Action`2[UnityEngine.GameObject,System.Int32][System.Action<UnityEngine.GameObject, int>]
+    private class System_Action_UnityEngine_GameObject_int_Event : LuaInterface.LuaDelegate {
+        public System_Action_UnityEngine_GameObject_int_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Action_UnityEngine_GameObject_int_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(UnityEngine.GameObject param0, int param1) {
+            func.BeginPCall ();
+            func.PushObject (param0);
+            func.Push (param1);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(UnityEngine.GameObject param0, int param1) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.Push (param1);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // System.Action`1[UnityEngine.AudioClip][System.Action<UnityEngine.AudioClip>]
+    private class System_Action_UnityEngine_AudioClip_Event : LuaInterface.LuaDelegate {
+        public System_Action_UnityEngine_AudioClip_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public System_Action_UnityEngine_AudioClip_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(UnityEngine.AudioClip param0) {
+            func.BeginPCall ();
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(UnityEngine.AudioClip param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // UnityEngine.Camera+CameraCallback[UnityEngine.Camera.CameraCallback]
+    private class UnityEngine_Camera_CameraCallback_Event : LuaInterface.LuaDelegate {
+        public UnityEngine_Camera_CameraCallback_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public UnityEngine_Camera_CameraCallback_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(UnityEngine.Camera param0) {
+            func.BeginPCall ();
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(UnityEngine.Camera param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // UnityEngine.RectTransform+ReapplyDrivenProperties[UnityEngine.RectTransform.ReapplyDrivenProperties]
+    private class UnityEngine_RectTransform_ReapplyDrivenProperties_Event : LuaInterface.LuaDelegate {
+        public UnityEngine_RectTransform_ReapplyDrivenProperties_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public UnityEngine_RectTransform_ReapplyDrivenProperties_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(UnityEngine.RectTransform param0) {
+            func.BeginPCall ();
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(UnityEngine.RectTransform param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // UnityEngine.Application+AdvertisingIdentifierCallback[UnityEngine.Application.AdvertisingIdentifierCallback]
+    private class UnityEngine_Application_AdvertisingIdentifierCallback_Event : LuaInterface.LuaDelegate {
+        public UnityEngine_Application_AdvertisingIdentifierCallback_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public UnityEngine_Application_AdvertisingIdentifierCallback_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(string param0, bool param1, string param2) {
+            func.BeginPCall ();
+            func.Push (param0);
+            func.Push (param1);
+            func.Push (param2);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(string param0, bool param1, string param2) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.Push (param0);
+            func.Push (param1);
+            func.Push (param2);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // UnityEngine.Application+LogCallback[UnityEngine.Application.LogCallback]
+    private class UnityEngine_Application_LogCallback_Event : LuaInterface.LuaDelegate {
+        public UnityEngine_Application_LogCallback_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public UnityEngine_Application_LogCallback_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(string param0, string param1, UnityEngine.LogType param2) {
+            func.BeginPCall ();
+            func.Push (param0);
+            func.Push (param1);
+            // LogType is an enum and goes through PushObject, boxed as that enum.
+            func.PushObject (param2);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(string param0, string param1, UnityEngine.LogType param2) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.Push (param0);
+            func.Push (param1);
+            func.PushObject (param2);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // UnityEngine.AudioClip+PCMReaderCallback[UnityEngine.AudioClip.PCMReaderCallback]
+    private class UnityEngine_AudioClip_PCMReaderCallback_Event : LuaInterface.LuaDelegate {
+        public UnityEngine_AudioClip_PCMReaderCallback_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public UnityEngine_AudioClip_PCMReaderCallback_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(float[] param0) {
+            func.BeginPCall ();
+            // The sample buffer is an array and goes through PushObject.
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(float[] param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // UnityEngine.AudioClip+PCMSetPositionCallback[UnityEngine.AudioClip.PCMSetPositionCallback]
+    private class UnityEngine_AudioClip_PCMSetPositionCallback_Event : LuaInterface.LuaDelegate {
+        public UnityEngine_AudioClip_PCMSetPositionCallback_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public UnityEngine_AudioClip_PCMSetPositionCallback_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(int param0) {
+            func.BeginPCall ();
+            func.Push (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(int param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.Push (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // UnityEngine.UI.InputField+OnValidateInput[UnityEngine.UI.InputField.OnValidateInput]
+    private class UnityEngine_UI_InputField_OnValidateInput_Event : LuaInterface.LuaDelegate {
+        public UnityEngine_UI_InputField_OnValidateInput_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public UnityEngine_UI_InputField_OnValidateInput_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public char Call(string param0, int param1, char param2) {
+            func.BeginPCall ();
+            func.Push (param0);
+            func.Push (param1);
+            // The typed character goes to the script as its character code.
+            func.Push ((int)param2);
+            func.PCall ();
+            // The script returns a character code; the cast turns it back into the char to
+            // insert (0 rejects the character).
+            char __r = (char)func.CheckNumber ();
+            func.EndPCall ();
+            return __r;
+        }
+        public char CallWithSelf(string param0, int param1, char param2) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.Push (param0);
+            func.Push (param1);
+            func.Push ((int)param2);
+            func.PCall ();
+            char __r = (char)func.CheckNumber ();
+            func.EndPCall ();
+            return __r;
+        }
+    }
+    // TordeZo.EventListener+Delegate[TordeZo.EventListener.Delegate]
+    private class TordeZo_EventListener_Delegate_Event : LuaInterface.LuaDelegate {
+        public TordeZo_EventListener_Delegate_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public TordeZo_EventListener_Delegate_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(TordeZo.IEvent param0) {
+            func.BeginPCall ();
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(TordeZo.IEvent param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // UnityEngine.Events.UnityAction`1[System.Int32][UnityEngine.Events.UnityAction<int>]
+    private class UnityEngine_Events_UnityAction_int_Event : LuaInterface.LuaDelegate {
+        public UnityEngine_Events_UnityAction_int_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public UnityEngine_Events_UnityAction_int_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(int param0) {
+            func.BeginPCall ();
+            func.Push (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(int param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.Push (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // UnityEngine.Events.UnityAction`1[System.Single][UnityEngine.Events.UnityAction<float>]
+    private class UnityEngine_Events_UnityAction_float_Event : LuaInterface.LuaDelegate {
+        public UnityEngine_Events_UnityAction_float_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public UnityEngine_Events_UnityAction_float_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(float param0) {
+            func.BeginPCall ();
+            func.Push (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(float param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.Push (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // UnityEngine.Events.UnityAction`1[UnityEngine.EventSystems.BaseEventData][UnityEngine.Events.UnityAction<UnityEngine.EventSystems.BaseEventData>]
+    private class UnityEngine_Events_UnityAction_UnityEngine_EventSystems_BaseEventData_Event : LuaInterface.LuaDelegate {
+        public UnityEngine_Events_UnityAction_UnityEngine_EventSystems_BaseEventData_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public UnityEngine_Events_UnityAction_UnityEngine_EventSystems_BaseEventData_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(UnityEngine.EventSystems.BaseEventData param0) {
+            func.BeginPCall ();
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(UnityEngine.EventSystems.BaseEventData param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.PushObject (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
+    // UnityEngine.Events.UnityAction`1[System.Boolean][UnityEngine.Events.UnityAction<bool>]
+    private class UnityEngine_Events_UnityAction_bool_Event : LuaInterface.LuaDelegate {
+        public UnityEngine_Events_UnityAction_bool_Event(LuaInterface.LuaFunction func) : base (func) {}
+        public UnityEngine_Events_UnityAction_bool_Event(LuaInterface.LuaFunction func, LuaInterface.LuaTable self) : base (func, self) {}
+        public void Call(bool param0) {
+            func.BeginPCall ();
+            func.Push (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+        public void CallWithSelf(bool param0) {
+            func.BeginPCall ();
+            func.Push (self);
+            func.Push (param0);
+            func.PCall ();
+            func.EndPCall ();
+        }
+    }
 
 }

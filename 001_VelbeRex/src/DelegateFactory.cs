@@ -1,4 +1,5 @@
 using System;
+using LuaInterface;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
@@ -7,10 +8,15 @@ using DG.Tweening;
 using DG.Tweening.Core;
 using DG.Tweening.Core.Surrogates;
 
-using Facebook.Unity;
 using UnityEngine.EventSystems;
 
 public partial class DelegateFactory {
+
+    /// <summary>
+    /// Creator stored in dict and handed to DelegateTraits: builds the delegate of one registered
+    /// type over a script function. self is used only when flag is true.
+    /// </summary>
+    public delegate Delegate DelegateCreate(LuaFunction func, LuaTable self, bool flag);
 
     /// <summary>
     /// Every field below is static, so each delegate kind has one slot shared by the whole process,

@@ -1,15 +1,12 @@
 // Replacement for DOTween's DG.Tweening (DOTween is not here): a tween interpolates over the frame loop's game time, with ease, delay and loops, and calls OnComplete; DOKill stops it.
 using System;
 using System.Collections.Generic;
+using DG.Tweening.Core;
 using UnityEngine;
 
 namespace DG.Tweening
 {
     public delegate void TweenCallback();
-
-    public delegate T DOGetter<out T>();
-
-    public delegate void DOSetter<in T>(T pNewValue);
 
     public enum Ease
     {
@@ -240,4 +237,11 @@ namespace DG.Tweening
             return TweenRunner.Kill(target, complete);
         }
     }
+}
+
+namespace DG.Tweening.Core
+{
+    public delegate T DOGetter<out T>();
+
+    public delegate void DOSetter<in T>(T pNewValue);
 }

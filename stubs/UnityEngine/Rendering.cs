@@ -9,6 +9,8 @@ namespace UnityEngine
         public Color backgroundColor { get; set; }
         public int cullingMask { get; set; } = -1;
         public RenderTexture targetTexture { get; set; }
+
+        public delegate void CameraCallback(Camera cam);
     }
 
     public enum CameraClearFlags

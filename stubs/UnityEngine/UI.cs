@@ -36,6 +36,8 @@ namespace UnityEngine
                 anchoredPosition += new Vector2(d.x * pivot.x, d.y * pivot.y);
             }
         }
+
+        public delegate void ReapplyDrivenProperties(RectTransform driven);
     }
 
     [RequireComponent(typeof(RectTransform))]
