@@ -89,7 +89,7 @@ namespace UnityEngine.EventSystems
     {
     }
 
-    public class PointerEventData
+    public class PointerEventData : BaseEventData
     {
     }
 }
