@@ -167,6 +167,7 @@ namespace LuaInterface
             object value = ToVarObject(L, pos);
             if (value == null || value is byte[]) return (byte[])value;
             if (value is LuaByteBuffer b) return b.buffer;
+            if (value is LuaTable) return (byte[])CheckObject(L, pos, typeof(byte[]));   // a byte[] pushed as a table
             throw BadArgument(L, pos, "string");
         }
 
