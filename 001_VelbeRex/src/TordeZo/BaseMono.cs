@@ -62,7 +62,7 @@ namespace TordeZo
         /// </summary>
         /// <param name="evtType">事件名</param>
         /// <param name="callback">回调方法</param>
-        public void RemoveListener(string evtType, EventListener.Delegate callback)
+        public void RemoveListener(string evtType, EventListener.Delegate callback = null)
         {
             if (_eventDispatcher != null)
                 _eventDispatcher.RemoveListener(evtType, callback);

@@ -59,7 +59,7 @@ namespace VelbeRex.CYTERIA
 
                         loginApi = string.Format("{0}&{1}", loginApi, App.GetServerTime().ToString("####"));
 
-                        TordeZo.SingletonMono<PopupManager>.Instance.ShowLoading(TordeZo.Singleton<TordeZo.LanguageManager>.Instance.Get("Login.LoginGameTips"), loading: "LoginGameLoading");
+                        TordeZo.SingletonMono<PopupManager>.Instance.ShowLoading(TordeZo.Singleton<TordeZo.LanguageManager>.Instance.Get("Login.LoginGameTips"), id: "LoginGameLoading");
                         TordeZo.Singleton<TordeZo.ResourceManager>.Instance.LoadJson(loginApi, (jsonData) =>
                         {
                             // The loading overlay is closed by its key before the result is
@@ -72,7 +72,7 @@ namespace VelbeRex.CYTERIA
                             // returns to login through QuitGame.
                             if (string.IsNullOrEmpty(userCode))
                             {
-                                TordeZo.SingletonMono<PopupManager>.Instance.ShowToast(TordeZo.Singleton<TordeZo.LanguageManager>.Instance.Get("Login.LoginFailed"), delay: 4f);
+                                TordeZo.SingletonMono<PopupManager>.Instance.ShowToast(TordeZo.Singleton<TordeZo.LanguageManager>.Instance.Get("Login.LoginFailed"), closeDelay: 4f);
                                 SendNotification("QuitGame");
                                 return;
                             }

@@ -103,7 +103,7 @@ namespace VelbeRex.CYTERIA
 					gameConfigUrl += "&param=" +
 					                 (string.IsNullOrEmpty(App.startUpParam) ? "YOUR_APP_ID" : App.startUpParam);
 					SceneUtils.UnloadAllScenes();
-					Singleton<UIManager>.Instance.CloseAll(true, null, typeof(StartUpMediator).Name);
+					Singleton<UIManager>.Instance.CloseAll(true, null, new string[] { typeof(StartUpMediator).Name });
 					
 					
 					Singleton<ResourceManager>.Instance.LoadJson(gameConfigUrl,
@@ -268,7 +268,7 @@ namespace VelbeRex.CYTERIA
 			{
 				_imgSplashBg.DOKill(false);
 			}
-			Singleton<UIManager>.Instance.CloseAll(true, null, typeof(StartUpMediator).Name);
+			Singleton<UIManager>.Instance.CloseAll(true, null, new string[] { typeof(StartUpMediator).Name });
 			ExecuteStartUpMediator();
 			if (_imgSplashBg != null)
 			{

@@ -32,7 +32,7 @@ namespace VelbeRex.CYTERIA.UI
         private Text _txtMessage;
         private static List<string> _listNotifications = new List<string>
         {
-            AutoNotificationName.SetAlertData
+            PopupNoti.SetAlertData
         };
         #endregion
 
@@ -88,7 +88,7 @@ namespace VelbeRex.CYTERIA.UI
             if (!isStarted || state != ViewState.Show) return;
             switch (notification.name)
             {
-                case AutoNotificationName.SetAlertData:
+                case PopupNoti.SetAlertData:
                     Show(notification.body as Data);
                     break;
                 default:

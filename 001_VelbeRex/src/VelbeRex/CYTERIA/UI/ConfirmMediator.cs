@@ -29,7 +29,7 @@ namespace VelbeRex.CYTERIA.UI
         private Text _txtMessage;
         private static List<string> _listNotifications = new List<string>
         {
-            AutoNotificationName.SetConfirmData
+            PopupNoti.SetConfirmData
         };
         #endregion
 
@@ -87,7 +87,7 @@ namespace VelbeRex.CYTERIA.UI
             if (!isStarted || state != ViewState.Show) return;
             switch (notification.name)
             {
-                case AutoNotificationName.SetConfirmData:
+                case PopupNoti.SetConfirmData:
                     Show(notification.body as Data);
                     break;
                 default:

@@ -63,7 +63,7 @@ namespace VelbeRex.CYTERIA.UI
         private bool _inited = false;
         private static List<string> _listNotifications = new List<string>
         {
-            AutoNotificationName.OnShowGuide,
+            NotiConst.OnShowGuide,
         };
         #endregion
 
@@ -127,7 +127,7 @@ namespace VelbeRex.CYTERIA.UI
             if (!isStarted || state != ViewState.Show) return;
             switch (notification.name)
             {
-                case AutoNotificationName.OnShowGuide:
+                case NotiConst.OnShowGuide:
                     //panel没了，弹窗会跟着没，直接弹窗不受影响
                     _uiManager.CloseChilds(MediatorName);
                     var data = notification.body as Data;
@@ -222,7 +222,7 @@ namespace VelbeRex.CYTERIA.UI
                     if (mediator != null)
                     {
                         mediator.AddListener("OnStateChangeStart", OnStoryStateChange);
-                        SendNotification(AutoNotificationName.OnShowStory, newData);
+                        SendNotification(NotiConst.OnShowStory, newData);
                     }
                 });
             }
@@ -252,7 +252,7 @@ namespace VelbeRex.CYTERIA.UI
             if (missionId > 0)
             {
                 //缺少mission_id字段的引导需要发这个通知
-                SendNotification(AutoNotificationName.OnCompleteMission, missionId);
+                SendNotification(NotiConst.OnCompleteMission, missionId);
             }
             var mask = data.GetInt("mask");
             // Steps with a mask value above 1 stop here, after any mission completion has been

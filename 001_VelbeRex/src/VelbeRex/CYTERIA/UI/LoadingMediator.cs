@@ -22,7 +22,7 @@ namespace VelbeRex.CYTERIA.UI
         private LoadingProgressBar _progressBar;
         private static List<string> _listNotifications = new List<string>
         {
-            AutoNotificationName.SetLoadingData,
+            PopupNoti.SetLoadingData,
         };
         #endregion
 
@@ -73,7 +73,7 @@ namespace VelbeRex.CYTERIA.UI
             if (!isStarted || state != ViewState.Show) return;
             switch (notification.name)
             {
-                case AutoNotificationName.SetLoadingData:
+                case PopupNoti.SetLoadingData:
                     // Uses a hard cast, unlike the other popups, so a body that is not a Data
                     // throws instead of being ignored.
                     var data = (Data)notification.body;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using VelbeRex.CYTERIA.Highlights.Core.Ai;
 using VelbeRex.CYTERIA.Highlights.Object;
-using VelbeRex.CYTERIA.Highlights.Config;
 
 namespace VelbeRex.CYTERIA.Highlights.Ai
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using VelbeRex.CYTERIA.Highlights.Object;
-using VelbeRex.CYTERIA.Highlights.Util;
 using VelbeRex.CYTERIA.Highlights.Core.Ai;
 
 namespace VelbeRex.CYTERIA.Highlights.Ai

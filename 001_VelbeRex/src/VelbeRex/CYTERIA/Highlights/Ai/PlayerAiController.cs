@@ -1,9 +1,6 @@
 using UnityEngine;
 using VelbeRex.CYTERIA.Highlights.Core.Ai;
 using VelbeRex.CYTERIA.Highlights.Object;
-using VelbeRex.CYTERIA.Highlights.Config;
-using VelbeRex.CYTERIA.Highlights.Data;
-using VelbeRex.CYTERIA.Highlights.Util;
 
 namespace VelbeRex.CYTERIA.Highlights.Ai
 {

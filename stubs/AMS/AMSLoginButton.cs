@@ -1,0 +1,158 @@
+// Stand-in for the sign-in SDK's AMSLoginButton (the SDK is not here): a component on a login
+// button object whose onClick calls Login(). Login signs in at the Galtenix web service through
+// 002_amsdll's signed URLs, Amsdll.md5Guest_Login() for a guest (UDID) and
+// Amsdll.md5Social_Login(socialId, socialToken) for a social account, read with UnityEngine.WWW
+// (whose web stand-in answers from the folder that VELBEREX_WEB names, so nothing remote is
+// contacted), and hands what it got to the static `callback`.
+//
+// Answer format: a JSON object {"token": "...", "id": "...", "pwd": "..."}; numbers are taken as
+// their text, a missing member is empty. An error, or an answer without a token, is logged and
+// `callback` is not called.
+//
+// A social sign-in while the signed-in account is a guest (SetLoginType(LoginType.UDID), as the
+// bind panel does) binds that guest: it is reported as LoginType.BIND. A guest sign-in keeps the
+// id and password it got, as SetGaltenixId/SetGaltenixPwd do for saved ones.
+using System;
+using System.Collections;
+using System.Text.Json;
+using UnityEngine;
+
+public class AMSLoginButton : MonoBehaviour
+{
+    public enum LoginType
+    {
+        // A guest account, bound to this device.
+        UDID,
+        // A social (Facebook) account.
+        FACEBOOK,
+        // The guest account bound to a social account.
+        BIND,
+    }
+
+    // Called with the sign-in's type, token, account id and password (the password is the
+    // guest's; empty for others).
+    public static Action<LoginType, string, string, string> callback;
+
+    private static string _galtenixId = string.Empty;
+    private static string _galtenixPwd = string.Empty;
+    private static LoginType? _currentLoginType;
+
+    // The sign-in this button does.
+    public LoginType loginType = LoginType.UDID;
+
+    // The social account's id and token, which the social SDK would give.
+    public string socialId = string.Empty;
+    public string socialToken = string.Empty;
+
+    private bool _isLoggingIn;
+
+    public static void SetGaltenixId(string id)
+    {
+        _galtenixId = id ?? string.Empty;
+    }
+
+    public static void SetGaltenixPwd(string pwd)
+    {
+        _galtenixPwd = pwd ?? string.Empty;
+    }
+
+    // The kind of account signed in now.
+    public static void SetLoginType(LoginType type)
+    {
+        _currentLoginType = type;
+    }
+
+    // Starts the sign-in; a click while one runs is ignored.
+    public void Login()
+    {
+        if (_isLoggingIn)
+        {
+            return;
+        }
+        _isLoggingIn = true;
+        StartCoroutine(LoginRoutine());
+    }
+
+    private IEnumerator LoginRoutine()
+    {
+        bool isGuest = loginType == LoginType.UDID;
+        string url = isGuest ? amsdll.Amsdll.md5Guest_Login() : amsdll.Amsdll.md5Social_Login(socialId, socialToken);
+        WWW www = new WWW(url);
+        yield return www;
+        _isLoggingIn = false;
+
+        if (!string.IsNullOrEmpty(www.error))
+        {
+            Debug.LogError("AMSLoginButton: sign-in failed: " + www.error);
+            yield break;
+        }
+
+        string token, id, pwd;
+        if (!TryReadAnswer(www.text, out token, out id, out pwd))
+        {
+            Debug.LogError("AMSLoginButton: sign-in answer not understood: " + www.text);
+            yield break;
+        }
+
+        LoginType resultType = loginType;
+        if (isGuest)
+        {
+            _galtenixId = id;
+            _galtenixPwd = pwd;
+        }
+        else if (_currentLoginType == LoginType.UDID && !string.IsNullOrEmpty(_galtenixId))
+        {
+            resultType = LoginType.BIND;
+        }
+        // After a bind the account is the social one.
+        _currentLoginType = loginType;
+
+        if (callback != null)
+        {
+            callback(resultType, token, id, pwd);
+        }
+    }
+
+    private static bool TryReadAnswer(string text, out string token, out string id, out string pwd)
+    {
+        token = id = pwd = string.Empty;
+        try
+        {
+            using (JsonDocument document = JsonDocument.Parse(text))
+            {
+                JsonElement root = document.RootElement;
+                if (root.ValueKind != JsonValueKind.Object)
+                {
+                    return false;
+                }
+                token = Member(root, "token");
+                id = Member(root, "id");
+                pwd = Member(root, "pwd");
+                return token.Length > 0;
+            }
+        }
+        catch (JsonException)
+        {
+            return false;
+        }
+    }
+
+    private static string Member(JsonElement root, string name)
+    {
+        JsonElement value;
+        if (!root.TryGetProperty(name, out value))
+        {
+            return string.Empty;
+        }
+        switch (value.ValueKind)
+        {
+            case JsonValueKind.String:
+                return value.GetString();
+            case JsonValueKind.Null:
+            case JsonValueKind.Undefined:
+                return string.Empty;
+            default:
+                return value.GetRawText();
+        }
+    }
+}
