@@ -9,9 +9,8 @@
 // their text, a missing member is empty. An error, or an answer without a token, is logged and
 // `callback` is not called.
 //
-// A social sign-in while the signed-in account is a guest (SetLoginType(LoginType.UDID), as the
-// bind panel does) binds that guest: it is reported as LoginType.BIND. A guest sign-in keeps the
-// id and password it got, as SetGaltenixId/SetGaltenixPwd do for saved ones.
+// A button of type BIND signs in with the social account, which binds the guest; a guest sign-in
+// keeps the id and password it got, as SetGaltenixId/SetGaltenixPwd do for saved ones.
 using System;
 using System.Collections;
 using System.Text.Json;
@@ -23,8 +22,6 @@ public class AMSLoginButton : MonoBehaviour
     {
         // A guest account, bound to this device.
         UDID,
-        // A social (Facebook) account.
-        FACEBOOK,
         // The guest account bound to a social account.
         BIND,
     }
@@ -94,22 +91,16 @@ public class AMSLoginButton : MonoBehaviour
             yield break;
         }
 
-        LoginType resultType = loginType;
         if (isGuest)
         {
             _galtenixId = id;
             _galtenixPwd = pwd;
         }
-        else if (_currentLoginType == LoginType.UDID && !string.IsNullOrEmpty(_galtenixId))
-        {
-            resultType = LoginType.BIND;
-        }
-        // After a bind the account is the social one.
         _currentLoginType = loginType;
 
         if (callback != null)
         {
-            callback(resultType, token, id, pwd);
+            callback(loginType, token, id, pwd);
         }
     }
 
