@@ -30,6 +30,7 @@ namespace DG.Tweening
         internal LoopType loopType;
         internal Ease ease = Ease.OutQuad;
         internal TweenCallback onComplete;
+        internal TweenCallback onUpdate;
         private float elapsed;
         private bool started;
         internal bool killed;
@@ -63,6 +64,7 @@ namespace DG.Tweening
             int current = done ? loops - 1 : loop;
             float p = done || duration <= 0f ? 1f : (t - loop * duration) / duration;
             Apply(Evaluate(loopType == LoopType.Yoyo && current % 2 == 1 ? 1f - p : p));
+            onUpdate?.Invoke();
             if (done)
             {
                 killed = true;
@@ -221,9 +223,16 @@ namespace DG.Tweening
             t.onComplete = action;
             return t;
         }
+
+        // Called each frame the tween moves its target.
+        public static T OnUpdate<T>(this T t, TweenCallback action) where T : Tween
+        {
+            t.onUpdate = action;
+            return t;
+        }
     }
 
-    public static class ShortcutExtensions
+    public static partial class ShortcutExtensions
     {
         public static Tweener DOSizeDelta(this RectTransform target, Vector2 endValue, float duration)
         {

@@ -8,7 +8,7 @@ namespace UnityEngine
     {
     }
 
-    [AttributeUsage(AttributeTargets.Field)]
+    [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property)]
     public sealed class HideInInspector : Attribute
     {
     }
@@ -34,6 +34,11 @@ namespace UnityEngine
         public RequireComponent(Type requiredComponent)
         {
             types = new[] { requiredComponent };
+        }
+
+        public RequireComponent(Type requiredComponent, Type requiredComponent2)
+        {
+            types = new[] { requiredComponent, requiredComponent2 };
         }
     }
 

@@ -45,8 +45,22 @@ namespace UnityEngine
 
     public class AsyncOperation : YieldInstruction
     {
-        public bool isDone { get; protected internal set; }
-        public float progress { get; protected internal set; }
+        private bool _isDone;
+        private float _progress;
+        // When above 0: done (progress 1) once the frame loop reaches this frame.
+        internal int doneAtFrame;
+
+        public bool isDone
+        {
+            get { return _isDone || (doneAtFrame > 0 && Time.frameCount >= doneAtFrame); }
+            protected internal set { _isDone = value; }
+        }
+
+        public float progress
+        {
+            get { return doneAtFrame > 0 && isDone ? 1f : _progress; }
+            protected internal set { _progress = value; }
+        }
     }
 
     public sealed class Coroutine : YieldInstruction

@@ -86,6 +86,7 @@ namespace UnityEngine
             QuitRequested = false;
             Time.Reset();
             Input.Reset();
+            SceneManagement.SceneManager.Reset();
             PlayerPrefs.Unload();
         }
 

@@ -1,8 +1,40 @@
-// Stand-in for the Unity engine's UI InputField and its OnValidateInput callback type (the engine is not here).
+// Stand-in for the Unity engine's UI InputField and its OnValidateInput callback type: a new text invokes onValueChanged; the start ends an edit with onEndEdit (the engine is not here).
+using System;
+using UnityEngine.Events;
+
 namespace UnityEngine.UI
 {
-    public class InputField : UnityEngine.EventSystems.UIBehaviour
+    public class InputField : Selectable
     {
         public delegate char OnValidateInput(string text, int charIndex, char addedChar);
+
+        [Serializable]
+        public class SubmitEvent : UnityEvent<string>
+        {
+        }
+
+        [Serializable]
+        public class OnChangeEvent : UnityEvent<string>
+        {
+        }
+
+        private string _text = string.Empty;
+
+        public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
+        public OnChangeEvent onValueChanged { get; set; } = new OnChangeEvent();
+
+        public string text
+        {
+            get { return _text; }
+            set
+            {
+                value = value ?? string.Empty;
+                if (value != _text)
+                {
+                    _text = value;
+                    onValueChanged.Invoke(value);
+                }
+            }
+        }
     }
 }

@@ -106,6 +106,11 @@ namespace UnityEngine
         internal bool awoken;
         internal bool started;
 
+        public static void print(object message)
+        {
+            Debug.Log(message);
+        }
+
         public void Invoke(string methodName, float time)
         {
             FrameLoop.AddInvoke(this, methodName, time, -1f);

@@ -9,8 +9,68 @@ namespace UnityEngine
         public Color backgroundColor { get; set; }
         public int cullingMask { get; set; } = -1;
         public RenderTexture targetTexture { get; set; }
+        // Vertical, in degrees.
+        public float fieldOfView { get; set; } = 60f;
 
         public delegate void CameraCallback(Camera cam);
+
+        // The first active camera tagged "MainCamera".
+        public static Camera main
+        {
+            get { return System.Array.Find(FindObjectsOfType<Camera>(), c => c.enabled && c.gameObject.tag == "MainCamera"); }
+        }
+
+        private float pixelWidth
+        {
+            get { return targetTexture != null ? targetTexture.width : Screen.width; }
+        }
+
+        private float pixelHeight
+        {
+            get { return targetTexture != null ? targetTexture.height : Screen.height; }
+        }
+
+        // Half the view's height at distance 1 (perspective) or in units (orthographic).
+        private float HalfHeight
+        {
+            get { return orthographic ? orthographicSize : (float)System.Math.Tan(fieldOfView * System.Math.PI / 360.0); }
+        }
+
+        // Pixels from the lower left; z is the distance in front of the camera. The camera looks
+        // along its +z.
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            Vector3 p = Quaternion.Inverse(transform.rotation) * (position - transform.position);
+            float h = HalfHeight, aspect = pixelWidth / pixelHeight;
+            float d = orthographic ? 1f : p.z;
+            if (d == 0f)
+            {
+                d = 1e-6f;
+            }
+            return new Vector3((p.x / (d * h * aspect) + 1f) * 0.5f * pixelWidth, (p.y / (d * h) + 1f) * 0.5f * pixelHeight, p.z);
+        }
+
+        public Ray ScreenPointToRay(Vector3 position)
+        {
+            float h = HalfHeight, aspect = pixelWidth / pixelHeight;
+            float x = (position.x / pixelWidth * 2f - 1f) * h * aspect, y = (position.y / pixelHeight * 2f - 1f) * h;
+            Quaternion q = transform.rotation;
+            return orthographic
+                ? new Ray(transform.position + q * new Vector3(x, y, 0f), q * new Vector3(0f, 0f, 1f))
+                : new Ray(transform.position, q * new Vector3(x, y, 1f));
+        }
+    }
+
+    public struct Ray
+    {
+        public Ray(Vector3 origin, Vector3 direction)
+        {
+            this.origin = origin;
+            this.direction = direction.normalized;
+        }
+
+        public Vector3 origin { get; set; }
+        public Vector3 direction { get; set; }
     }
 
     public enum CameraClearFlags
@@ -24,6 +84,9 @@ namespace UnityEngine
         private Sprite()
         {
         }
+
+        // In pixels of its texture; a placeholder has none.
+        public Rect rect { get; private set; }
     }
 
     public class Texture : Object

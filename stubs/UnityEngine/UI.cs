@@ -15,6 +15,19 @@ namespace UnityEngine
         {
         }
 
+        // In local space around the pivot; the size is sizeDelta plus the anchors' share of the
+        // parent's rect (of the screen for a root).
+        public Rect rect
+        {
+            get
+            {
+                Vector2 parentSize = parent is RectTransform p ? new Vector2(p.rect.width, p.rect.height) : new Vector2(Screen.width, Screen.height);
+                float w = sizeDelta.x + (anchorMax.x - anchorMin.x) * parentSize.x;
+                float h = sizeDelta.y + (anchorMax.y - anchorMin.y) * parentSize.y;
+                return new Rect(-pivot.x * w, -pivot.y * h, w, h);
+            }
+        }
+
         public Vector2 offsetMin
         {
             get { return anchoredPosition - new Vector2(sizeDelta.x * pivot.x, sizeDelta.y * pivot.y); }
@@ -87,10 +100,25 @@ namespace UnityEngine.EventSystems
 {
     public abstract class UIBehaviour : MonoBehaviour
     {
+        protected virtual void OnEnable()
+        {
+        }
+
+        protected virtual void OnRectTransformDimensionsChange()
+        {
+        }
+
+        public virtual bool IsActive()
+        {
+            return isActiveAndEnabled;
+        }
     }
 
     public class PointerEventData : BaseEventData
     {
+        public Vector2 position { get; set; }
+        public Vector2 delta { get; set; }
+        public GameObject pointerPress { get; set; }
     }
 }
 
@@ -102,6 +130,21 @@ namespace UnityEngine.UI
         public virtual Color color { get; set; } = Color.white;
         public virtual Material material { get; set; }
         public bool raycastTarget { get; set; } = true;
+
+        protected static Texture2D s_WhiteTexture
+        {
+            get { return Texture2D.whiteTexture; }
+        }
+
+        public virtual Texture mainTexture
+        {
+            get { return s_WhiteTexture; }
+        }
+
+        // Nothing is drawn: no material to rebuild.
+        protected virtual void UpdateMaterial()
+        {
+        }
     }
 
     public abstract class MaskableGraphic : Graphic
@@ -112,6 +155,21 @@ namespace UnityEngine.UI
     {
         public virtual string text { get; set; } = string.Empty;
         public TextAnchor alignment { get; set; }
+        public int fontSize { get; set; } = 14;
+
+        // No fonts here: each character is half the font size wide.
+        public virtual float preferredWidth
+        {
+            get
+            {
+                int longest = 0;
+                foreach (string line in (text ?? string.Empty).Split('\n'))
+                {
+                    longest = System.Math.Max(longest, line.Length);
+                }
+                return longest * fontSize * 0.5f;
+            }
+        }
 
         public TextGenerator cachedTextGenerator
         {
@@ -122,6 +180,15 @@ namespace UnityEngine.UI
     public class Image : MaskableGraphic
     {
         public Sprite sprite { get; set; }
+
+        // The sprite's size in pixels.
+        public virtual void SetNativeSize()
+        {
+            if (sprite != null && sprite.rect.width > 0f)
+            {
+                ((RectTransform)transform).sizeDelta = new Vector2(sprite.rect.width, sprite.rect.height);
+            }
+        }
     }
 
     public class RawImage : MaskableGraphic
@@ -129,18 +196,33 @@ namespace UnityEngine.UI
         public Texture texture { get; set; }
     }
 
+    // A new value, clamped to min..max, invokes onValueChanged.
     [RequireComponent(typeof(RectTransform))]
     public class Slider : UnityEngine.EventSystems.UIBehaviour
     {
+        [System.Serializable]
+        public class SliderEvent : UnityEngine.Events.UnityEvent<float>
+        {
+        }
+
         private float _value;
 
         public float minValue { get; set; }
         public float maxValue { get; set; } = 1f;
+        public SliderEvent onValueChanged { get; set; } = new SliderEvent();
 
         public float value
         {
             get { return _value; }
-            set { _value = Mathf.Clamp(value, minValue, maxValue); }
+            set
+            {
+                float v = Mathf.Clamp(value, minValue, maxValue);
+                if (v != _value)
+                {
+                    _value = v;
+                    onValueChanged.Invoke(v);
+                }
+            }
         }
     }
 

@@ -67,6 +67,12 @@ namespace UnityEngine
             get { return _assetBundle ?? (_assetBundle = AssetBundle.Open(url, _bytes)); }
         }
 
+        // %XX escapes and "+" for a space.
+        public static string UnEscapeURL(string s)
+        {
+            return s == null ? null : Uri.UnescapeDataString(s.Replace('+', ' '));
+        }
+
         private static string LocalFile(string url)
         {
             int scheme = url.IndexOf("://", StringComparison.Ordinal);
