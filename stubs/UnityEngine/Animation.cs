@@ -14,6 +14,16 @@ namespace UnityEngine
 
         public float speed { get; set; } = 1f;
 
+        // The state playing, and how far into it it started.
+        public string playingState { get; private set; }
+        public float playingStartTime { get; private set; }
+
+        public void PlayInFixedTime(string stateName, int layer, float fixedTime)
+        {
+            playingState = stateName;
+            playingStartTime = fixedTime;
+        }
+
         // Ready once on an active object.
         public bool isInitialized
         {

@@ -8,6 +8,8 @@ namespace UnityEngine.UI
     {
         public delegate char OnValidateInput(string text, int charIndex, char addedChar);
 
+        public Text textComponent { get; set; }
+
         [Serializable]
         public class SubmitEvent : UnityEvent<string>
         {

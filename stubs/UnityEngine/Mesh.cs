@@ -8,6 +8,14 @@ namespace UnityEngine
         private List<int[]> submeshes = new List<int[]> { new int[0] };
 
         public Vector3[] vertices { get; set; } = new Vector3[0];
+        public Vector2[] uv { get; set; } = new Vector2[0];
+
+        public void Clear()
+        {
+            vertices = new Vector3[0];
+            uv = new Vector2[0];
+            submeshes = new List<int[]> { new int[0] };
+        }
 
         public int subMeshCount
         {

@@ -87,6 +87,8 @@ namespace UnityEngine
 
         // In pixels of its texture; a placeholder has none.
         public Rect rect { get; private set; }
+
+        public Rect textureRect { get { return rect; } }
     }
 
     public class Texture : Object
@@ -94,6 +96,9 @@ namespace UnityEngine
         protected Texture()
         {
         }
+
+        public virtual int width { get { return 0; } }
+        public virtual int height { get { return 0; } }
     }
 
     public sealed class RenderTexture : Texture

@@ -17,8 +17,9 @@ namespace UnityEngine
         // Row by row from the lower left, as in the engine.
         private Color[] pixels;
 
-        public int width { get; private set; }
-        public int height { get; private set; }
+        public override int width { get { return _width; } }
+        public override int height { get { return _height; } }
+        private int _width, _height;
         public TextureFormat format { get; private set; }
 
         // A placeholder (art loaded from Resources) has no pixels.
@@ -33,8 +34,8 @@ namespace UnityEngine
 
         public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain)
         {
-            this.width = width;
-            this.height = height;
+            _width = width;
+            _height = height;
             format = textureFormat;
             pixels = new Color[width * height];
         }

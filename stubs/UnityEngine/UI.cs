@@ -104,6 +104,14 @@ namespace UnityEngine.EventSystems
         {
         }
 
+        protected virtual void OnDisable()
+        {
+        }
+
+        protected virtual void OnDestroy()
+        {
+        }
+
         protected virtual void OnRectTransformDimensionsChange()
         {
         }
@@ -119,6 +127,7 @@ namespace UnityEngine.EventSystems
         public Vector2 position { get; set; }
         public Vector2 delta { get; set; }
         public GameObject pointerPress { get; set; }
+        public Camera pressEventCamera { get; set; }
     }
 }
 
@@ -145,6 +154,26 @@ namespace UnityEngine.UI
         protected virtual void UpdateMaterial()
         {
         }
+
+        public RectTransform rectTransform
+        {
+            get { return transform as RectTransform; }
+        }
+
+        public CanvasRenderer canvasRenderer
+        {
+            get { return GetComponent<CanvasRenderer>() ?? gameObject.AddComponent<CanvasRenderer>(); }
+        }
+
+        // The mesh is built again at once: there is no canvas to wait for.
+        public virtual void SetVerticesDirty()
+        {
+            OnPopulateMesh(new VertexHelper());
+        }
+
+        protected virtual void OnPopulateMesh(VertexHelper toFill)
+        {
+        }
     }
 
     public abstract class MaskableGraphic : Graphic
@@ -153,7 +182,18 @@ namespace UnityEngine.UI
 
     public class Text : MaskableGraphic
     {
-        public virtual string text { get; set; } = string.Empty;
+        [SerializeField]
+        protected string m_Text = string.Empty;
+
+        public virtual string text
+        {
+            get { return m_Text; }
+            set
+            {
+                m_Text = value ?? string.Empty;
+                SetVerticesDirty();
+            }
+        }
         public TextAnchor alignment { get; set; }
         public int fontSize { get; set; } = 14;
 
@@ -168,6 +208,24 @@ namespace UnityEngine.UI
                     longest = System.Math.Max(longest, line.Length);
                 }
                 return longest * fontSize * 0.5f;
+            }
+        }
+
+        // No fonts here: a quad of four vertices per character, each half the font size wide, on
+        // lines fontSize apart.
+        protected override void OnPopulateMesh(VertexHelper toFill)
+        {
+            float w = fontSize * 0.5f, x = 0f, y = 0f;
+            foreach (char c in m_Text ?? string.Empty)
+            {
+                if (c == '\n')
+                {
+                    x = 0f;
+                    y -= fontSize;
+                    continue;
+                }
+                toFill.AddQuad(new Vector3(x, y + fontSize), new Vector3(x + w, y + fontSize), new Vector3(x + w, y), new Vector3(x, y));
+                x += w;
             }
         }
 

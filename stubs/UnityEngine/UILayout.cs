@@ -11,6 +11,12 @@ namespace UnityEngine
 
     public sealed class CanvasRenderer : Component
     {
+        public Mesh mesh { get; private set; }
+
+        public void SetMesh(Mesh mesh)
+        {
+            this.mesh = mesh;
+        }
     }
 }
 

@@ -3,7 +3,6 @@ namespace VelbeRex.CYTERIA.UI
 	using UnityEngine;
 	using UnityEngine.UI;
 	using UnityEngine.Serialization;
-	using I2.Loc;
 	using TordeZo;
 	using UnityEngine.Events;
 

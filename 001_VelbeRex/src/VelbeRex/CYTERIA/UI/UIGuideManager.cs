@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using TordeZo;
-using UnityEngine.Assertions;
 
 namespace VelbeRex.CYTERIA.UI{
 
