@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class Animator : Behaviour
+    public class Animator : Experimental.Director.DirectorPlayer
     {
         // Run-time state, not copied by Instantiate.
         private sealed class Parameters : Dictionary<string, object>

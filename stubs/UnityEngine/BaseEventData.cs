@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's EventSystems.BaseEventData (the engine is not here).
 namespace UnityEngine.EventSystems
 {
-    public class BaseEventData
+    public class BaseEventData : AbstractEventData
     {
     }
 }

@@ -256,7 +256,7 @@ namespace UnityEngine.UI
 
     // A new value, clamped to min..max, invokes onValueChanged.
     [RequireComponent(typeof(RectTransform))]
-    public class Slider : UnityEngine.EventSystems.UIBehaviour
+    public class Slider : Selectable
     {
         [System.Serializable]
         public class SliderEvent : UnityEngine.Events.UnityEvent<float>

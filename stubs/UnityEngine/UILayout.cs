@@ -55,7 +55,7 @@ namespace UnityEngine.UI
     }
 
     // The children one above the other.
-    public class VerticalLayoutGroup : LayoutGroup
+    public class VerticalLayoutGroup : HorizontalOrVerticalLayoutGroup
     {
         public float spacing { get; set; }
 

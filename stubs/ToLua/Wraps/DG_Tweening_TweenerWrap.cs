@@ -1,0 +1,12 @@
+// Stand-in for tolua#'s generated wrap of DG.Tweening.Tweener: registers the type (no Lua script calls its members yet).
+using LuaInterface;
+
+public class DG_Tweening_TweenerWrap
+{
+    public static void Register(LuaState L)
+    {
+        L.BeginClass(typeof(DG.Tweening.Tweener), typeof(DG.Tweening.Tween));
+        L.RegFunction("__tostring", ToLua.op_ToString);
+        L.EndClass();
+    }
+}

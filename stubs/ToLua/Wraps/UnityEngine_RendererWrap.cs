@@ -1,0 +1,12 @@
+// Stand-in for tolua#'s generated wrap of UnityEngine.Renderer: registers the type (no Lua script calls its members yet).
+using LuaInterface;
+
+public class UnityEngine_RendererWrap
+{
+    public static void Register(LuaState L)
+    {
+        L.BeginClass(typeof(UnityEngine.Renderer), typeof(UnityEngine.Component));
+        L.RegFunction("__tostring", ToLua.op_ToString);
+        L.EndClass();
+    }
+}

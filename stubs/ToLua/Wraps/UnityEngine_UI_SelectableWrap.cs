@@ -1,0 +1,12 @@
+// Stand-in for tolua#'s generated wrap of UnityEngine.UI.Selectable: registers the type (no Lua script calls its members yet).
+using LuaInterface;
+
+public class UnityEngine_UI_SelectableWrap
+{
+    public static void Register(LuaState L)
+    {
+        L.BeginClass(typeof(UnityEngine.UI.Selectable), typeof(UnityEngine.EventSystems.UIBehaviour));
+        L.RegFunction("__tostring", ToLua.op_ToString);
+        L.EndClass();
+    }
+}
