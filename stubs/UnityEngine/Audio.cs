@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's AudioSource and Microphone: nothing is heard or recorded, but playback and recording positions advance with the frame loop's unscaled time (the engine is not here).
+// Stand-in for the Unity engine's AudioSource and Microphone: nothing is heard and the microphone's input is a steady tone, but playback and recording positions advance with the frame loop's unscaled time (the engine is not here).
 using System;
 
 namespace UnityEngine
@@ -116,37 +116,52 @@ namespace UnityEngine
         }
     }
 
-    // One input device. A recording's clip holds silence; its position advances with the frame
-    // loop's unscaled time and wraps when looping, else the recording ends at the clip's end.
+    // The input devices: one by default; a test may set none (no microphone) or others. A
+    // recording's clip fills with the input as frames pass: a steady tone (InputHz at InputLevel,
+    // a voice's stand-in), written up to the position whenever the recording is looked at. The
+    // position advances with the frame loop's unscaled time and wraps when looping, else the
+    // recording ends at the clip's end; End keeps what the clip holds. With no device, Start
+    // gives null.
     public static class Microphone
     {
+        public const float InputLevel = 0.5f;
+        public const float InputHz = 440f;
         private static AudioClip recording;
         private static bool looping;
         private static double startedAt;
+        private static long written;
 
-        public static string[] devices
-        {
-            get { return new[] { "Microphone" }; }
-        }
+        public static string[] devices { get; set; } = { "Default Microphone" };
 
         public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency)
         {
+            End(deviceName);
+            if (devices == null || devices.Length == 0)
+            {
+                return null;
+            }
             recording = AudioClip.Create("Microphone", lengthSec * frequency, 1, frequency, false);
             looping = loop;
             startedAt = Time.unscaledTime;
+            written = 0;
             return recording;
         }
 
         public static void End(string deviceName)
         {
+            IsRecording(deviceName);
             recording = null;
         }
 
         public static bool IsRecording(string deviceName)
         {
-            if (recording != null && !looping && Elapsed() >= recording.samples)
+            if (recording != null)
             {
-                recording = null;
+                Fill();
+                if (!looping && Elapsed() >= recording.samples)
+                {
+                    recording = null;
+                }
             }
             return recording != null;
         }
@@ -165,6 +180,24 @@ namespace UnityEngine
         private static long Elapsed()
         {
             return (long)((Time.unscaledTime - startedAt) * recording.frequency);
+        }
+
+        // The input from the last sample written up to the position (a clip's length at most).
+        private static void Fill()
+        {
+            long end = looping ? Elapsed() : Math.Min(Elapsed(), recording.samples);
+            long from = Math.Max(written, end - recording.samples);
+            if (end <= from || recording.samples == 0)
+            {
+                return;
+            }
+            var input = new float[end - from];
+            for (long i = from; i < end; i++)
+            {
+                input[i - from] = InputLevel * (float)Math.Sin(2 * Math.PI * InputHz * i / recording.frequency);
+            }
+            recording.SetData(input, (int)(from % recording.samples));
+            written = end;
         }
     }
 }

@@ -10,15 +10,23 @@ namespace UnityEngine
         public delegate void PCMSetPositionCallback(int position);
 
         // Interleaved: samples * channels values.
-        private float[] data = new float[0];
+        private readonly float[] data;
 
         public int samples { get; private set; }
-        public int channels { get; private set; } = 1;
-        public int frequency { get; private set; } = 44100;
+        public int channels { get; private set; }
+        public int frequency { get; private set; }
 
-        // A placeholder clip (art loaded from Resources) is empty: 0 seconds.
-        private AudioClip()
+        // A placeholder clip (art loaded from Resources) is one second of silence at 44100 Hz.
+        private AudioClip() : this(44100, 1, 44100)
         {
+        }
+
+        private AudioClip(int samples, int channels, int frequency)
+        {
+            this.samples = samples;
+            this.channels = channels;
+            this.frequency = frequency;
+            data = new float[samples * channels];
         }
 
         public float length
@@ -32,14 +40,7 @@ namespace UnityEngine
             {
                 throw new ArgumentException("Invalid clip: " + lengthSamples + " samples, " + channels + " channels, " + frequency + " Hz.");
             }
-            return new AudioClip
-            {
-                name = name,
-                samples = lengthSamples,
-                channels = channels,
-                frequency = frequency,
-                data = new float[lengthSamples * channels]
-            };
+            return new AudioClip(lengthSamples, channels, frequency) { name = name };
         }
 
         // From the sample offsetSamples on, wrapping at the clip's end.

@@ -42,9 +42,9 @@ namespace VelbeRex.CYTERIA {
                     // Fills the gap from the previous decoded sample linearly; the last slot of
                     // each group holds the exact received sample.
                     if (compressRate > 1 && i > 0 && k < compressRate -1) {
-                        // With i even, (i - 1) / 2 is the previous sample index, and pi is the
-                        // last slot of its group.
-                        int pi = ((i - 1) / 2) * compressRate;
+                        // pi, the slot just before this group, is the last slot of the previous
+                        // group: the previous received sample.
+                        int pi = outI - 1;
                         v = samples[pi] + (sample - samples[pi]) * (k + 1) / compressRate;
                     }
                     samples[outI + k] = v;
