@@ -7,9 +7,9 @@
 // Components are type names, simple or full (any loaded assembly); a path may come on several
 // lines. A line may end with one setting "Type.member=value" of the component of that type on that
 // object: the value runs to the end of the line and becomes the member's type (string, number, bool,
-// enum name), or "@path" names an object of the same view (the GameObject or its component of the
-// member's type). Settings are made once the whole tree is built. Blank lines and lines starting
-// with "#" are skipped.
+// enum name, "x,y,z" for a vector), or "@path" names an object of the same view (the GameObject or
+// its component of the member's type). Settings are made once the whole tree is built. Blank lines
+// and lines starting with "#" are skipped.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -149,6 +149,11 @@ namespace UnityEngine
             {
                 GameObject go = At(root, value.Substring(1), false);
                 return go == null || type == typeof(GameObject) ? go : (object)go.GetComponent(type);
+            }
+            if (type.IsValueType && !type.IsPrimitive && value.Contains(","))
+            {
+                // "x,y,z": a vector, colour or quaternion made by its constructor of floats.
+                return Activator.CreateInstance(type, Array.ConvertAll(value.Split(','), v => (object)float.Parse(v, CultureInfo.InvariantCulture)));
             }
             if (type.IsEnum)
             {

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using VelbeRex.CYTERIA.Highlights.Core.Utils;
 
 namespace VelbeRex.CYTERIA.Highlights.Waypoint
 {
@@ -224,16 +225,87 @@ namespace VelbeRex.CYTERIA.Highlights.Waypoint
             return -1;
         }
 
+        /// <summary>
+        /// A circuit whose items were not stored with it (a view) takes them from its children.
+        /// </summary>
+        private void Awake()
+        {
+            if (waypoints.Length == 0)
+                InitWaypointItems();
+        }
+
+        /// <summary>
+        /// Times the items and samples the routes from the items' positions: each item holds its
+        /// segment to the next one (distance, duration, velocity by lockType); enter times add up
+        /// the durations; each segment gives accuracy routes, on a Catmull-Rom curve when
+        /// smoothRoute, timed by the item's acceleration. A closed loop also runs back to item 0.
+        /// </summary>
         public void SetDirty()
         {
+            WaypointItem[] items = waypoints;
+            int len = items.Length, segments = closedLoop ? len : len - 1;
+            _points = new Vector3[len];
+            _distances = new float[len];
+            for (int i = 0; i < len; i++)
+            {
+                _points[i] = items[i].transform.position;
+                _distances[i] = i == 0 ? 0 : _distances[i - 1] + Vector3.Distance(_points[i - 1], _points[i]);
+            }
+            totalDistance = len > 0 ? _distances[len - 1] : 0;
+
+            var list = new System.Collections.Generic.List<WaypointRoute>();
+            float time = 0;
+            for (int i = 0; i < len; i++)
+            {
+                WaypointItem item = items[i];
+                item.enterTime = time;
+                item.distance = i < segments ? Vector3.Distance(_points[i], _points[(i + 1) % len]) : 0;
+                if (item.lockType == WaypointItem.LockTypes.LockSpeed && item.velocity > 0)
+                    item.duration = item.distance / item.velocity;
+                else
+                    item.velocity = item.duration > 0 ? item.distance / item.duration : 0;
+                if (i >= segments)
+                    break;
+                // The neighbours shaping the curve: around the loop, or held at the ends.
+                Vector3 p0 = _points[closedLoop ? (i - 1 + len) % len : Mathf.Max(i - 1, 0)], p2 = _points[(i + 1) % len];
+                Vector3 p3 = _points[closedLoop ? (i + 2) % len : Mathf.Min(i + 2, len - 1)];
+                for (int k = 0, steps = Mathf.Max(1, accuracy); k < steps; k++)
+                {
+                    float t = (float)k / steps;
+                    Vector3 position = smoothRoute ? MathUtils.CatmullRom(p0, _points[i], p2, p3, t) : Vector3.Lerp(_points[i], p2, t);
+                    float offset = item.acceleration == 0 ? t * item.duration
+                        : MathUtils.GetTimeByVelocityAndDistance(item.velocity, item.acceleration, t * item.distance, item.distance);
+                    list.Add(new WaypointRoute(i, position, time + offset));
+                }
+                time += item.duration;
+            }
+            if (len > 0)
+                list.Add(new WaypointRoute(segments % len, _points[segments % len], time));
+
+            pointList.routes = list.ToArray();
+            _routeDistances = new float[pointList.routes.Length];
+            for (int i = 1; i < _routeDistances.Length; i++)
+                _routeDistances[i] = _routeDistances[i - 1] + Vector3.Distance(pointList.routes[i - 1].position, pointList.routes[i].position);
         }
 
         public void SetWaypointName()
         {
         }
 
+        /// <summary>
+        /// The items are the WaypointItems on the circuit's children, in sibling order.
+        /// </summary>
         public void InitWaypointItems()
         {
+            var items = new System.Collections.Generic.List<WaypointItem>();
+            for (int i = 0; i < transform.childCount; i++)
+            {
+                WaypointItem item = transform.GetChild(i).GetComponent<WaypointItem>();
+                if (item)
+                    items.Add(item);
+            }
+            pointList.items = items.ToArray();
+            SetDirty();
         }
 
         public bool IfDrawingGizmosSelected()

@@ -35,7 +35,7 @@ namespace VelbeRex.CYTERIA.Highlights.Waypoint
         private int _lastPointIndex = -1;
 
         [HideInInspector]
-        public AiTarget aiTarget;
+        public AiTarget aiTarget = new AiTarget();
 
         [SerializeField]
         private WaypointCircuit _circuit;
@@ -69,8 +69,8 @@ namespace VelbeRex.CYTERIA.Highlights.Waypoint
             set
             {
                 _clock = value;
-                // Setting the clock also passes it to aiTarget, so aiTarget must already exist;
-                // Init creates it.
+                // Setting the clock also passes it to aiTarget, which exists from the start, so a
+                // tracker made this frame (before its Start and Init) takes it too.
                 aiTarget.clock = _clock;
             }
         }
