@@ -16,17 +16,23 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-static class Program
+public static class Program
 {
     const float FrameTime = 1f / 30f;
 
-    static int Main()
+    // The start scene's objects: the UI root and the GameStarter with its component (the tests make them too).
+    public static void CreateStartScene()
     {
         var uiRoot = new GameObject(TordeZo.FrameworkConst.UIRootName);
         uiRoot.AddComponent<Canvas>();
         uiRoot.AddComponent<GraphicRaycaster>();
         uiRoot.AddComponent<VelbeRex.CYTERIA.UICanvasScaler>();
         new GameObject("GameStarter").AddComponent<VelbeRex.CYTERIA.GameStarter>();
+    }
+
+    static int Main()
+    {
+        CreateStartScene();
 
         var commands = new BlockingCollection<string>();
         new Thread(() =>
@@ -64,7 +70,7 @@ static class Program
         string[] words = line.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
         string command = words.Length > 0 ? words[0] : string.Empty;
         string arg = words.Length > 1 ? line.Substring(line.IndexOf(' ') + 1).Trim() : string.Empty;
-        GameObject target = words.Length > 1 ? GameObject.Find(words[1]) : null;
+        GameObject target = words.Length > 1 ? Find(words[1]) : null;
         switch (command)
         {
             case "":
@@ -109,6 +115,29 @@ static class Program
                 break;
         }
         return true;
+    }
+
+    // The object at a path as `screen` prints it: a name may hold "/" (a pooled view is named after
+    // its asset path, e.g. "UICanvas/Layer1/ui/login/loginentrancepanel/BtnGuest").
+    static GameObject Find(string path)
+    {
+        GameObject root = GameObject.Find(path.Split('/')[0]);
+        Transform t = root != null ? Find(root.transform, path.Substring(root.name.Length).TrimStart('/')) : null;
+        return t != null ? t.gameObject : null;
+    }
+
+    static Transform Find(Transform t, string rest)
+    {
+        for (int i = 0; rest.Length > 0 && t != null && i < t.childCount; i++)
+        {
+            string name = t.GetChild(i).name;
+            if (rest == name || rest.StartsWith(name + "/", StringComparison.Ordinal))
+            {
+                Transform found = Find(t.GetChild(i), rest.Substring(name.Length).TrimStart('/'));
+                if (found != null) return found;
+            }
+        }
+        return rest.Length == 0 ? t : null;
     }
 
     // One line an active object: its path, its UI components and its text.

@@ -34,6 +34,12 @@ namespace UnityEngine
             return gameObject.GetComponent(type);
         }
 
+        // The first component whose type has this exact name.
+        public Component GetComponent(string type)
+        {
+            return gameObject.components.Find(c => c.GetType().Name == type);
+        }
+
         public Component[] GetComponents(Type type)
         {
             return gameObject.GetComponents(type);

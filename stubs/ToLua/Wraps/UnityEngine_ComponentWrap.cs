@@ -1,4 +1,5 @@
-// Stand-in for tolua#'s generated wrap of UnityEngine.Component: registers the type (no Lua script calls its members yet).
+// Stand-in for tolua#'s generated wrap of UnityEngine.Component: registers the type and the members the project's Lua scripts call.
+using System;
 using LuaInterface;
 
 public class UnityEngine_ComponentWrap
@@ -6,7 +7,26 @@ public class UnityEngine_ComponentWrap
     public static void Register(LuaState L)
     {
         L.BeginClass(typeof(UnityEngine.Component), typeof(UnityEngine.Object));
+        L.RegFunction("GetComponent", GetComponent);
         L.RegFunction("__tostring", ToLua.op_ToString);
         L.EndClass();
+    }
+
+    [MonoPInvokeCallback(typeof(LuaCSFunction))]
+    static int GetComponent(IntPtr L)
+    {
+        try
+        {
+            ToLua.CheckArgsCount(L, 2);
+            UnityEngine.Component obj = (UnityEngine.Component)ToLua.CheckObject<UnityEngine.Component>(L, 1);
+            string arg0 = ToLua.CheckString(L, 2);
+            UnityEngine.Component o = obj.GetComponent(arg0);
+            ToLua.Push(L, o);
+            return 1;
+        }
+        catch (Exception e)
+        {
+            return LuaDLL.toluaL_exception(L, e);
+        }
     }
 }

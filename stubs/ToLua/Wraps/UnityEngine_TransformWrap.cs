@@ -1,4 +1,5 @@
-// Stand-in for tolua#'s generated wrap of UnityEngine.Transform: registers the type (no Lua script calls its members yet).
+// Stand-in for tolua#'s generated wrap of UnityEngine.Transform: registers the type and the members the project's Lua scripts call.
+using System;
 using LuaInterface;
 
 public class UnityEngine_TransformWrap
@@ -6,7 +7,26 @@ public class UnityEngine_TransformWrap
     public static void Register(LuaState L)
     {
         L.BeginClass(typeof(UnityEngine.Transform), typeof(UnityEngine.Component));
+        L.RegFunction("Find", Find);
         L.RegFunction("__tostring", ToLua.op_ToString);
         L.EndClass();
+    }
+
+    [MonoPInvokeCallback(typeof(LuaCSFunction))]
+    static int Find(IntPtr L)
+    {
+        try
+        {
+            ToLua.CheckArgsCount(L, 2);
+            UnityEngine.Transform obj = (UnityEngine.Transform)ToLua.CheckObject<UnityEngine.Transform>(L, 1);
+            string arg0 = ToLua.CheckString(L, 2);
+            UnityEngine.Transform o = obj.Find(arg0);
+            ToLua.Push(L, o);
+            return 1;
+        }
+        catch (Exception e)
+        {
+            return LuaDLL.toluaL_exception(L, e);
+        }
     }
 }
