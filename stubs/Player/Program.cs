@@ -119,7 +119,7 @@ public static class Program
 
     // The object at a path as `screen` prints it: a name may hold "/" (a pooled view is named after
     // its asset path, e.g. "UICanvas/Layer1/ui/login/loginentrancepanel/BtnGuest").
-    static GameObject Find(string path)
+    public static GameObject Find(string path)
     {
         GameObject root = GameObject.Find(path.Split('/')[0]);
         Transform t = root != null ? Find(root.transform, path.Substring(root.name.Length).TrimStart('/')) : null;

@@ -161,7 +161,7 @@ namespace VelbeRex.CYTERIA
 		/// <summary>
 		/// 服务器时间调整,[本机时间 - 服务器时间]
 		/// </summary>
-		private static float _adjustTime = 0;
+		private static double _adjustTime = 0;
 		public static void SetServerTime(long serverTime)
 		{
 			// Stores local minus server time. GetServerTime subtracts it, so serverTime must be in
