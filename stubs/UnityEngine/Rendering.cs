@@ -110,8 +110,8 @@ namespace UnityEngine
             this.depth = depth;
         }
 
-        public int width { get; set; }
-        public int height { get; set; }
+        public new int width { get; set; }
+        public new int height { get; set; }
         public int depth { get; set; }
         public int antiAliasing { get; set; } = 1;
     }
