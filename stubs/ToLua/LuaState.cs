@@ -1,4 +1,4 @@
-// Replaces tolua#'s LuaState (tolua# is not here) and hands on to KeraLua (Lua 5.4): state, module/class registration, object map.
+// Replaces tolua#'s LuaState (tolua# is not here) and hands on to KeraLua (Lua 5.4): state, module/class registration, object map, print to the console.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -91,6 +91,18 @@ return M, wrap, newclass, setmetatable({}, { __mode = 'v' })";
             PushWrapped(ToLua.CallDelegate);
             L.RawSet(-3);
             L.Pop(1);
+            PushWrapped(Print);
+            L.SetGlobal("print");
+        }
+
+        // tolua#'s print goes to the log: here to the console, the values through tostring, tab-separated.
+        static int Print(IntPtr ptr)
+        {
+            Lua l = Lua.FromIntPtr(ptr);
+            var parts = new string[l.GetTop()];
+            for (int i = 0; i < parts.Length; i++) parts[i] = l.ToString(i + 1, true);
+            Console.WriteLine(string.Join("\t", parts));
+            return 0;
         }
 
         /// <summary>The LuaState of a state or of one of its coroutines.</summary>

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's UnityEngine.EventSystems: handler interfaces, EventSystem with the Click entry, EventTrigger (the engine is not here).
+// Stand-in for the Unity engine's UnityEngine.EventSystems: handler interfaces, EventSystem with the Click and Drag entries, EventTrigger (the engine is not here).
 using System;
 using System.Collections.Generic;
 using UnityEngine.Events;
@@ -103,6 +103,41 @@ namespace UnityEngine.EventSystems
                 Execute<IPointerUpHandler>(pressed, h => h.OnPointerUp(data));
             }
             return ExecuteHierarchy<IPointerClickHandler>(go, h => h.OnPointerClick(data)) != null || pressed != null;
+        }
+
+        // A drag of go by delta with the mouse, as the event system sends it: OnBeginDrag to the
+        // first object from go up its parents that handles dragging, the mouse moves by delta and
+        // OnDrag follows; over dropTarget (when given) OnPointerEnter, then on release OnDrop to the
+        // first drop handler from dropTarget up, then OnEndDrag to the dragged object and
+        // OnPointerExit. False when nothing took the drag.
+        public static bool Drag(GameObject go, Vector2 delta, GameObject dropTarget)
+        {
+            if (go == null || !go.activeInHierarchy)
+            {
+                return false;
+            }
+            var data = new PointerEventData { position = Input.mousePosition };
+            GameObject dragged = ExecuteHierarchy<IBeginDragHandler>(go, h => h.OnBeginDrag(data));
+            if (dragged == null)
+            {
+                return false;
+            }
+            Input.mousePosition += new Vector3(delta.x, delta.y);
+            data.position = Input.mousePosition;
+            data.delta = delta;
+            Execute<IDragHandler>(dragged, h => h.OnDrag(data));
+            data.delta = Vector2.zero;
+            if (dropTarget != null)
+            {
+                ExecuteHierarchy<IPointerEnterHandler>(dropTarget, h => h.OnPointerEnter(data));
+                ExecuteHierarchy<IDropHandler>(dropTarget, h => h.OnDrop(data));
+            }
+            Execute<IEndDragHandler>(dragged, h => h.OnEndDrag(data));
+            if (dropTarget != null)
+            {
+                ExecuteHierarchy<IPointerExitHandler>(dropTarget, h => h.OnPointerExit(data));
+            }
+            return true;
         }
 
         // The object that handled the event, or null.

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's UI InputField and its OnValidateInput callback type: a new text invokes onValueChanged; the start ends an edit with onEndEdit (the engine is not here).
+// Stand-in for the Unity engine's UI InputField and its OnValidateInput callback type: a new text shows in textComponent and invokes onValueChanged; the start ends an edit with onEndEdit (the engine is not here).
 using System;
 using UnityEngine.Events;
 
@@ -34,6 +34,10 @@ namespace UnityEngine.UI
                 if (value != _text)
                 {
                     _text = value;
+                    if (textComponent != null)
+                    {
+                        textComponent.text = value;
+                    }
                     onValueChanged.Invoke(value);
                 }
             }

@@ -89,6 +89,14 @@ namespace UnityEngine
         public Rect rect { get; private set; }
 
         public Rect textureRect { get { return rect; } }
+
+        public Texture2D texture { get; private set; }
+
+        // The part rect (in pixels) of texture.
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
+        {
+            return new Sprite { texture = texture, rect = rect };
+        }
     }
 
     public class Texture : Object

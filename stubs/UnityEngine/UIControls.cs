@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's UI controls (Selectable, Button, Toggle, ScrollRect): they hold what the code sets and call their events (the engine is not here).
+// Stand-in for the Unity engine's UI controls (Selectable, Button, Toggle, ScrollRect): they hold what the code sets and call their events; a ScrollRect moves its content (the engine is not here).
 using System;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
@@ -96,7 +96,9 @@ namespace UnityEngine.UI
         public RectTransform content { get; set; }
         public ScrollRectEvent onValueChanged { get; set; } = new ScrollRectEvent();
 
-        // (0, 0) the lower left end, (1, 1) the upper right; a new value invokes onValueChanged.
+        // (0, 0) the lower left end, (1, 1) the upper right; a new value moves the content in its
+        // parent (the viewport) so that the same share of its hidden length lies below and left of
+        // the viewport, then invokes onValueChanged.
         public Vector2 normalizedPosition
         {
             get { return _normalizedPosition; }
@@ -105,9 +107,25 @@ namespace UnityEngine.UI
                 if (_normalizedPosition != value)
                 {
                     _normalizedPosition = value;
+                    MoveContent();
                     onValueChanged.Invoke(value);
                 }
             }
+        }
+
+        // Per axis, from the content's min edge = the viewport's min edge - value * hidden length.
+        private void MoveContent()
+        {
+            RectTransform view = content == null ? null : content.parent as RectTransform;
+            if (view == null)
+            {
+                return;
+            }
+            Rect v = view.rect, c = content.rect;
+            Vector2 amin = content.anchorMin, amax = content.anchorMax, pivot = content.pivot;
+            float x = -(amin.x + (amax.x - amin.x) * pivot.x) * v.width - _normalizedPosition.x * (c.width - v.width) + pivot.x * c.width;
+            float y = -(amin.y + (amax.y - amin.y) * pivot.y) * v.height - _normalizedPosition.y * (c.height - v.height) + pivot.y * c.height;
+            content.anchoredPosition = new Vector2(x, y);
         }
 
         public float horizontalNormalizedPosition
@@ -126,8 +144,17 @@ namespace UnityEngine.UI
         {
         }
 
+        // The content follows the pointer: dragged up by d it shows d further down.
         public virtual void OnDrag(PointerEventData eventData)
         {
+            RectTransform view = content == null ? null : content.parent as RectTransform;
+            if (view == null)
+            {
+                return;
+            }
+            float hx = content.rect.width - view.rect.width, hy = content.rect.height - view.rect.height;
+            normalizedPosition = new Vector2(hx > 0f ? Mathf.Clamp01(_normalizedPosition.x - eventData.delta.x / hx) : _normalizedPosition.x,
+                hy > 0f ? Mathf.Clamp01(_normalizedPosition.y - eventData.delta.y / hy) : _normalizedPosition.y);
         }
 
         public virtual void OnEndDrag(PointerEventData eventData)

@@ -7,7 +7,7 @@
 // Components are type names, simple or full (any loaded assembly); a path may come on several
 // lines. A line may end with one setting "Type.member=value" of the component of that type on that
 // object: the value runs to the end of the line and becomes the member's type (string, number, bool,
-// enum name), or "@path" names an object of the same view (the GameObject or its component of the
+// enum name, "x,y" for a Vector2), or "@path" names an object of the same view (the GameObject or its component of the
 // member's type). Settings are made once the whole tree is built. Blank lines and lines starting
 // with "#" are skipped.
 using System;
@@ -153,6 +153,11 @@ namespace UnityEngine
             if (type.IsEnum)
             {
                 return Enum.Parse(type, value, true);
+            }
+            if (type == typeof(Vector2))
+            {
+                string[] xy = value.Split(',');
+                return new Vector2(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture));
             }
             return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }

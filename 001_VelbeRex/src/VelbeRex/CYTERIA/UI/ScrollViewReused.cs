@@ -897,7 +897,7 @@ public class Events
 
             int count = _listItem.Count; //只有实例化的ScrollViewItem才能调用_scrollView.SetDataCount
             // Shown items only need shifting when none exist yet or one of them is at or past the
-            // last data index.
+            // last data index or the insertion point.
             bool changed = count == 0;
             if (!changed)
             {
@@ -905,7 +905,7 @@ public class Events
                 for (int i = count - 1; i >= 0; --i)
                 {
                     ScrollViewItem item = _listItem[i];
-                    if (item.Index >= _dataCount - 1)
+                    if (item.Index >= _dataCount - 1 || item.Index >= itemIndex)
                     {
                         changed = true;
                         break;
