@@ -23,7 +23,7 @@ public class CombineMesh : MonoBehaviour
                 continue;
             }
             combines[i].mesh = filter.sharedMesh;
-            combines[i].transform = filter.transform.localToWorldMatrix * myTransform;
+            combines[i].transform = myTransform * filter.transform.localToWorldMatrix;
             // The source renderers are hidden so the geometry is not drawn twice.
             renderer.enabled = false;
             materials[i] = renderer.sharedMaterial;

@@ -88,6 +88,316 @@ Flow/Item/Label Text
             return Object.Instantiate(Resources.Load<GameObject>(ViewFiles.Folder + "/" + name));
         }
 
+        class Listener : Mediator
+        {
+            public readonly System.Collections.Generic.List<string> heard = new System.Collections.Generic.List<string>();
+            public Listener() : base("WidgetTests.Listener") { }
+            public override System.Collections.Generic.IList<string> ListNotifications() { return new[] { "OnBeginDrag", "OnEndDrag", "OnDrop" }; }
+            public override void HandleNotification(INotification notification) { heard.Add(notification.name); }
+        }
+
+        [Fact]
+        public void AnItemDraggedOntoADroppableIsDroppedAndOneDroppedElsewhereGoesBack()
+        {
+            FrameLoop.Reset();
+            using (new ViewFiles(("Drag", ". RectTransform\nItem Image DraggableItem\nSlot Image DroppableItem\n")))
+            {
+                StartScene();
+                var listener = new Listener();
+                Facade.Instance.RegisterMediator(listener);
+                GameObject view = Open("Drag");
+                var item = view.transform.Find("Item").GetComponent<DraggableItem>();
+                var slot = view.transform.Find("Slot").GetComponent<DroppableItem>();
+                item.transform.position = new Vector3(100f, 100f);
+                var log = new System.Collections.Generic.List<string>();
+                EventUtils.AddListener(item, EventTriggerType.BeginDrag, () => log.Add("begin"));
+                EventUtils.AddListener(item, EventTriggerType.Drag, () => log.Add("drag at " + item.dragTransform.position));
+                EventUtils.AddListener(item, EventTriggerType.EndDrag, () => log.Add("end"));
+                EventUtils.AddListener(slot, EventTriggerType.PointerEnter, () => log.Add("enter"));
+                EventUtils.AddListener(slot, EventTriggerType.Drop, () => log.Add("drop"));
+                Run(1);
+
+                Input.mousePosition = item.transform.position;
+                Assert.True(EventSystem.Drag(item.gameObject, new Vector2(30f, 40f), slot.gameObject));
+                Run(3);
+                Assert.Equal(new[] { "begin", "drag at " + new Vector3(130f, 140f), "enter", "drop", "end" }, log);
+                Assert.Equal(new[] { "OnBeginDrag", "OnDrop", "OnEndDrag" }, listener.heard);
+                Assert.False(DraggableItem.isDragging);
+
+                Input.mousePosition = item.transform.position;
+                Assert.True(EventSystem.Drag(item.gameObject, new Vector2(50f, 0f), null));
+                RectTransform copy = item.dragTransform;
+                Assert.Equal(new Vector3(150f, 100f), copy.position);
+                Run(15);
+                Assert.Equal(new Vector3(100f, 100f), copy.position);
+                Assert.False(copy.gameObject.activeInHierarchy);
+                Assert.Equal(new Vector3(100f, 100f), item.transform.position);
+                Facade.Instance.RemoveMediator(listener.MediatorName);
+            }
+        }
+
+        [Fact]
+        public void FuncItemsFollowFuncModelAndBadgesFollowItsNotifications()
+        {
+            FrameLoop.Reset();
+            using (new ViewFiles(("Funcs", ". RectTransform\nShop Image UIFuncItem UIFuncItem.flag=Shop\nMail Image UIFuncItem UIFuncItem.flag=mail\n")))
+            {
+                StartScene();
+                LuaManager lua = BoundLua();
+                lua.RunCode(@"
+                    FuncModel = { open = { shop = true }, notify = { shop = '3' } }
+                    function FuncModel.OnFuncItemEnabled(item) item:SetActive(FuncModel.open[item.flag:lower()] == true) end
+                    function FuncModel.OnFuncItemNotify(flags)
+                        local icons = VelbeRex.CYTERIA.UI.NotifyIconManager.Instance
+                        for flag, number in pairs(FuncModel.notify) do icons:ShowNotifyIcon(flag, number, true) end
+                    end", "WidgetTests");
+                App.managersInited = true;
+                try
+                {
+                    GameObject view = Open("Funcs");
+                    Run(5);
+                    var shop = view.transform.Find("Shop").GetComponent<UIFuncItem>();
+                    var mail = view.transform.Find("Mail").GetComponent<UIFuncItem>();
+                    Assert.True(shop.isActived);
+                    Assert.Equal(1f, shop.GetComponent<CanvasGroup>().alpha);
+                    Assert.False(mail.isActived);
+                    Assert.Equal(0f, mail.GetComponent<CanvasGroup>().alpha);
+                    Assert.True(mail.GetComponent<LayoutElement>().ignoreLayout);
+                    Assert.Same(shop, UIFuncItem.GetItem("SHOP"));
+
+                    Transform badge = shop.transform.Find(NotifyIcon.IconName);
+                    Assert.True(badge.gameObject.activeSelf);
+                    Assert.Equal("3", badge.GetComponent<NotifyIcon>().txtNumber.text);
+                    Assert.Null(mail.transform.Find(NotifyIcon.IconName));
+
+                    lua.RunCode("FuncModel.notify.shop = '0' VelbeRex.CYTERIA.UI.NotifyIconManager.Instance:Check('shop')", "WidgetTests");
+                    Run(5);
+                    Assert.False(badge.gameObject.activeSelf);
+                }
+                finally
+                {
+                    App.managersInited = false;
+                }
+            }
+        }
+
+        [Fact]
+        public void SpriteAndLinkTextsShowTheirSpritesLinksAndImages()
+        {
+            FrameLoop.Reset();
+            using (new ViewFiles(("Texts", @"
+. RectTransform
+Sprite SpriteText
+Graphic SpriteGraphic SpriteGraphic.targetSpriteText=@Sprite
+Graphic SpriteGraphic.indexType=ByName
+Link LinkImageText
+Input SpriteInputField
+Input/Text SpriteText
+Input/Graphic SpriteGraphic SpriteGraphic.targetSpriteText=@Input/Text
+Input/Graphic SpriteGraphic.indexType=ByName
+Input SpriteInputField.textComponent=@Input/Text
+")))
+            {
+                StartScene();
+                LuaManager lua = BoundLua();
+                typeof(StartUpCommand).GetMethod("InitializeManagers", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                App.managersInited = false;
+                var loaded = new System.Collections.Generic.List<string>();
+                LinkImageText.asyncActionLoadImage = (image, path) => loaded.Add(path + " " + image.transform.localPosition);
+                var texture = new Texture2D(64, 32);
+                var asset = new SpriteAsset { texSource = texture, listSpriteInfo = new System.Collections.Generic.List<SpriteInfo>
+                {
+                    new SpriteInfo { id = "Smile", sprite = Sprite.Create(texture, new Rect(0f, 0f, 32f, 32f), Vector2.zero) },
+                    new SpriteInfo { id = "Star", sprite = Sprite.Create(texture, new Rect(32f, 0f, 32f, 32f), Vector2.zero) },
+                } };
+                GameObject view = Open("Texts");
+                foreach (SpriteGraphic g in view.GetComponentsInChildren<SpriteGraphic>())
+                {
+                    g.spriteAsset = asset;
+                }
+                Run(1);
+
+                // Each character is a quad half the font size (14) wide: the tag at 3 starts at x 21.
+                var text = view.transform.Find("Sprite").GetComponent<SpriteText>();
+                text.text = "Hi <quad name=star size=14 width=1 />!";
+                Mesh mesh = view.transform.Find("Graphic").GetComponent<CanvasRenderer>().mesh;
+                Assert.Equal(new[] { new Vector3(21f, 14f), new Vector3(28f, 14f), new Vector3(28f, 0f), new Vector3(21f, 0f) }, mesh.vertices);
+                Assert.Equal(new[] { new Vector2(0.5f, 1f), new Vector2(1f, 1f), new Vector2(1f, 0f), new Vector2(0.5f, 0f) }, mesh.uv);
+
+                var input = view.transform.Find("Input").GetComponent<SpriteInputField>();
+                input.text = "<quad name=smile size=14 />";
+                Mesh typed = view.transform.Find("Input/Graphic").GetComponent<CanvasRenderer>().mesh;
+                Assert.Equal(new[] { new Vector2(0f, 1f), new Vector2(0.5f, 1f), new Vector2(0.5f, 0f), new Vector2(0f, 0f) }, typed.uv);
+
+                var link = view.transform.Find("Link").GetComponent<LinkImageText>();
+                link.text = "Go <a href=lua:linked='yes'>here</a> or <a href=https://velberex.example/news>there</a><quad name=UI/Icon size=14 />";
+                Assert.Equal(new[] { "UI/Icon " + new Vector3(115.5f, 7f) }, loaded);
+                var output = new StringWriter();
+                TextWriter stdout = Console.Out;
+                Console.SetOut(output);
+                try
+                {
+                    Input.mousePosition = link.transform.position + new Vector3(25f, 7f);
+                    Assert.True(EventSystem.Click(link.gameObject));
+                    Input.mousePosition = link.transform.position + new Vector3(90f, 7f);
+                    Assert.True(EventSystem.Click(link.gameObject));
+                }
+                finally
+                {
+                    Console.SetOut(stdout);
+                }
+                Assert.Equal("yes", lua.RunCode<string>("return linked"));
+                Assert.Contains("OpenURL: https://velberex.example/news", output.ToString());
+            }
+        }
+
+        [Fact]
+        public void TheLuaConsoleRunsWhatIsTypedAndShowsItsOutputOrItsError()
+        {
+            FrameLoop.Reset();
+            StartScene();
+            LuaManager lua = BoundLua();
+            var ui = Singleton<UIManager>.Instance;
+            string name = ui.Open<LuaDebugMediator>();
+            Run(10);
+            Transform panel = ((LuaDebugMediator)ui.GetMediator(name)).ViewObject.transform.Find("Panel");
+            var output = new StringWriter();
+            TextWriter stdout = Console.Out, stderr = Console.Error;
+            Console.SetOut(output);
+            Console.SetError(output);
+            try
+            {
+                panel.Find("Input").GetComponent<InputField>().text = "print('kick off', 1 + 1)";
+                Assert.True(EventSystem.Click(panel.Find("BtnRun").gameObject));
+                Assert.Contains("kick off\t2", output.ToString());
+                panel.Find("Input").GetComponent<InputField>().text = "error('offside')";
+                Assert.True(EventSystem.Click(panel.Find("BtnRun").gameObject));
+                Assert.Contains("LuaException: [string \"LuaState.cs\"]:1: offside", output.ToString());
+            }
+            finally
+            {
+                Console.SetOut(stdout);
+                Console.SetError(stderr);
+            }
+            Assert.True(EventSystem.Click(panel.Find("BtnClose").gameObject));
+            Run(10);
+            Assert.False(panel.gameObject.activeInHierarchy);
+        }
+
+        [Fact]
+        public void TheSmallComponentsDoWhatTheirCodeSays()
+        {
+            FrameLoop.Reset();
+            using (new ViewFiles(("Misc", @"
+. RectTransform CanvasScaler UICanvasScaler CanvasScaler.uiScaleMode=ScaleWithScreenSize
+Clip Image MovieClip MovieClip.frameRate=10
+Toggle Toggle ToggleEventTrigger
+Fps Text ShowFps
+Car Animator MainSceneCarItem
+Mesh MeshFilter MeshRenderer CombineMesh
+Mesh/A MeshFilter MeshRenderer
+")))
+            {
+                int width = Screen.width, height = Screen.height;
+                Screen.width = 2000;
+                Screen.height = 1000;
+                try
+                {
+                    GameObject view = Open("Misc");
+                    var texture = new Texture2D(30, 10);
+                    var frames = new SpriteAsset { listSpriteInfo = new System.Collections.Generic.List<SpriteInfo>() };
+                    for (int i = 0; i < 3; i++)
+                    {
+                        frames.listSpriteInfo.Add(new SpriteInfo { id = "f" + i, sprite = Sprite.Create(texture, new Rect(i * 10f, 0f, 10f, 10f), Vector2.zero) });
+                    }
+                    var clip = view.transform.Find("Clip").GetComponent<MovieClip>();
+                    clip.spriteAsset = frames;
+                    var log = new System.Collections.Generic.List<string>();
+                    var trigger = view.transform.Find("Toggle").GetComponent<ToggleEventTrigger>();
+                    trigger.onChecked.AddListener(() => log.Add("checked"));
+                    trigger.onUnchecked.AddListener(() => log.Add("unchecked"));
+                    Transform root = view.transform.Find("Mesh"), a = root.Find("A");
+                    root.position = new Vector3(10f, 0f, 0f);
+                    root.localScale = new Vector3(2f, 2f, 2f);
+                    a.localPosition = new Vector3(1f, 0f, 0f);
+                    a.GetComponent<MeshFilter>().sharedMesh = new Mesh { vertices = new[] { Vector3.zero, Vector3.up, new Vector3(1f, 0f, 0f) }, triangles = new[] { 0, 1, 2 } };
+                    Run(1);
+
+                    Assert.Equal(900f, view.GetComponent<CanvasScaler>().referenceResolution.x, 0);
+                    Assert.Equal(new[] { new Vector3(1f, 0f), new Vector3(1f, 1f), new Vector3(2f, 0f) }, root.GetComponent<MeshFilter>().sharedMesh.vertices);
+                    Assert.False(a.GetComponent<MeshRenderer>().enabled);
+                    Assert.True(root.GetComponent<MeshRenderer>().enabled);
+
+                    // 10 frames a second over frames of 1/30 s: a new sprite every third frame, round again.
+                    clip.Play();
+                    var shown = new System.Collections.Generic.List<float>();
+                    for (int i = 0; i < 5; i++)
+                    {
+                        Run(3);
+                        shown.Add(clip.graphic.sprite.rect.x);
+                    }
+                    Assert.Equal(new[] { 10f, 20f, 0f, 10f, 20f }, shown);
+
+                    view.transform.Find("Toggle").GetComponent<Toggle>().isOn = true;
+                    Run(4);
+                    Assert.True(EventSystem.Click(view.transform.Find("Toggle").gameObject));
+                    Run(4);
+                    Assert.Equal(new[] { "unchecked", "checked", "unchecked" }, log);
+
+                    Run(15);
+                    Assert.Equal("FPS:30.00", view.transform.Find("Fps").GetComponent<Text>().text);
+
+                    view.transform.Find("Car").GetComponent<MainSceneCarItem>().Play(1f);
+                    var animator = view.transform.Find("Car").GetComponent<Animator>();
+                    Run(20);
+                    Assert.DoesNotContain(new[] { 1, 2, 3, 4, 5 }, i => animator.GetBool("CarWay" + i));
+                    Run(20);
+                    Assert.Contains(new[] { 1, 2, 3, 4, 5 }, i => animator.GetBool("CarWay" + i));
+                }
+                finally
+                {
+                    Screen.width = width;
+                    Screen.height = height;
+                }
+            }
+        }
+
+        [Fact]
+        public void EventUtilsAndGameUtilsGiveWhatTheirWrapsPromise()
+        {
+            FrameLoop.Reset();
+            StartScene();
+            LuaManager lua = BoundLua();
+            var button = new GameObject("Button").AddComponent<ButtonEx>();
+            var toggle = new GameObject("Toggle").AddComponent<Toggle>();
+            var level = new Data();
+            level.Set("level", "7");
+            Run(1);
+            lua.RunCode(@"
+                local G, E = VelbeRex.CYTERIA.GameUtils, VelbeRex.CYTERIA.EventUtils
+                function Format(level)
+                    return table.concat({ G.FormatNumber(999), G.FormatNumber(25000), G.FormatNumber(30000000), G.FormatFilesize(1536),
+                        G.FormatDateAs('yyyy-MM-dd HH:mm', 90000, true), G.Base64Encode('VelbeRex'), G.Md5Encode('abc'),
+                        ('%g'):format(TordeZo.Utils.CountFormula('{level} * 10 + 5', level)) }, ',')
+                end
+                function Hook(button, toggle)
+                    heard = {}
+                    E.AddClick(button, function() heard[#heard + 1] = 'click' end)
+                    E.AddListener(button, UnityEngine.EventSystems.EventTriggerType.PointerDown, function() heard[#heard + 1] = 'down' end)
+                    E.AddToggleChanged(toggle, function(on) heard[#heard + 1] = tostring(on) end)
+                end
+                function Unhook(button) E.RemoveClick(button) E.RemoveAllListeners(button, UnityEngine.EventSystems.EventTriggerType.PointerDown) end
+                function Heard() return table.concat(heard, ' ') end", "WidgetTests");
+            Assert.Equal("999,25K,30M,1.5KB,1970-01-02 01:00,VmVsYmVSZXg=,900150983cd24fb0d6963f7d28e17f72,75", Lua(lua, "Format", level));
+
+            lua.CallFunction(string.Empty, "Hook", false, button, toggle);
+            Assert.True(EventSystem.Click(button.gameObject));
+            Assert.True(EventSystem.Click(toggle.gameObject));
+            lua.CallFunction(string.Empty, "Unhook", false, button);
+            Assert.True(EventSystem.Click(button.gameObject));
+            Assert.Equal("down click true", Lua(lua, "Heard"));
+        }
+
         [Fact]
         public void ScrollViewsShowTheProvidersItemsThroughReusedItemViews()
         {

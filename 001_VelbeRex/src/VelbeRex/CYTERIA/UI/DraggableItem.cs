@@ -234,7 +234,9 @@ namespace VelbeRex.CYTERIA.UI
                     // not catch the pointer and hide drop targets underneath it.
                     if (graphicRaycaster != null) graphicRaycaster.enabled = false;
 
-                    if (this.objectToDrag == null)
+                    // An item that drags itself stays so on later drags, after objectToDrag was set
+                    // to it below.
+                    if (this.objectToDrag == null || this.objectToDrag == this.gameObject)
                     {
                         this._useOrignalPosition = true;
                         this.objectToDrag = this.gameObject;
