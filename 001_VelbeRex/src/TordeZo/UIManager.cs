@@ -319,13 +319,12 @@ namespace TordeZo
         /// </summary>
         public void DestroyMediator(String mediatorName, String assetPath = null)
         {
-            // The mediator is removed under the combined name, but _uiList is searched for the
-            // bare name, so the two match only when assetPath is empty.
+            // The mediator and its _uiList entry both go under the combined name.
             String name = MakeMediatorName(mediatorName, assetPath);
             facade.RemoveMediator(name);
 
-            if (_uiList.Contains(mediatorName))
-                _uiList.Remove(mediatorName);
+            if (_uiList.Contains(name))
+                _uiList.Remove(name);
         }
 
 
