@@ -76,7 +76,7 @@ public class VelbeRex_CYTERIA_SocketMessageManagerWrap
 			ToLua.CheckArgsCount(L, 3);
 			VelbeRex.CYTERIA.SocketMessageManager obj = (VelbeRex.CYTERIA.SocketMessageManager)ToLua.CheckObject<VelbeRex.CYTERIA.SocketMessageManager>(L, 1);
 			uint arg0 = (uint)LuaDLL.luaL_checknumber(L, 2);
-			LuaInterface.LuaByteBuffer arg1 = (LuaInterface.LuaByteBuffer)ToLua.CheckObject<LuaInterface.LuaByteBuffer>(L, 3);
+			LuaInterface.LuaByteBuffer arg1 = new LuaInterface.LuaByteBuffer(ToLua.CheckByteBuffer(L, 3));
 			obj.Send(arg0, arg1);
 			return 0;
 		}

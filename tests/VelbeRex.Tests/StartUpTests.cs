@@ -7,6 +7,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using VelbeRex.CYTERIA;
 using Xunit;
+using static VelbeRex.Tests.StartHelper;
 
 namespace VelbeRex.Tests
 {
@@ -14,27 +15,6 @@ namespace VelbeRex.Tests
     {
         const string Proxy = "UICanvas/Layer1/ui/common/proxypanel";
         const string LoginEntrance = "UICanvas/Layer1/ui/login/loginentrancepanel";
-
-        // The program started afresh in this process: the engine reset, the step flags StartUpCommand
-        // keeps in static fields cleared, the notification queue an earlier test may have started
-        // given its EventManager, then the start scene as the Player makes it.
-        static void StartProgram(string web)
-        {
-            Environment.SetEnvironmentVariable("VELBEREX_WEB", web);
-            FrameLoop.Reset();
-            foreach (FieldInfo f in typeof(StartUpCommand).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
-            {
-                f.SetValue(null, f.FieldType == typeof(bool) ? (object)false : null);
-            }
-            Assert.NotNull(EventManager.Instance);
-            Program.CreateStartScene();
-        }
-
-        static bool Active(string path)
-        {
-            GameObject go = Program.Find(path);
-            return go != null && go.activeInHierarchy;
-        }
 
         // Both cases in one test, in this order: a start in the same second as one whose config
         // fetch still fails would wait on that fetch (the loader takes one load of a path at a time).

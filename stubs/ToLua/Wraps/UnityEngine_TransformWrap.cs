@@ -8,6 +8,7 @@ public class UnityEngine_TransformWrap
     {
         L.BeginClass(typeof(UnityEngine.Transform), typeof(UnityEngine.Component));
         L.RegFunction("Find", Find);
+        L.RegFunction("SetParent", SetParent);
         L.RegFunction("__tostring", ToLua.op_ToString);
         L.EndClass();
     }
@@ -23,6 +24,24 @@ public class UnityEngine_TransformWrap
             UnityEngine.Transform o = obj.Find(arg0);
             ToLua.Push(L, o);
             return 1;
+        }
+        catch (Exception e)
+        {
+            return LuaDLL.toluaL_exception(L, e);
+        }
+    }
+
+    [MonoPInvokeCallback(typeof(LuaCSFunction))]
+    static int SetParent(IntPtr L)
+    {
+        try
+        {
+            ToLua.CheckArgsCount(L, 3);
+            UnityEngine.Transform obj = (UnityEngine.Transform)ToLua.CheckObject<UnityEngine.Transform>(L, 1);
+            UnityEngine.Transform arg0 = (UnityEngine.Transform)ToLua.CheckObject<UnityEngine.Transform>(L, 2);
+            bool arg1 = LuaDLL.luaL_checkboolean(L, 3);
+            obj.SetParent(arg0, arg1);
+            return 0;
         }
         catch (Exception e)
         {

@@ -17,12 +17,13 @@ namespace VelbeRex.CYTERIA
 
         public override void Execute(TordeZo.INotification notification)
         {
-            // A non-string body throws here. A null or empty ID is ignored.
+            // A non-string body throws here. A null, empty or unknown ID is ignored.
             var serverID = (string)notification.body;
             if (string.IsNullOrEmpty(serverID))
                 return;
 
-            App.EnterServer(serverID);
+            if (!App.EnterServer(serverID))
+                return;
 
             var address = App.ServerConfig.GetString("host");
             var port = App.ServerConfig.GetInt("port");

@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using LuaInterface;
+using TordeZo;
+using UnityEngine;
+using VelbeRex.CYTERIA;
+using Xunit;
+using static VelbeRex.Tests.StartHelper;
+
+namespace VelbeRex.Tests
+{
+    // The jobs after the login entrance, each from the start with the web stand-in (stubs/web) and,
+    // where a socket is needed, the game server stand-in on a free port.
+    public class SignInTests
+    {
+        readonly string _web = Environment.GetEnvironmentVariable("VELBEREX_WEB");
+
+        [Fact]
+        public void SignInKeepsCodeAndAccountLoadsTheServersOrFailsBackToLogin()
+        {
+            string failing = Path.Combine(Path.GetTempPath(), "velberex-signin-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(failing, "account.velberex.example"));
+            File.WriteAllText(Path.Combine(failing, "account.velberex.example", "login"), "{\"code\": \"\"}");
+            try
+            {
+                StartProgram("stubs/web");
+                Assert.True(RunUntil(() => Active(LoginEntrance)));
+                var urls = new List<string>();
+                Singleton<ResourceManager>.Instance.resourceLoader.loader.AddListener("OnStart", e => urls.Add((string)e.Params));
+
+                // An empty code: the "login failed" toast, and back to the login entrance through QuitGame.
+                var quit = Listener.Add("QuitGame");
+                Environment.SetEnvironmentVariable("VELBEREX_WEB", failing);
+                Click(LoginEntrance + "/BtnGuest");
+                Assert.True(RunUntil(() => quit.bodies.Count == 1 && Active(LoginEntrance)));
+                Assert.Equal("Login failed", Program.Find("UICanvas/Layer2/built-in/ui/popup/toastpanel/Panel/Message").GetComponent<UnityEngine.UI.Text>().text);
+                Assert.StartsWith("https://account.velberex.example/login?token=" + GameUtils.Base64Encode(App.deviceUniqueIdentifier) + "&type=UDID&", urls[0]);
+
+                Environment.SetEnvironmentVariable("VELBEREX_WEB", "stubs/web");
+                Click(LoginEntrance + "/BtnGuest");
+                Assert.True(RunUntil(() => Active(ServerList + "/Servers/Server2")));
+                var record = (Data)App.Database.GetRecord(App.GlobalTable);
+                Assert.Equal("guest-0001", record.GetString("LoginUserCode"));
+                Assert.Equal("guest0001", record.GetString("LoginUserAccount"));
+                Assert.Equal(new[] { "1", "2" }, App.ServersList);
+                Assert.Equal(new[] { "1" }, App.MyServersList);
+                Assert.Equal("Velbe One", Program.Find(ServerList + "/Servers/Server1/Label").GetComponent<UnityEngine.UI.Text>().text);
+                Facade.Instance.RemoveMediator(quit.MediatorName);
+            }
+            finally
+            {
+                Finish(_web);
+                Directory.Delete(failing, true);
+            }
+        }
+
+        [Fact]
+        public void AnnounceRequestSendsTheAnnouncementAndWithoutAnURLNothing()
+        {
+            try
+            {
+                StartProgram("stubs/web");
+                Assert.True(RunUntil(() => Active(LoginEntrance)));
+                var answers = Listener.Add("AnnounceResponse");
+                Facade.Instance.SendNotification("AnnounceRequest");
+                Assert.True(RunUntil(() => answers.bodies.Count == 1, 30));
+                Assert.Equal("The season starts today.", ((Data)answers.bodies[0]).GetString("content"));
+
+                App.GameConfig.Set("AnnounceURL", "");
+                Facade.Instance.SendNotification("AnnounceRequest");
+                Assert.False(RunUntil(() => answers.bodies.Count > 1, 30));
+                Facade.Instance.RemoveMediator(answers.MediatorName);
+            }
+            finally
+            {
+                Finish(_web);
+            }
+        }
+
+        [Fact]
+        public void EnterServerConnectsToItsHostAndPortAndAnUnknownIdDoesNot()
+        {
+            var server = new GameServer(0);
+            try
+            {
+                SignIn();
+                var connects = Listener.Add("OnConnect");
+                App.ServersData["1"].Set("port", server.Port);
+                Click(ServerList + "/Servers/Server1");
+                Assert.True(RunUntil(() => connects.bodies.Count == 1));
+                Assert.True(SingletonMono<NetworkManager>.Instance.IsConnected());
+
+                Singleton<SocketMessageManager>.Instance.Disconnect();
+                Facade.Instance.SendNotification("EnterServer", "9");
+                Assert.False(RunUntil(() => connects.bodies.Count > 1, 100));
+                Assert.False(SingletonMono<NetworkManager>.Instance.IsConnected());
+                Facade.Instance.RemoveMediator(connects.MediatorName);
+            }
+            finally
+            {
+                Finish(_web, server);
+            }
+        }
+
+        [Fact]
+        public void MessagesGoToTheServerAndComeBackToSocketReceive()
+        {
+            var server = new GameServer(0);
+            try
+            {
+                EnterGame(server);
+                var lost = Listener.Add("OnDisconnect");
+                LuaManager lua = SingletonMono<LuaManager>.Instance;
+                lua.RunCode("Socket.handlers[7] = function(bytes) Socket.got = bytes end Socket.Send(7, 'ping')", "SignInTests");
+                Assert.True(RunUntil(() => lua.RunCode<string>("return Socket.got") == "ping"));
+
+                server.Stop();
+                Assert.True(RunUntil(() => lost.bodies.Count == 1));
+                Facade.Instance.RemoveMediator(lost.MediatorName);
+            }
+            finally
+            {
+                Finish(_web, server);
+            }
+        }
+
+        [Fact]
+        public void EnterGamePreloadsOpensHomeAndClosesTheStartUp()
+        {
+            var server = new GameServer(0);
+            try
+            {
+                EnterGame(server);
+                Assert.True(SingletonMono<LuaManager>.Instance.IsRequired("UI/Home/HomePanel.lua"));
+                Assert.Equal("Velbe One", Program.Find(Home + "/Server").GetComponent<UnityEngine.UI.Text>().text);
+                Assert.True(RunUntil(() => !Active(StartUp), 100));
+            }
+            finally
+            {
+                Finish(_web, server);
+            }
+        }
+
+        [Fact]
+        public void QuitGameClosesTheUIDisconnectsAndComesBackToLogin()
+        {
+            var server = new GameServer(0);
+            try
+            {
+                EnterGame(server);
+                Assert.True(SingletonMono<NetworkManager>.Instance.IsConnected());
+                Click(Home + "/BtnQuit");
+                Assert.True(RunUntil(() => Active(LoginEntrance) && Active(StartUp) && !Active(Home) && !Active(ServerList)));
+                Assert.False(SingletonMono<NetworkManager>.Instance.IsConnected());
+            }
+            finally
+            {
+                Finish(_web, server);
+            }
+        }
+    }
+}

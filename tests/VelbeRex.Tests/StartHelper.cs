@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Threading;
+using TordeZo;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using VelbeRex.CYTERIA;
+using Xunit;
+
+namespace VelbeRex.Tests
+{
+    // The start as the tests drive it: the program afresh, frames until a condition, the guest's
+    // sign-in up to the server list, and what the start leaves behind cleared.
+    static class StartHelper
+    {
+        public const string LoginEntrance = "UICanvas/Layer1/ui/login/loginentrancepanel";
+        public const string ServerList = "UICanvas/Layer1/ui/login/gameentrancepanel";
+        public const string Home = "UICanvas/Layer1/ui/home/homepanel";
+        public const string StartUp = "UICanvas/Layer1/built-in/ui/startup/startuppanel";
+
+        // The program started afresh in this process: the engine reset, the step flags StartUpCommand
+        // keeps in static fields cleared, the notification queue an earlier test may have started
+        // given its EventManager, then the start scene as the Player makes it. What an earlier start
+        // left unfinished, its coroutines gone with the reset, is forgotten too: its loads (a start in
+        // the same second would wait on its config fetch for ever) and JSONParser's running parse
+        // (every later parse would wait on it).
+        public static void StartProgram(string web)
+        {
+            Environment.SetEnvironmentVariable("VELBEREX_WEB", web);
+            FrameLoop.Reset();
+            Loader loader = Singleton<ResourceManager>.Instance.resourceLoader?.loader;
+            if (loader != null)
+            {
+                ((IDictionary<string, WWW>)typeof(Loader).GetField("loadingList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(loader)).Clear();
+            }
+            typeof(JSONParser).GetField("_isRunning", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            foreach (FieldInfo f in typeof(StartUpCommand).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+            {
+                f.SetValue(null, f.FieldType == typeof(bool) ? (object)false : null);
+            }
+            Assert.NotNull(EventManager.Instance);
+            Program.CreateStartScene();
+        }
+
+        public static bool Active(string path)
+        {
+            GameObject go = Program.Find(path);
+            return go != null && go.activeInHierarchy;
+        }
+
+        // Frames until done, at most about 3000 (LuaBinder and the socket run on threads of their own).
+        public static bool RunUntil(Func<bool> done, int frames = 3000)
+        {
+            for (int i = 0; i < frames && !done(); i++)
+            {
+                FrameLoop.RunFrame();
+                Thread.Sleep(1);
+            }
+            return done();
+        }
+
+        public static void Click(string path)
+        {
+            Assert.True(EventSystem.Click(Program.Find(path)));
+        }
+
+        // From the start to the server list, as a guest with the web stand-in's answers.
+        public static void SignIn()
+        {
+            StartProgram("stubs/web");
+            Assert.True(RunUntil(() => Active(LoginEntrance)));
+            Click(LoginEntrance + "/BtnGuest");
+            Assert.True(RunUntil(() => Active(ServerList + "/Servers/Server1")));
+        }
+
+        // Signed in, server 1 at the game server stand-in's port, chosen, and the game entered.
+        public static void EnterGame(GameServer server)
+        {
+            SignIn();
+            App.ServersData["1"].Set("port", server.Port);
+            Click(ServerList + "/Servers/Server1");
+            Assert.True(RunUntil(() => Active(Home)));
+        }
+
+        // The other tests expect no panels of the start, no connection and the version manager's default.
+        public static void Finish(string web, GameServer server = null)
+        {
+            Environment.SetEnvironmentVariable("VELBEREX_WEB", web);
+            if (server != null) server.Stop();
+            SingletonMono<NetworkManager>.Instance.Disconnect();
+            foreach (string name in new[] { "StartUpMediator", "LoadingMediator@Built-In/UI/Popup/LoadingPanel", "ToastMediator",
+                "LuaMediator@UI/Common/ProxyPanel", "LuaMediator@UI/Login/LoginEntrancePanel",
+                "LuaMediator@UI/Login/GameEntrancePanel", "LuaMediator@UI/Home/HomePanel" })
+            {
+                Singleton<UIManager>.Instance.DestroyMediator(name);
+            }
+            Singleton<VersionManager>.Instance.ignoreResourceVersion = false;
+        }
+
+        // Records the notifications of one name.
+        public class Listener : Mediator
+        {
+            readonly string _name;
+            public readonly List<object> bodies = new List<object>();
+            public Listener(string name) : base("StartHelper.Listener." + name) { _name = name; }
+            public override IList<string> ListNotifications() { return new[] { _name }; }
+            public override void HandleNotification(INotification notification) { bodies.Add(notification.body); }
+
+            public static Listener Add(string name)
+            {
+                var listener = new Listener(name);
+                Facade.Instance.RegisterMediator(listener);
+                return listener;
+            }
+        }
+    }
+}
