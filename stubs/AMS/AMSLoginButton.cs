@@ -11,10 +11,16 @@
 //
 // A button of type BIND signs in with the social account, which binds the guest; a guest sign-in
 // keeps the id and password it got, as SetGaltenixId/SetGaltenixPwd do for saved ones.
+//
+// An ACCOUNT button signs in with an id and password typed by the player: 002_amsdll has no URL of
+// its own for it, so it takes the social sign-in's URL with them as the social id and token. Where
+// the view gives a button the input fields idInput and pwdInput (ACCOUNT and BIND), what is typed
+// there is the social id and token. The button object's Button calls Login() on a click.
 using System;
 using System.Collections;
 using System.Text.Json;
 using UnityEngine;
+using UnityEngine.UI;
 
 public class AMSLoginButton : MonoBehaviour
 {
@@ -24,6 +30,8 @@ public class AMSLoginButton : MonoBehaviour
         UDID,
         // The guest account bound to a social account.
         BIND,
+        // An account signed in with its id and password.
+        ACCOUNT,
     }
 
     // Called with the sign-in's type, token, account id and password (the password is the
@@ -41,7 +49,20 @@ public class AMSLoginButton : MonoBehaviour
     public string socialId = string.Empty;
     public string socialToken = string.Empty;
 
+    // The input fields of the id and password typed (the SDK's view), when the view gives them.
+    public InputField idInput;
+    public InputField pwdInput;
+
     private bool _isLoggingIn;
+
+    private void Awake()
+    {
+        Button button = GetComponent<Button>();
+        if (button != null)
+        {
+            button.onClick.AddListener(Login);
+        }
+    }
 
     public static void SetGaltenixId(string id)
     {
@@ -73,6 +94,14 @@ public class AMSLoginButton : MonoBehaviour
     private IEnumerator LoginRoutine()
     {
         bool isGuest = loginType == LoginType.UDID;
+        if (idInput != null)
+        {
+            socialId = idInput.text;
+        }
+        if (pwdInput != null)
+        {
+            socialToken = pwdInput.text;
+        }
         string url = isGuest ? amsdll.Amsdll.md5Guest_Login() : amsdll.Amsdll.md5Social_Login(socialId, socialToken);
         WWW www = new WWW(url);
         yield return www;

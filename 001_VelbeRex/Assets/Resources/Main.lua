@@ -1,2 +1,3 @@
 -- LuaManager's entry script (LuaManager.EntryScript), run once when the wraps are bound. Each Lua
 -- panel loads its own script when it opens (LuaManager.OpenPanel), so nothing more is needed here yet.
+require "LoginModel"

@@ -29,6 +29,8 @@ namespace VelbeRex.CYTERIA
 		public void Initialize(Action callback)
 		{
 			_state = new LuaState();
+			// A new state (the start run again) runs every script anew.
+			_required.Clear();
 			_state.BeginModule(null);
 			_state.RegFunction("LuaManager_LoadScript", LoadScript);
 			_state.EndModule();

@@ -1,0 +1,1 @@
+{"token": "abc", "id": "42", "pwd": "guestpwd"}
