@@ -2,6 +2,7 @@
 -- panel loads its own script when it opens (LuaManager.OpenPanel), so nothing more is needed here yet.
 
 require "Socket"
+require "LoginModel"
 
 -- The panels EnterGame loads before it opens the home panel (LuaManager.PreloadPanels).
 function PreloadList()
