@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's UnityEngine.EventSystems: handler interfaces, EventSystem with the Click and Drag entries, EventTrigger (the engine is not here).
+// Stand-in for the Unity engine's UnityEngine.EventSystems: handler interfaces, EventSystem with the Click, PointerDown/PointerUp and Drag entries, EventTrigger (the engine is not here).
 using System;
 using System.Collections.Generic;
 using UnityEngine.Events;
@@ -103,6 +103,21 @@ namespace UnityEngine.EventSystems
                 Execute<IPointerUpHandler>(pressed, h => h.OnPointerUp(data));
             }
             return ExecuteHierarchy<IPointerClickHandler>(go, h => h.OnPointerClick(data)) != null || pressed != null;
+        }
+
+        // A press on go that stays down (frames may pass before PointerUp): OnPointerDown to the first
+        // object from go up its parents that has an active handler. False when nothing took it.
+        public static bool PointerDown(GameObject go)
+        {
+            return go != null && go.activeInHierarchy
+                && ExecuteHierarchy<IPointerDownHandler>(go, h => h.OnPointerDown(new PointerEventData { position = Input.mousePosition })) != null;
+        }
+
+        // The release of that press, without a click: OnPointerUp the same way.
+        public static bool PointerUp(GameObject go)
+        {
+            return go != null
+                && ExecuteHierarchy<IPointerUpHandler>(go, h => h.OnPointerUp(new PointerEventData { position = Input.mousePosition })) != null;
         }
 
         // A drag of go by delta with the mouse, as the event system sends it: OnBeginDrag to the

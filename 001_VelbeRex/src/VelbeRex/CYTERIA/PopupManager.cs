@@ -279,6 +279,8 @@ namespace VelbeRex.CYTERIA
 		{
 			_loadingUnit = null;
 			if (!string.IsNullOrEmpty(_loadingId) && id != _loadingId) return;
+			// Closed, the id no longer owns the panel, so a later show under any id opens it.
+			_loadingId = null;
 			CancelInvoke(_loadingInvokeName);
 			this._uiManager.Close("LoadingMediator", true, panel);
 		}

@@ -63,6 +63,7 @@ namespace VelbeRex.CYTERIA.UI
         public override void Start()
         {
             base.Start();
+            Awake();    // a mediator gets no engine messages: the background is found here
             if (_coroutineProvider)
             {
                 _closeHandle = _coroutineProvider.CallLater(new Action(this.ClosePanel), closeDelay);

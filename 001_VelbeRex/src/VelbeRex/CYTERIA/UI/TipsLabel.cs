@@ -139,7 +139,8 @@ namespace VelbeRex.CYTERIA.UI
             CanvasGroup canvasGroup = tipsLabel.GetComponent<CanvasGroup>();
             canvasGroup.alpha = 1;
 
-            Text msgLabel = tipsLabel.GetComponentInChildren<Text>();
+            // A label from the pool still sits under the pool's inactive container here.
+            Text msgLabel = tipsLabel.GetComponentInChildren<Text>(true);
             Image iconImage = tipsLabel.transform.Find("Icon").GetComponent<Image>();
             msgLabel.text = Singleton<LanguageManager>.Instance.DealArabic(this.message, msgLabel);
             if(iconImage)
