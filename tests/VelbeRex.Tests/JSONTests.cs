@@ -25,6 +25,7 @@ namespace VelbeRex.Tests
         [Fact]
         public void JsonParsesIntoDataAndListsWithOrWithoutTheGameParser()
         {
+            StartHelper.ForgetUnfinished();
             Data parsed = null;
             JSON.asyncParser = null;
             JSON.Parse(Text, d => parsed = d);
@@ -51,13 +52,14 @@ namespace VelbeRex.Tests
         [Fact]
         public void MalformedJsonGivesAnEmptyData()
         {
+            StartHelper.ForgetUnfinished();
             Data parsed = null;
             JSON.Parse("{\"a\": \"b", d => parsed = d);
             Assert.Empty(parsed.Keys);
 
             parsed = null;
             var parse = JSONParser.Parse("{\"a\": \"b", d => parsed = d);
-            while (parse.MoveNext()) System.Threading.Thread.Yield();
+            for (int i = 0; i < 1000000 && parse.MoveNext(); i++) System.Threading.Thread.Yield();
             Assert.Empty(parsed.Keys);
         }
     }

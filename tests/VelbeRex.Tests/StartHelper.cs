@@ -28,6 +28,18 @@ namespace VelbeRex.Tests
         public static void StartProgram(string web)
         {
             Environment.SetEnvironmentVariable("VELBEREX_WEB", web);
+            ForgetUnfinished();
+            foreach (FieldInfo f in typeof(StartUpCommand).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+            {
+                f.SetValue(null, f.FieldType == typeof(bool) ? (object)false : null);
+            }
+            Assert.NotNull(EventManager.Instance);
+            Program.CreateStartScene();
+        }
+
+        // The engine reset, and what a reset leaves unfinished forgotten (see StartProgram).
+        public static void ForgetUnfinished()
+        {
             FrameLoop.Reset();
             Loader loader = Singleton<ResourceManager>.Instance.resourceLoader?.loader;
             if (loader != null)
@@ -35,12 +47,6 @@ namespace VelbeRex.Tests
                 ((IDictionary<string, WWW>)typeof(Loader).GetField("loadingList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(loader)).Clear();
             }
             typeof(JSONParser).GetField("_isRunning", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            foreach (FieldInfo f in typeof(StartUpCommand).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
-            {
-                f.SetValue(null, f.FieldType == typeof(bool) ? (object)false : null);
-            }
-            Assert.NotNull(EventManager.Instance);
-            Program.CreateStartScene();
         }
 
         public static bool Active(string path)
