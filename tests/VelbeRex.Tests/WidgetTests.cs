@@ -54,7 +54,7 @@ Flow/Item/Label Text
 
         // A Lua state bound as LuaManager binds its own, given to LuaManager in place of the one
         // Initialize makes (Initialize also runs the start-up's Main.lua).
-        static LuaManager BoundLua()
+        internal static LuaManager BoundLua()
         {
             var state = new LuaState();
             bool bound = false;
