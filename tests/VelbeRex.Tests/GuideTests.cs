@@ -26,10 +26,12 @@ Match/BtnStart RectTransform ButtonEx UIGuideItem UIGuideItem.key=Match_BtnStart
 ";
 
         // The start scene's UI root as the Player makes it, without its GameStarter (no start-up
-        // here), and the running EventManager that delivers the queued notifications.
+        // here), and the running EventManager that delivers the queued notifications. The views an
+        // earlier test cached went with its objects.
         static void StartScene()
         {
             FrameLoop.Reset();
+            Singleton<ResourceManager>.Instance.ClearCache();
             Program.CreateStartScene();
             Object.DestroyImmediate(GameObject.Find("GameStarter"));
             var events = EventManager.Instance;
@@ -79,18 +81,20 @@ Match/BtnStart RectTransform ButtonEx UIGuideItem UIGuideItem.key=Match_BtnStart
             return text == null ? null : text.GetComponent<Text>().text;
         }
 
+        // The guide stops polling before the panels close, so nothing opens again.
         static void CloseAll(params string[] luaPanels)
         {
+            UIGuideManager.Instance.CancelInvoke();
+            App.Database.Clear();
+            App.LoadGameSheets(null);
             var ui = Singleton<UIManager>.Instance;
             ui.CloseAll();
-            Run(1);
+            FrameLoop.RunFrame();
             ui.DestroyMediator(Guide);
             foreach (string panel in luaPanels)
             {
                 ui.DestroyMediator(LuaMediator.Name, panel);
             }
-            App.Database.Clear();
-            App.LoadGameSheets(null);
         }
 
         class Completed : Mediator
@@ -174,6 +178,135 @@ Match/BtnStart RectTransform ButtonEx UIGuideItem UIGuideItem.key=Match_BtnStart
                     Facade.Instance.RemoveMediator(completed.MediatorName);
                     languages.Strings = strings;
                     CloseAll(Story, Skip);
+                }
+            }
+        }
+
+        // Three items a panel marks for the guide; B ranks above A and C.
+        const string ItemsView = @"
+. RectTransform
+A RectTransform ButtonEx UIGuideItem UIGuideItem.key=a
+B RectTransform ButtonEx UIGuideItem UIGuideItem.key=b
+B RectTransform UIGuideItem.priority=5
+C RectTransform ButtonEx UIGuideItem UIGuideItem.key=c
+";
+
+        // The guide started over the items, with the sheet given: the mission's rows by item key.
+        static GameObject StartItems(string guideSheet, params (string id, int type, bool completed)[] missions)
+        {
+            JSON.Parse("{\"guide\": " + guideSheet + "}", App.LoadGameSheets);
+            Missions(missions);
+            GameObject view = Object.Instantiate(Resources.Load<GameObject>(ViewFiles.Folder + "/GuideItems"));
+            UIGuideManager.Instance.StartGuide();
+            Run(1f);
+            return view;
+        }
+
+        static string Shown()
+        {
+            var guide = UIGuideManager.Instance;
+            return Mediator() == null || Mediator().ViewObject == null || guide.currentGuideInfo == null ? null
+                : guide.currentTarget.name + guide.currentGuideInfo.GetInt("seq");
+        }
+
+        [Fact]
+        public void AStepShowsWhenItsLuaConditionHoldsTheFirstSuchRowOfItsItemWins()
+        {
+            using (new ViewFiles(("GuideItems", ItemsView)))
+            {
+                StartScene();
+                LuaManager lua = WidgetTests.BoundLua();
+                lua.RunCode("GuideTest = { ready = false }", "GuideTests");
+                try
+                {
+                    StartItems(@"{ ""7"": { ""a"": [
+                        { ""mission_id"": 7, ""seq"": 1, ""check_lua_code"": ""GuideTest.mission = ... return GuideTest.ready"" },
+                        { ""mission_id"": 7, ""seq"": 2 } ] } }", ("7", 1, false));
+                    Assert.Equal("A2", Shown());
+                    Assert.Equal("7", lua.RunCode<string>("return GuideTest.mission"));
+
+                    lua.RunCode("GuideTest.ready = true", "GuideTests");
+                    Run(1f);
+                    Assert.Equal("A1", Shown());
+                }
+                finally
+                {
+                    CloseAll();
+                }
+            }
+        }
+
+        [Fact]
+        public void MissionsGoByTypeAndItemsByPriority()
+        {
+            using (new ViewFiles(("GuideItems", ItemsView)))
+            {
+                StartScene();
+                try
+                {
+                    // Mission 2 comes first (type 1); its B outranks its A; mission 3 is done.
+                    GameObject view = StartItems(@"{
+                        ""1"": { ""c"": [ { ""mission_id"": 1, ""seq"": 1 } ] },
+                        ""2"": { ""a"": [ { ""mission_id"": 2, ""seq"": 1 } ], ""b"": [ { ""mission_id"": 2, ""seq"": 2 } ] },
+                        ""3"": { ""c"": [ { ""mission_id"": 3, ""seq"": 1 } ] } }",
+                        ("1", 2, false), ("2", 1, false), ("3", 0, true));
+                    Assert.Equal("B2", Shown());
+
+                    // B leaves the screen: the guide goes on to A.
+                    view.transform.Find("B").gameObject.SetActive(false);
+                    Run(1.5f);
+                    Assert.Equal("A1", Shown());
+
+                    // Mission 2 done: mission 1's step on C.
+                    ((Data)App.Database.GetRecord("MissionProcess", "2")).Set("isCompleted", true);
+                    UIGuideManager.Instance.ClearMissionList();
+                    Run(1.5f);
+                    Assert.Equal("C1", Shown());
+                }
+                finally
+                {
+                    CloseAll();
+                }
+            }
+        }
+
+        [Fact]
+        public void ATapOnTheMaskSkipsTheMissionsGuideUntilClearAndDisablesNest()
+        {
+            using (new ViewFiles(("GuideItems", ItemsView)))
+            {
+                StartScene();
+                try
+                {
+                    StartItems(@"{ ""4"": {
+                        ""b"": [ { ""mission_id"": 4, ""seq"": 1, ""mask"": 1, ""skip_delay"": 9 } ],
+                        ""c"": [ { ""mission_id"": 4, ""seq"": 2, ""mask"": 1 } ] } }", ("4", 1, false));
+                    Assert.Equal("B1", Shown());
+                    var guide = UIGuideManager.Instance;
+
+                    // Disable and Enable nest: hidden until every Disable is matched.
+                    guide.Disable();
+                    guide.Disable();
+                    guide.Enable();
+                    Run(0.5f);
+                    Assert.False(Mediator().ViewObject.activeSelf);
+                    guide.Enable();
+                    Assert.True(Mediator().ViewObject.activeSelf);
+
+                    // A step with skip_delay: a tap on the mask closes it, and the mission's later
+                    // steps stay hidden too.
+                    Assert.True(EventSystem.Click(Find(Guide, null, Spot + "/Mask")));
+                    Run(2f);
+                    Assert.Null(Shown());
+
+                    // QuitGame's Clear lifts the skip.
+                    guide.Clear();
+                    Run(1.5f);
+                    Assert.Equal("B1", Shown());
+                }
+                finally
+                {
+                    CloseAll();
                 }
             }
         }
