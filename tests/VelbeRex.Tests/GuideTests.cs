@@ -1,0 +1,314 @@
+using System;
+using System.Collections.Generic;
+using TordeZo;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using VelbeRex.CYTERIA;
+using VelbeRex.CYTERIA.UI;
+using Xunit;
+using Object = UnityEngine.Object;
+
+namespace VelbeRex.Tests
+{
+    public class GuideTests
+    {
+        const string Guide = "GuideMediator";
+        const string Spot = "Panel/Spot";
+        const string Story = "UI/Story/StoryPanel";
+        const string Skip = "UI/Guide/SubPanel/GuideSkipPanel";
+
+        // Two screens of a game panel, each with the button a guide step points at.
+        const string HomeView = @"
+. RectTransform
+Home/BtnMatch RectTransform ButtonEx UIGuideItem UIGuideItem.key=Home_BtnMatch
+Match/BtnStart RectTransform ButtonEx UIGuideItem UIGuideItem.key=Match_BtnStart
+";
+
+        // The start scene's UI root as the Player makes it, without its GameStarter (no start-up
+        // here), and the running EventManager that delivers the queued notifications. The views an
+        // earlier test cached went with its objects.
+        static void StartScene()
+        {
+            FrameLoop.Reset();
+            Singleton<ResourceManager>.Instance.ClearCache();
+            Program.CreateStartScene();
+            Object.DestroyImmediate(GameObject.Find("GameStarter"));
+            var events = EventManager.Instance;
+            FrameLoop.RunFrame();
+        }
+
+        static void Run(float seconds)
+        {
+            for (float t = 0; t < seconds; t += 1f / 30f)
+            {
+                FrameLoop.RunFrame();
+            }
+        }
+
+        // MissionProcess as the mission model keeps it: one record a mission, by missionId.
+        static Table Missions(params (string id, int type, bool completed)[] missions)
+        {
+            var table = new Table("MissionProcess", "missionId");
+            foreach (var m in missions)
+            {
+                var row = new Data();
+                row.Set("missionId", m.id);
+                row.Set("type", m.type);
+                row.Set("isCompleted", m.completed);
+                table.Insert(row);
+            }
+            App.Database.AddTable(table);
+            return table;
+        }
+
+        static GuideMediator Mediator()
+        {
+            return Singleton<UIManager>.Instance.GetMediator(Guide) as GuideMediator;
+        }
+
+        static GameObject Find(string mediator, string assetPath, string path)
+        {
+            var m = Singleton<UIManager>.Instance.GetMediator(mediator, assetPath) as ViewMediator;
+            Transform t = m == null || m.ViewObject == null ? null : path == null ? m.ViewObject.transform : m.ViewObject.transform.Find(path);
+            return t == null || !t.gameObject.activeInHierarchy ? null : t.gameObject;
+        }
+
+        // The hint beside the spot: on the side away from the target.
+        static string Hint()
+        {
+            GameObject text = Find(Guide, null, Spot + "/TextLeft/Message/Text") ?? Find(Guide, null, Spot + "/TextRight/Message/Text");
+            return text == null ? null : text.GetComponent<Text>().text;
+        }
+
+        // The guide stops polling before the panels close, so nothing opens again.
+        static void CloseAll(params string[] luaPanels)
+        {
+            UIGuideManager.Instance.CancelInvoke();
+            App.Database.Clear();
+            App.LoadGameSheets(null);
+            var ui = Singleton<UIManager>.Instance;
+            ui.CloseAll();
+            FrameLoop.RunFrame();
+            ui.DestroyMediator(Guide);
+            foreach (string panel in luaPanels)
+            {
+                ui.DestroyMediator(LuaMediator.Name, panel);
+            }
+        }
+
+        class Completed : Mediator
+        {
+            public readonly List<object> missions = new List<object>();
+            public Completed() : base("GuideTests.Completed") { }
+            public override IList<string> ListNotifications() { return new[] { NotiConst.OnCompleteMission }; }
+            public override void HandleNotification(INotification notification) { missions.Add(notification.body); }
+        }
+
+        [Fact]
+        public void GuideSpotlightsEachStepTellsTheStoryCompletesTheMissionAndStartsAgainAfterLogin()
+        {
+            using (new ViewFiles(("GuideHome", HomeView)))
+            {
+                StartScene();
+                WidgetTests.BoundLua();
+                var languages = Singleton<LanguageManager>.Instance;
+                Data strings = languages.Strings;
+                var completed = new Completed();
+                Facade.Instance.RegisterMediator(completed);
+                try
+                {
+                    bool loaded = false;
+                    languages.Initialize("Lang", new[] { "en" }, "en", () => loaded = true);
+                    Singleton<ResourceManager>.Instance.LoadJsonAsset("Config/GameSheets.en.json", App.LoadGameSheets);
+                    Run(0.2f);
+                    Assert.True(loaded);
+                    Table missions = Missions(("1", 1, false));
+                    GameObject view = Object.Instantiate(Resources.Load<GameObject>(ViewFiles.Folder + "/GuideHome"));
+                    GameObject home = view.transform.Find("Home").gameObject, match = view.transform.Find("Match").gameObject;
+                    match.SetActive(false);
+                    // The game panel's buttons: Match opens the match screen.
+                    home.transform.Find("BtnMatch").GetComponent<ButtonEx>().onClick.AddListener(() => { home.SetActive(false); match.SetActive(true); });
+
+                    var guide = UIGuideManager.Instance;
+                    guide.StartGuide();
+                    Run(1.5f);
+                    // Step 1 has a story: the story panel first, the spot once it is read.
+                    Assert.Equal("Coach: Welcome to the club! Your first match is waiting.", Find(LuaMediator.Name, Story, null).GetComponent<Text>().text);
+                    Assert.Null(Find(Guide, null, Spot));
+                    Assert.True(EventSystem.Click(Find(LuaMediator.Name, Story, "BtnNext")));
+                    Run(1f);
+                    Assert.Null(Find(LuaMediator.Name, Story, null));
+                    GameObject spot = Find(Guide, null, Spot);
+                    Assert.NotNull(spot);
+                    Assert.Same(home.transform.Find("BtnMatch").gameObject, Mediator().targetRt.gameObject);
+                    Assert.Equal("Tap Match to play your first match.", Hint());
+                    Assert.NotNull(Find(LuaMediator.Name, Skip, "BtnSkip"));
+                    Assert.Empty(completed.missions);
+
+                    // A click on the target: the match screen opens and the spot moves to step 2,
+                    // whose showing completes the mission.
+                    Assert.True(EventSystem.Click(home.transform.Find("BtnMatch").gameObject));
+                    Run(1.5f);
+                    Assert.Same(match.transform.Find("BtnStart").gameObject, Mediator().targetRt.gameObject);
+                    Assert.Equal("Tap Start to kick off.", Hint());
+                    Assert.Null(Find(LuaMediator.Name, Skip, "BtnSkip"));
+                    Assert.Equal(new object[] { 1 }, completed.missions);
+
+                    // The mission model records it; the guide closes.
+                    ((Data)missions.GetRecord("1")).Set("isCompleted", true);
+                    guide.ClearMissionList();
+                    Run(1.5f);
+                    Assert.Null(Mediator().ViewObject);
+
+                    // A new login: LoginEntrance clears the database and the mission list, and
+                    // the account's unfinished mission is guided again.
+                    App.Database.Clear();
+                    Missions(("1", 1, false));
+                    match.SetActive(false);
+                    home.SetActive(true);
+                    Run(1.5f);
+                    Assert.Null(Find(Guide, null, Spot));
+                    guide.ClearMissionList();
+                    Run(1.5f);
+                    Assert.Same(home.transform.Find("BtnMatch").gameObject, Mediator().targetRt.gameObject);
+                }
+                finally
+                {
+                    Facade.Instance.RemoveMediator(completed.MediatorName);
+                    languages.Strings = strings;
+                    CloseAll(Story, Skip);
+                }
+            }
+        }
+
+        // Three items a panel marks for the guide; B ranks above A and C.
+        const string ItemsView = @"
+. RectTransform
+A RectTransform ButtonEx UIGuideItem UIGuideItem.key=a
+B RectTransform ButtonEx UIGuideItem UIGuideItem.key=b
+B RectTransform UIGuideItem.priority=5
+C RectTransform ButtonEx UIGuideItem UIGuideItem.key=c
+";
+
+        // The guide started over the items, with the sheet given: the mission's rows by item key.
+        static GameObject StartItems(string guideSheet, params (string id, int type, bool completed)[] missions)
+        {
+            JSON.Parse("{\"guide\": " + guideSheet + "}", App.LoadGameSheets);
+            Missions(missions);
+            GameObject view = Object.Instantiate(Resources.Load<GameObject>(ViewFiles.Folder + "/GuideItems"));
+            UIGuideManager.Instance.StartGuide();
+            Run(1f);
+            return view;
+        }
+
+        static string Shown()
+        {
+            var guide = UIGuideManager.Instance;
+            return Mediator() == null || Mediator().ViewObject == null || guide.currentGuideInfo == null ? null
+                : guide.currentTarget.name + guide.currentGuideInfo.GetInt("seq");
+        }
+
+        [Fact]
+        public void AStepShowsWhenItsLuaConditionHoldsTheFirstSuchRowOfItsItemWins()
+        {
+            using (new ViewFiles(("GuideItems", ItemsView)))
+            {
+                StartScene();
+                LuaManager lua = WidgetTests.BoundLua();
+                lua.RunCode("GuideTest = { ready = false }", "GuideTests");
+                try
+                {
+                    StartItems(@"{ ""7"": { ""a"": [
+                        { ""mission_id"": 7, ""seq"": 1, ""check_lua_code"": ""GuideTest.mission = ... return GuideTest.ready"" },
+                        { ""mission_id"": 7, ""seq"": 2 } ] } }", ("7", 1, false));
+                    Assert.Equal("A2", Shown());
+                    Assert.Equal("7", lua.RunCode<string>("return GuideTest.mission"));
+
+                    lua.RunCode("GuideTest.ready = true", "GuideTests");
+                    Run(1f);
+                    Assert.Equal("A1", Shown());
+                }
+                finally
+                {
+                    CloseAll();
+                }
+            }
+        }
+
+        [Fact]
+        public void MissionsGoByTypeAndItemsByPriority()
+        {
+            using (new ViewFiles(("GuideItems", ItemsView)))
+            {
+                StartScene();
+                try
+                {
+                    // Mission 2 comes first (type 1); its B outranks its A; mission 3 is done.
+                    GameObject view = StartItems(@"{
+                        ""1"": { ""c"": [ { ""mission_id"": 1, ""seq"": 1 } ] },
+                        ""2"": { ""a"": [ { ""mission_id"": 2, ""seq"": 1 } ], ""b"": [ { ""mission_id"": 2, ""seq"": 2 } ] },
+                        ""3"": { ""c"": [ { ""mission_id"": 3, ""seq"": 1 } ] } }",
+                        ("1", 2, false), ("2", 1, false), ("3", 0, true));
+                    Assert.Equal("B2", Shown());
+
+                    // B leaves the screen: the guide goes on to A.
+                    view.transform.Find("B").gameObject.SetActive(false);
+                    Run(1.5f);
+                    Assert.Equal("A1", Shown());
+
+                    // Mission 2 done: mission 1's step on C.
+                    ((Data)App.Database.GetRecord("MissionProcess", "2")).Set("isCompleted", true);
+                    UIGuideManager.Instance.ClearMissionList();
+                    Run(1.5f);
+                    Assert.Equal("C1", Shown());
+                }
+                finally
+                {
+                    CloseAll();
+                }
+            }
+        }
+
+        [Fact]
+        public void ATapOnTheMaskSkipsTheMissionsGuideUntilClearAndDisablesNest()
+        {
+            using (new ViewFiles(("GuideItems", ItemsView)))
+            {
+                StartScene();
+                try
+                {
+                    StartItems(@"{ ""4"": {
+                        ""b"": [ { ""mission_id"": 4, ""seq"": 1, ""mask"": 1, ""skip_delay"": 9 } ],
+                        ""c"": [ { ""mission_id"": 4, ""seq"": 2, ""mask"": 1 } ] } }", ("4", 1, false));
+                    Assert.Equal("B1", Shown());
+                    var guide = UIGuideManager.Instance;
+
+                    // Disable and Enable nest: hidden until every Disable is matched.
+                    guide.Disable();
+                    guide.Disable();
+                    guide.Enable();
+                    Run(0.5f);
+                    Assert.False(Mediator().ViewObject.activeSelf);
+                    guide.Enable();
+                    Assert.True(Mediator().ViewObject.activeSelf);
+
+                    // A step with skip_delay: a tap on the mask closes it, and the mission's later
+                    // steps stay hidden too.
+                    Assert.True(EventSystem.Click(Find(Guide, null, Spot + "/Mask")));
+                    Run(2f);
+                    Assert.Null(Shown());
+
+                    // QuitGame's Clear lifts the skip.
+                    guide.Clear();
+                    Run(1.5f);
+                    Assert.Equal("B1", Shown());
+                }
+                finally
+                {
+                    CloseAll();
+                }
+            }
+        }
+    }
+}
