@@ -37,7 +37,9 @@ namespace VelbeRex.CYTERIA
             var packingName = FrameworkConst.AssetBundlePackingName.ToLower();
             var language = Singleton<LanguageManager>.Instance.LanguagePath.ToLower();
             var languagePrefix = packingName + "/" + language + "_";
-            var languageSuffix = "_" + language;
+            // Language bundles are named after the language path and end with the language: the
+            // suffix is the current language's ("assetbundles/lang_en" for "en").
+            var languageSuffix = "_" + Singleton<LanguageManager>.Instance.Language.ToLower();
             var resItemsToLoad = Singleton<ListPool<ResourceItem>>.Instance.Create();
             var remoteResPaths = new HashSet<string>();
             long totalSize = 0;

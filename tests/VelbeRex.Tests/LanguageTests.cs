@@ -1,0 +1,291 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using ArabicSupport;
+using TordeZo;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using VelbeRex.CYTERIA;
+using VelbeRex.CYTERIA.UI;
+using Xunit;
+
+namespace VelbeRex.Tests
+{
+    public class LanguageTests
+    {
+        const string StartUpPanel = "UICanvas/Layer1/built-in/ui/startup/startuppanel";
+        const string LoginEntrance = "UICanvas/Layer1/ui/login/loginentrancepanel";
+        const string Salam = "\u0633\u0644\u0627\u0645", Kitab = "\u0643\u062A\u0627\u0628";
+
+        static LanguageManager Lang
+        {
+            get { return Singleton<LanguageManager>.Instance; }
+        }
+
+        // The engine reset; the EventManager runs, as at start-up, so the events a start may have
+        // queued reach their listeners.
+        static void Reset()
+        {
+            FrameLoop.Reset();
+            Assert.NotNull(EventManager.Instance);
+        }
+
+        static void RunUntil(Func<bool> condition, int frames = 100)
+        {
+            for (int i = 0; i < frames && !condition(); i++) FrameLoop.RunFrame();
+            Assert.True(condition());
+        }
+
+        // The languages as the start loads them (StartUpCommand.LoadLanguage), from the web
+        // stand-in's game config, then the one asked for. The JSON parser of the start is not set,
+        // so files parse at once.
+        static void LoadLanguages(string language)
+        {
+            JSON.asyncParser = null;
+            JSON.Parse(File.ReadAllText(Application.dataPath + "/../../stubs/web/gm.config.example/version/config.hk.android.json"), App.LoadGameConfig);
+            bool done = false;
+            StartUpCommand.LoadLanguage(() => done = true);
+            RunUntil(() => done);
+            if (language != Lang.Language)
+            {
+                done = false;
+                Lang.SetLanguage(language, () => done = true);
+                RunUntil(() => done);
+            }
+            Assert.Equal(language, Lang.Language);
+        }
+
+        static T Make<T>(string name, Action<T> set = null) where T : Component
+        {
+            var go = new GameObject(name);
+            go.SetActive(false);
+            T component = go.AddComponent<T>();
+            if (set != null) set(component);
+            go.SetActive(true);
+            return component;
+        }
+
+        [Fact]
+        public void StartUpShowsTheDefaultLanguagesTexts()
+        {
+            string web = Environment.GetEnvironmentVariable("VELBEREX_WEB");
+            var asyncParser = JSON.asyncParser;
+            FieldInfo adjustTime = typeof(App).GetField("_adjustTime", BindingFlags.NonPublic | BindingFlags.Static);
+            object adjusted = adjustTime.GetValue(null);
+            try
+            {
+                // The program started afresh, as StartUpTests does, with the server's clock a day
+                // ahead: the config's address (it holds the second) then differs from that of a
+                // failed fetch an earlier start may have left in the loader, which takes one load
+                // of a path at a time.
+                Environment.SetEnvironmentVariable("VELBEREX_WEB", "stubs/web");
+                App.SetServerTime((long)Utils.CurrentTime() + 86400);
+                FrameLoop.Reset();
+                foreach (FieldInfo f in typeof(StartUpCommand).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+                {
+                    f.SetValue(null, f.FieldType == typeof(bool) ? (object)false : null);
+                }
+                Assert.NotNull(EventManager.Instance);
+                Program.CreateStartScene();
+                // The JSON parser and the Lua binder work on threads of their own: frames give
+                // them way.
+                Func<bool> login = () => Program.Find(LoginEntrance) != null && Program.Find(LoginEntrance).activeInHierarchy;
+                for (int i = 0; i < 3000 && !login(); i++)
+                {
+                    FrameLoop.RunFrame();
+                    Thread.Yield();
+                }
+                Assert.True(login());
+
+                Assert.Equal("en", Lang.Language);
+                Assert.Equal("Tap to play", Program.Find(StartUpPanel + "/Logo/PlayTips").GetComponent<Text>().text);
+                Assert.Equal("Play as guest", Program.Find(LoginEntrance + "/BtnGuest/Label").GetComponent<Text>().text);
+                Assert.Equal(TextAnchor.MiddleLeft, Lang.textAlignment);
+                // A key missing from the file: an empty text, with or without arguments.
+                Assert.False(Lang.IsExists("Login.NoSuchKey"));
+                Assert.Equal(string.Empty, Lang.Get("Login.NoSuchKey"));
+                Assert.Equal(string.Empty, Lang.Get("Login.NoSuchKey", 1, 2));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("VELBEREX_WEB", web);
+                JSON.asyncParser = asyncParser;
+                adjustTime.SetValue(null, adjusted);
+                foreach (string name in new[] { "StartUpMediator", "LoadingMediator@Built-In/UI/Popup/LoadingPanel",
+                    "LuaMediator@UI/Common/ProxyPanel", "LuaMediator@UI/Login/LoginEntrancePanel" })
+                {
+                    Singleton<UIManager>.Instance.DestroyMediator(name);
+                }
+                Singleton<VersionManager>.Instance.ignoreResourceVersion = false;
+            }
+        }
+
+        [Fact]
+        public void SwitchingLanguageGivesTheNewTextsAlignmentAndImages()
+        {
+            Reset();
+            var asyncParser = JSON.asyncParser;
+            try
+            {
+                LoadLanguages("en");
+                var logo = Make<LanguageImage>("Logo", c => c.key = "StartUp.Logo");
+                RunUntil(() => logo.image.sprite != null);
+                Assert.Equal("Logo_en", logo.image.sprite.name);
+
+                LoadLanguages("ar");
+                Assert.Equal("\u0645\u0648\u0627\u0641\u0642", Lang.Get("Popup.Confirm"));
+                Assert.Equal(TextAnchor.MiddleRight, Lang.textAlignment);
+
+                // Views made after the switch: the login entrance's label, a forced alignment, an
+                // aligned label, an input and an image.
+                var view = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Login/LoginEntrancePanel"));
+                var label = view.transform.Find("BtnGuest/Label").GetComponent<Text>();
+                Assert.Equal(ArabicFixer.Fix(Lang.Get("Login.Guest"), true), label.text);
+                var cancel = Make<LanguageText>("Cancel", c => { c.key = "Popup.Cancel"; c.forceAlignment = true; });
+                Assert.Equal(ArabicFixer.Fix("\u0625\u0644\u063A\u0627\u0621", true), cancel.GetText());
+                Assert.Equal(TextAnchor.MiddleRight, cancel.label.alignment);
+                var aligned = Make<LanguageTextAlignment>("Aligned");
+                var input = Make<LanguageInput>("Input");
+                var arLogo = Make<LanguageImage>("Logo", c => c.key = "StartUp.Logo");
+                RunUntil(() => arLogo.image.sprite != null);
+                FrameLoop.RunFrame();
+                Assert.Equal("Logo_ar", arLogo.image.sprite.name);
+                Assert.Equal(TextAnchor.MiddleRight, aligned.GetComponent<Text>().alignment);
+
+                var field = input.GetComponent<InputField>();
+                field.text = Salam;
+                field.onEndEdit.Invoke(field.text);
+                Assert.Equal(Salam, input.text);
+                Assert.Equal("\uFEE1\uFEFC\uFEB3", field.text);
+            }
+            finally
+            {
+                LoadLanguages("en");
+                JSON.asyncParser = asyncParser;
+            }
+        }
+
+        [Fact]
+        public void ArabicTextJoinsItsLettersAndReadsRightToLeft()
+        {
+            Reset();
+            var asyncParser = JSON.asyncParser;
+            try
+            {
+                LoadLanguages("ar");
+                var text = Make<Text>("Message");
+                text.text = Lang.DealArabic(Salam + "\n" + Kitab, text);
+                var latin = Make<Text>("Latin");
+                latin.text = Lang.DealArabic("Kick off\nat 9", latin);
+                for (int i = 0; i < 5; i++) FrameLoop.RunFrame();
+
+                // The first line stays on top, each line's letters joined and right to left.
+                Assert.Equal("\uFEE1\uFEFC\uFEB3\n\uFE8F\uFE8E\uFE98\uFEDB", text.text);
+                Assert.Equal("Kick off\nat 9", latin.text);
+            }
+            finally
+            {
+                LoadLanguages("en");
+                JSON.asyncParser = asyncParser;
+            }
+        }
+
+        [Fact]
+        public void HotUpdateReloadsTheUpdatedLanguage()
+        {
+            Reset();
+            var asyncParser = JSON.asyncParser;
+            string web = Environment.GetEnvironmentVariable("VELBEREX_WEB"), streaming = VersionManager.streamingAssetsPath;
+            string temp = Path.Combine(Path.GetTempPath(), "VelbeRexLang-" + Guid.NewGuid().ToString("N")).Replace('\\', '/');
+            var vm = Singleton<VersionManager>.Instance;
+            try
+            {
+                vm.ClearResourceVersion();
+                vm.ClearLocalVersion();
+                vm.ClearRemoteVersion();
+                LoadLanguages("en");
+                Assert.Equal("Tap to play", Lang.Get("Login.PlayTips"));
+
+                // Bundled: the alert's view. The server: each language's bundle of its file.
+                string local = temp + "/streaming/android", remote = temp + "/web/res.test.example/hk/android/Android";
+                File.WriteAllText(Write(local + "/VersionCheck.dat"), "1");
+                File.WriteAllBytes(Write(local + "/Version.dat"), Versions("ui/popup/alertpanel 1 10"));
+                Bundle(local + "/ui/popup/alertpanel.unity3d", "AlertPanel.prefab",
+                    "Panel/BtnConfirm ButtonEx\nPanel/BtnConfirm/Label Text\nPanel/BtnClose ButtonEx\nPanel/Title Text\nPanel/Message Text\n");
+                File.WriteAllText(Write(remote + "/VersionCheck.dat"), "2");
+                File.WriteAllBytes(Write(remote + "/Version.dat"), Versions("android 2 100", "assetbundles/lang_en 2 40",
+                    "assetbundles/lang_ar 2 40", "lang/en.json 2 40 assetbundles/lang_en.unity3d", "lang/ar.json 2 40 assetbundles/lang_ar.unity3d"));
+                Bundle(remote + "/Android", "AssetBundleManifest", "assetbundles/lang_en.unity3d:\nassetbundles/lang_ar.unity3d:\n");
+                Bundle(remote + "/assetbundles/lang_en.unity3d", "en.json.bytes", "{\"login.playtips\": \"Tap to kick off\"}");
+                Bundle(remote + "/assetbundles/lang_ar.unity3d", "ar.json.bytes", "{\"login.playtips\": \"-\"}");
+                Environment.SetEnvironmentVariable("VELBEREX_WEB", temp + "/web");
+                VersionManager.streamingAssetsPath = temp + "/streaming";
+                bool done = false;
+                vm.Initialize("android", "http://res.test.example/hk/android/Android", temp + "/persistent", () => done = true);
+                RunUntil(() => done);
+
+                done = false;
+                new GameObject(FrameworkConst.UIRootName).AddComponent<Canvas>();
+                GameResourceLoader.HotUpdate(() => done = true);
+                const string alert = "UICanvas/Layer3/ui/popup/alertpanel/Panel";
+                Func<string> title = () => Program.Find(alert + "/Title") != null ? Program.Find(alert + "/Title").GetComponent<Text>().text : null;
+                RunUntil(() => title() == "Update");
+                Assert.True(EventSystem.Click(Program.Find(alert + "/BtnConfirm")));
+                RunUntil(() => done);
+
+                Assert.Equal("Tap to kick off", Lang.Get("Login.PlayTips"));
+                Assert.True(File.Exists(temp + "/persistent/Android/assetbundles/lang_en.unity3d"));
+                Assert.False(File.Exists(temp + "/persistent/Android/assetbundles/lang_ar.unity3d"));
+            }
+            finally
+            {
+                foreach (string name in new[] { "AlertMediator", "ProgressMediator@Built-In/UI/Popup/ProgressPanel" })
+                {
+                    Singleton<UIManager>.Instance.DestroyMediator(name);
+                }
+                vm.ClearResourceVersion();
+                vm.ClearLocalVersion();
+                vm.ClearRemoteVersion();
+                var rm = Singleton<ResourceManager>.Instance;
+                rm.ClearCache();
+                rm.resourceLoader.UnloadAssetBundles(UnloadFlag.Never);
+                rm.resourceLoader.ResetProgress();
+                VersionManager.streamingAssetsPath = streaming;
+                Environment.SetEnvironmentVariable("VELBEREX_WEB", web);
+                LoadLanguages("en");
+                JSON.asyncParser = asyncParser;
+                if (Directory.Exists(temp)) Directory.Delete(temp, true);
+            }
+        }
+
+        // Each item is "key version size [bundle]".
+        static byte[] Versions(params string[] items)
+        {
+            var data = new VersionData();
+            foreach (string[] f in items.Select(i => i.Split(' ')))
+            {
+                data.Update(f[0], new VersionItem(int.Parse(f[1]), long.Parse(f[2]), "md5-" + f[0] + f[1], f.Length > 3 ? f[3] : null));
+            }
+            return data.ToByteArray();
+        }
+
+        static string Write(string file)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            return file;
+        }
+
+        static void Bundle(string file, string entry, string text)
+        {
+            using (var zip = ZipFile.Open(Write(file), ZipArchiveMode.Create))
+            using (var writer = new StreamWriter(zip.CreateEntry(entry).Open()))
+            {
+                writer.Write(text);
+            }
+        }
+    }
+}
