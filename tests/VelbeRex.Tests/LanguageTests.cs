@@ -82,24 +82,11 @@ namespace VelbeRex.Tests
                 // ahead: the config's address (it holds the second) then differs from that of a
                 // failed fetch an earlier start may have left in the loader, which takes one load
                 // of a path at a time.
-                Environment.SetEnvironmentVariable("VELBEREX_WEB", "stubs/web");
                 App.SetServerTime((long)Utils.CurrentTime() + 86400);
-                FrameLoop.Reset();
-                foreach (FieldInfo f in typeof(StartUpCommand).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
-                {
-                    f.SetValue(null, f.FieldType == typeof(bool) ? (object)false : null);
-                }
-                Assert.NotNull(EventManager.Instance);
-                Program.CreateStartScene();
+                StartHelper.StartProgram("stubs/web");
                 // The JSON parser and the Lua binder work on threads of their own: frames give
                 // them way.
-                Func<bool> login = () => Program.Find(LoginEntrance) != null && Program.Find(LoginEntrance).activeInHierarchy;
-                for (int i = 0; i < 3000 && !login(); i++)
-                {
-                    FrameLoop.RunFrame();
-                    Thread.Yield();
-                }
-                Assert.True(login());
+                Assert.True(StartHelper.RunUntil(() => StartHelper.Active(LoginEntrance)));
 
                 Assert.Equal("en", Lang.Language);
                 Assert.Equal("Tap to play", Program.Find(StartUpPanel + "/Logo/PlayTips").GetComponent<Text>().text);

@@ -41,8 +41,8 @@ namespace VelbeRex.Tests
                 // The start runs again once (the editor's start came first), up to the login entrance.
                 Native("StartUp,first");
                 Native("StartUp,second");
-                Assert.False(Active(LoginEntrance));
-                Frames(() => Active(LoginEntrance), 3000);
+                Assert.False(StartHelper.Active(LoginEntrance));
+                Frames(() => StartHelper.Active(LoginEntrance), 3000);
                 Assert.Equal(new[] { "StartUp " }, heard);
                 Assert.Equal("first", App.startUpParam);
 
@@ -75,11 +75,11 @@ namespace VelbeRex.Tests
             Run(heard =>
             {
                 App.Instance.SendNotification("HKGaltenixLogin");
-                Frames(() => Active(LoginPanel));
+                Frames(() => StartHelper.Active(LoginPanel));
                 Program.Find(LoginPanel + "/InputId").GetComponent<InputField>().text = "alice";
                 Program.Find(LoginPanel + "/InputPwd").GetComponent<InputField>().text = "secret";
                 Assert.True(EventSystem.Click(Program.Find(LoginPanel + "/BtnLogin")));
-                Frames(() => !Active(LoginPanel));
+                Frames(() => !StartHelper.Active(LoginPanel));
                 var record = (Data)App.Database.GetRecord(App.GlobalTable);
                 Assert.Equal("42|abc", record.GetString("LoginCode"));
                 Assert.Equal("42|abc", PlayerPrefs.GetString("HKGaltenixLoginCode"));
@@ -88,7 +88,7 @@ namespace VelbeRex.Tests
                 record.Set("LoginCode", string.Empty);
                 App.Instance.SendNotification("HKGaltenixLogin");
                 Frames(() => false, 5);
-                Assert.False(Active(LoginPanel));
+                Assert.False(StartHelper.Active(LoginPanel));
                 Assert.Equal("42|abc", record.GetString("LoginCode"));
                 Assert.Equal(new[] { "PickServer ", "PickServer " }, heard);
                 App.Instance.SendNotification("HKGaltenixLogout");
@@ -103,21 +103,21 @@ namespace VelbeRex.Tests
             Run(heard =>
             {
                 App.Instance.SendNotification("HKGaltenixLogin");
-                Frames(() => Active(LoginPanel));
+                Frames(() => StartHelper.Active(LoginPanel));
                 Assert.True(EventSystem.Click(Program.Find(LoginPanel + "/BtnGuest")));
-                Frames(() => Active(BindPanel) && !Active(LoginPanel));
+                Frames(() => StartHelper.Active(BindPanel) && !StartHelper.Active(LoginPanel));
                 Assert.Equal("42", PlayerPrefs.GetString("HKGaltenixGuestId"));
 
                 // A replayed guest login reopens it.
                 Singleton<UIManager>.Instance.Close(HKGaltenixBindMediator.Name);
-                Frames(() => !Active(BindPanel));
+                Frames(() => !StartHelper.Active(BindPanel));
                 App.Instance.SendNotification("HKGaltenixLogin");
-                Frames(() => Active(BindPanel));
+                Frames(() => StartHelper.Active(BindPanel));
 
                 Program.Find(BindPanel + "/InputId").GetComponent<InputField>().text = "alice";
                 Program.Find(BindPanel + "/InputPwd").GetComponent<InputField>().text = "secret";
                 Assert.True(EventSystem.Click(Program.Find(BindPanel + "/BtnBind")));
-                Frames(() => !Active(BindPanel));
+                Frames(() => !StartHelper.Active(BindPanel));
                 Assert.Equal(string.Empty, PlayerPrefs.GetString("HKGaltenixGuestId"));
                 Assert.Equal("UDID", PlayerPrefs.GetString("HKGaltenixLoginType"));
             });
@@ -136,15 +136,8 @@ namespace VelbeRex.Tests
             try
             {
                 foreach (string key in Prefs) PlayerPrefs.DeleteKey(key);
-                Environment.SetEnvironmentVariable("VELBEREX_WEB", "stubs/web");
-                FrameLoop.Reset();
-                foreach (FieldInfo f in typeof(StartUpCommand).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
-                {
-                    f.SetValue(null, f.FieldType == typeof(bool) ? (object)false : null);
-                }
-                Assert.NotNull(EventManager.Instance);
-                Program.CreateStartScene();
-                Frames(() => Active(LoginEntrance), 3000);
+                StartHelper.StartProgram("stubs/web");
+                Frames(() => StartHelper.Active(LoginEntrance), 3000);
                 Facade.Instance.RemoveCommand("PickServer");
                 Facade.Instance.RegisterMediator(new Listener(heard));
                 Console.SetOut(output);
@@ -183,12 +176,6 @@ namespace VelbeRex.Tests
                 FrameLoop.RunFrame();
                 Thread.Sleep(1);
             }
-        }
-
-        static bool Active(string path)
-        {
-            GameObject go = Program.Find(path);
-            return go != null && go.activeInHierarchy;
         }
 
         class Listener : Mediator
