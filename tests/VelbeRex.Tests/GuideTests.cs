@@ -27,10 +27,12 @@ Match/BtnStart RectTransform ButtonEx UIGuideItem UIGuideItem.key=Match_BtnStart
 
         // The start scene's UI root as the Player makes it, without its GameStarter (no start-up
         // here), and the running EventManager that delivers the queued notifications. The views an
-        // earlier test cached went with its objects.
+        // earlier test cached went with its objects. The sheets parse at once, not on the game's
+        // parser thread that an earlier start-up set.
         static void StartScene()
         {
-            FrameLoop.Reset();
+            StartHelper.ForgetUnfinished();
+            JSON.asyncParser = null;
             Singleton<ResourceManager>.Instance.ClearCache();
             Program.CreateStartScene();
             Object.DestroyImmediate(GameObject.Find("GameStarter"));

@@ -63,9 +63,10 @@ namespace VelbeRex.Tests
         [Fact]
         public void APanelPlaysAShotThroughLuaAlongTheTemplatesCircuits()
         {
-            FrameLoop.Reset();
+            StartHelper.ForgetUnfinished();
             Assert.NotNull(EventManager.Instance);  // as at start-up: events reach listeners in its Update
             ResourceManager.Instance.ClearCache();  // the assets of earlier tests went with the reset
+            JSON.asyncParser = null;                // the sheets parse at once, not on a start-up's parser thread
             JSON.Parse(Sheets, App.LoadGameSheets);
             LanguageManager.Instance.Strings = new Data();
             LanguageManager.Instance.Strings.Set("match.playername", "{0} {1}");
