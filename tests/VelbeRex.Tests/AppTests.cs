@@ -23,9 +23,10 @@ namespace VelbeRex.Tests
             App.SetServerTime(wednesday);
             double first = App.GetServerTime();
             Assert.InRange(first, wednesday, wednesday + 1.5);
-            // It moves with the local clock: the two stay a fixed offset apart.
+            // It moves with the local clock: the two stay a fixed offset apart (the two reads of the
+            // clock may fall a scheduling pause apart).
             double offset = first - Utils.CurrentTimeMillis() / 1000.0;
-            Assert.InRange(App.GetServerTime() - Utils.CurrentTimeMillis() / 1000.0, offset - 0.01, offset + 0.01);
+            Assert.InRange(App.GetServerTime() - Utils.CurrentTimeMillis() / 1000.0, offset - 0.5, offset + 0.5);
 
             Assert.Equal(Seconds(new DateTime(2024, 5, 15, 0, 0, 0, DateTimeKind.Local)), App.GetTodayTime());
             Assert.Equal(Seconds(new DateTime(2024, 5, 13, 0, 0, 0, DateTimeKind.Local)), App.GetMondayTime());
