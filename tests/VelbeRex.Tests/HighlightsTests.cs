@@ -74,14 +74,7 @@ namespace VelbeRex.Tests
             var uiPanel = new GameObject("MatchPanel");
             using (var state = new LuaState())
             {
-                bool bound = false;
-                CoroutineProvider.Instance.StartCoroutine(LuaBinder.Bind(state, () => bound = true));
-                for (int i = 0; i < 2000 && !bound; i++)
-                {
-                    FrameLoop.RunFrame();
-                    System.Threading.Thread.Sleep(5);
-                }
-                Assert.True(bound);
+                StartHelper.Bind(state);
                 state.DoString(Panel);
                 state.GetFunction("MatchPanel.Show").Call(uiPanel);
 

@@ -49,6 +49,20 @@ namespace VelbeRex.Tests
             typeof(JSONParser).GetField("_isRunning", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         }
 
+        // The state bound as LuaManager binds its own: the wraps register on a worker thread while
+        // frames run.
+        public static void Bind(LuaInterface.LuaState state)
+        {
+            bool bound = false;
+            CoroutineProvider.Instance.StartCoroutine(LuaBinder.Bind(state, () => bound = true));
+            for (int i = 0; i < 2000 && !bound; i++)
+            {
+                FrameLoop.RunFrame();
+                Thread.Sleep(5);
+            }
+            Assert.True(bound);
+        }
+
         public static bool Active(string path)
         {
             GameObject go = Program.Find(path);

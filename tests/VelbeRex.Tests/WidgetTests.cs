@@ -57,14 +57,7 @@ Flow/Item/Label Text
         internal static LuaManager BoundLua()
         {
             var state = new LuaState();
-            bool bound = false;
-            CoroutineProvider.Instance.StartCoroutine(LuaBinder.Bind(state, () => bound = true));
-            for (int i = 0; i < 2000000 && !bound; i++)
-            {
-                FrameLoop.RunFrame();
-                System.Threading.Thread.Yield();
-            }
-            Assert.True(bound);
+            StartHelper.Bind(state);
             LuaManager lua = LuaManager.Instance;
             typeof(LuaManager).GetField("_state", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(lua, state);
             return lua;
