@@ -119,29 +119,38 @@ namespace VelbeRex.Tests
             try
             {
                 LoadLanguages("en");
-                var logo = Make<LanguageImage>("Logo", c => c.key = "StartUp.Logo");
+                // A language the config does not list is turned away: the language and the texts
+                // stay, and the caller goes on.
+                bool called = false;
+                Lang.SetLanguage("fr", () => called = true);
+                Assert.True(called);
+                Assert.Equal("en", Lang.Language);
+                Assert.Equal("OK", Lang.Get("Popup.Confirm"));
+                Func<string, Transform> open = path => UnityEngine.Object.Instantiate(Resources.Load<GameObject>(path)).transform;
+                var logo = open("Built-In/UI/StartUp/StartUpPanel").Find("Logo/Image").GetComponent<LanguageImage>();
                 RunUntil(() => logo.image.sprite != null);
+                FrameLoop.RunFrame();
                 Assert.Equal("Logo_en", logo.image.sprite.name);
+                Assert.Equal(TextAnchor.MiddleLeft, logo.transform.parent.Find("PlayTips").GetComponent<Text>().alignment);
 
                 LoadLanguages("ar");
                 Assert.Equal("\u0645\u0648\u0627\u0641\u0642", Lang.Get("Popup.Confirm"));
                 Assert.Equal(TextAnchor.MiddleRight, Lang.textAlignment);
 
-                // Views made after the switch: the login entrance's label, a forced alignment, an
-                // aligned label, an input and an image.
-                var view = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Login/LoginEntrancePanel"));
-                var label = view.transform.Find("BtnGuest/Label").GetComponent<Text>();
+                // Views opened after the switch: the login entrance's label, the server list's
+                // title (its alignment forced), the start-up panel's logo and aligned tips and the
+                // Galtenix login's input.
+                var label = open("UI/Login/LoginEntrancePanel").Find("BtnGuest/Label").GetComponent<Text>();
                 Assert.Equal(ArabicFixer.Fix(Lang.Get("Login.Guest"), true), label.text);
-                var cancel = Make<LanguageText>("Cancel", c => { c.key = "Popup.Cancel"; c.forceAlignment = true; });
-                Assert.Equal(ArabicFixer.Fix("\u0625\u0644\u063A\u0627\u0621", true), cancel.GetText());
-                Assert.Equal(TextAnchor.MiddleRight, cancel.label.alignment);
-                var aligned = Make<LanguageTextAlignment>("Aligned");
-                var input = Make<LanguageInput>("Input");
-                var arLogo = Make<LanguageImage>("Logo", c => c.key = "StartUp.Logo");
+                var title = open("UI/Login/GameEntrancePanel").Find("Title").GetComponent<Text>();
+                Assert.Equal(ArabicFixer.Fix(Lang.Get("Login.PickServer"), true), title.text);
+                Assert.Equal(TextAnchor.MiddleRight, title.alignment);
+                var arLogo = open("Built-In/UI/StartUp/StartUpPanel").Find("Logo/Image").GetComponent<LanguageImage>();
+                var input = open("UI/HKGaltenixLoginPanel").Find("InputId").GetComponent<LanguageInput>();
                 RunUntil(() => arLogo.image.sprite != null);
                 FrameLoop.RunFrame();
                 Assert.Equal("Logo_ar", arLogo.image.sprite.name);
-                Assert.Equal(TextAnchor.MiddleRight, aligned.GetComponent<Text>().alignment);
+                Assert.Equal(TextAnchor.MiddleRight, arLogo.transform.parent.Find("PlayTips").GetComponent<Text>().alignment);
 
                 var field = input.GetComponent<InputField>();
                 field.text = Salam;

@@ -46,13 +46,13 @@ namespace TordeZo
             languages = languageList.ToList();
             if (!string.IsNullOrEmpty(defaultLanguage))
             {
-                SetLanguage(defaultLanguage, callback, false);
+                SetLanguage(defaultLanguage, callback, true);
             }
         }
 
         public void SetLanguage(string language, Action callback = null, bool forceReload = false)
         {
-            if (!HasLanguage(language) && Language == language && forceReload == false)
+            if (!HasLanguage(language) || (Language == language && forceReload == false))
             {
                 if (callback != null)
                 {
