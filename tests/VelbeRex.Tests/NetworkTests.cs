@@ -82,11 +82,12 @@ namespace VelbeRex.Tests
             server.Send(new byte[] { 0xBB, 0, 0, 0, 1, 0xCC });
             Assert.True(RunUntil(() => handler.Count("receive") == 2));
 
+            // A close the client did not ask for counts as an exception.
             server.Close();
-            Assert.True(RunUntil(() => handler.Has("disconnect")));
+            Assert.True(RunUntil(() => handler.Has("exception")));
             Assert.False(network.IsConnected());
             listener.Stop();
-            Assert.Equal(new[] { "connect", "send 010203", "send 04", "completed", "completed", "receive AABB", "receive CC", "disconnect" }, handler.calls);
+            Assert.Equal(new[] { "connect", "send 010203", "send 04", "completed", "completed", "receive AABB", "receive CC", "exception" }, handler.calls);
         }
 
         [Fact]

@@ -104,20 +104,30 @@ namespace VelbeRex.Tests
         }
 
         [Fact]
-        public void MessagesGoToTheServerAndComeBackToSocketReceive()
+        public void MessagesGoToTheServerAndComeBackToSocketReceiveAndALostServerIsConnectedAgain()
         {
             var server = new GameServer(0);
             try
             {
                 EnterGame(server);
-                var lost = Listener.Add("OnDisconnect");
+                var reconnects = Listener.Add("OnReconnect");
+                var connects = Listener.Add("OnConnect");
                 LuaManager lua = SingletonMono<LuaManager>.Instance;
                 lua.RunCode("Socket.handlers[7] = function(bytes) Socket.got = bytes end Socket.Send(7, 'ping')", "SignInTests");
                 Assert.True(RunUntil(() => lua.RunCode<string>("return Socket.got") == "ping"));
 
+                // The server stopped and started again on its port: the client connects again by
+                // itself, resends the last request, and a new one comes back too.
+                int port = server.Port;
+                lua.RunCode("Socket.got = nil", "SignInTests");
                 server.Stop();
-                Assert.True(RunUntil(() => lost.bodies.Count == 1));
-                Facade.Instance.RemoveMediator(lost.MediatorName);
+                server = new GameServer(port);
+                Assert.True(RunUntil(() => connects.bodies.Count == 1 && lua.RunCode<string>("return Socket.got") == "ping"));
+                Assert.Single(reconnects.bodies);
+                lua.RunCode("Socket.Send(7, 'pong')", "SignInTests");
+                Assert.True(RunUntil(() => lua.RunCode<string>("return Socket.got") == "pong"));
+                Facade.Instance.RemoveMediator(reconnects.MediatorName);
+                Facade.Instance.RemoveMediator(connects.MediatorName);
             }
             finally
             {
@@ -152,7 +162,8 @@ namespace VelbeRex.Tests
                 Assert.True(SingletonMono<NetworkManager>.Instance.IsConnected());
                 Click(Home + "/BtnQuit");
                 Assert.True(RunUntil(() => Active(LoginEntrance) && Active(StartUp) && !Active(Home) && !Active(ServerList)));
-                Assert.False(SingletonMono<NetworkManager>.Instance.IsConnected());
+                // The client's own disconnect is not followed by a reconnect.
+                Assert.False(RunUntil(() => SingletonMono<NetworkManager>.Instance.IsConnected(), 300));
             }
             finally
             {

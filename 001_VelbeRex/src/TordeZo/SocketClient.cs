@@ -164,7 +164,7 @@ namespace TordeZo
                     int read = stream.ReadAtLeast(header, HeaderSize, false);
                     if(read == 0)
                     {
-                        Close(client, CloseType.Disconnect, "Closed by the remote host");
+                        Close(client, CloseType.Exception, "Closed by the remote host");
                         return;
                     }
                     if(read < HeaderSize)

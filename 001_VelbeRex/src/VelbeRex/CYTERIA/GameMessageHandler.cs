@@ -20,6 +20,8 @@ namespace VelbeRex.CYTERIA
 
         SocketMessageManager _socketMessageManager = Singleton<SocketMessageManager>.Instance;
 
+        private TimerEvent _reconnectTimer;
+
         private void Reconnect(double time, double lastTime)
         {
             if(isReconnecting)
@@ -49,6 +51,8 @@ namespace VelbeRex.CYTERIA
 
             isReconnecting = false;
             reconnectCount = 0;
+            SingletonMono<TimerManager>.Instance.RemoveTimer(_reconnectTimer);
+            _socketMessageManager.SetConnected(true);
 
             App.Instance.SendNotification(NotiConst.OnConnect);
         }
@@ -56,6 +60,7 @@ namespace VelbeRex.CYTERIA
         public void OnDisconnect()
         {
             isReconnecting = false;
+            _socketMessageManager.SetConnected(false);
             if (FrameworkConst.Debug)
             {
                 DebugEx.Log("------ 已断开SOCKET连接 ------");
@@ -66,7 +71,14 @@ namespace VelbeRex.CYTERIA
 
         public void OnException()
         {
+            // The exception of a reconnect attempt finds the timer running already.
+            if (!isReconnecting)
+            {
+                _reconnectTimer = SingletonMono<TimerManager>.Instance.CreateTimer(Reconnect, reconnectInterval, 0, reconnectDelay);
+                SingletonMono<TimerManager>.Instance.AddTimer(_reconnectTimer);
+            }
             isReconnecting = false;
+            _socketMessageManager.SetConnected(false);
             if (FrameworkConst.Debug)
             {
                 DebugEx.Log("------ SOCKET连接异常断开 ------");
