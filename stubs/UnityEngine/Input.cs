@@ -106,6 +106,7 @@ namespace UnityEngine
         Return = 13,
         Escape = 27,
         Space = 32,
+        BackQuote = 96,
         UpArrow = 273,
         DownArrow = 274,
         RightArrow = 275,

@@ -245,37 +245,37 @@ Input SpriteInputField.textComponent=@Input/Text
         }
 
         [Fact]
-        public void TheLuaConsoleRunsWhatIsTypedAndShowsItsOutputOrItsError()
+        public void TheLuaConsoleOpensByItsKeyRunsWhatIsTypedAndShowsItsOutputOrItsError()
         {
-            FrameLoop.Reset();
-            StartScene();
-            LuaManager lua = BoundLua();
-            var ui = Singleton<UIManager>.Instance;
-            string name = ui.Open<LuaDebugMediator>();
-            Run(10);
-            Transform panel = ((LuaDebugMediator)ui.GetMediator(name)).ViewObject.transform.Find("Panel");
+            const string Panel = "UICanvas/Layer3/ui/popup/luadebugpanel/Panel";
+            string web = Environment.GetEnvironmentVariable("VELBEREX_WEB");
             var output = new StringWriter();
             TextWriter stdout = Console.Out, stderr = Console.Error;
-            Console.SetOut(output);
-            Console.SetError(output);
             try
             {
-                panel.Find("Input").GetComponent<InputField>().text = "print('kick off', 1 + 1)";
-                Assert.True(EventSystem.Click(panel.Find("BtnRun").gameObject));
+                StartHelper.StartProgram("stubs/web");
+                Assert.True(StartHelper.RunUntil(() => StartHelper.Active(StartHelper.LoginEntrance)));
+                Input.PressKey(KeyCode.BackQuote);
+                Assert.True(StartHelper.RunUntil(() => StartHelper.Active(Panel)));
+                Console.SetOut(output);
+                Console.SetError(output);
+                Program.Find(Panel + "/Input").GetComponent<InputField>().text = "print('kick off', 1 + 1)";
+                StartHelper.Click(Panel + "/BtnRun");
                 Assert.Contains("kick off\t2", output.ToString());
-                panel.Find("Input").GetComponent<InputField>().text = "error('offside')";
-                Assert.True(EventSystem.Click(panel.Find("BtnRun").gameObject));
+                Program.Find(Panel + "/Input").GetComponent<InputField>().text = "error('offside')";
+                StartHelper.Click(Panel + "/BtnRun");
                 Assert.Contains("LuaException: [string \"LuaState.cs\"]:1: offside", output.ToString());
+                StartHelper.Click(Panel + "/BtnClose");
+                Run(10);
+                Assert.False(StartHelper.Active(Panel));
             }
             finally
             {
                 Console.SetOut(stdout);
                 Console.SetError(stderr);
+                StartHelper.Finish(web);
+                Singleton<UIManager>.Instance.DestroyMediator(LuaDebugMediator.Name);
             }
-            Assert.True(EventSystem.Click(panel.Find("BtnClose").gameObject));
-            Run(10);
-            Assert.False(panel.gameObject.activeInHierarchy);
-            ui.DestroyMediator(name);
         }
 
         [Fact]

@@ -13,6 +13,7 @@ public class UnityEngine_KeyCodeWrap
         L.RegVar("Return", l => Get(l, UnityEngine.KeyCode.Return), null);
         L.RegVar("Escape", l => Get(l, UnityEngine.KeyCode.Escape), null);
         L.RegVar("Space", l => Get(l, UnityEngine.KeyCode.Space), null);
+        L.RegVar("BackQuote", l => Get(l, UnityEngine.KeyCode.BackQuote), null);
         L.RegVar("UpArrow", l => Get(l, UnityEngine.KeyCode.UpArrow), null);
         L.RegVar("DownArrow", l => Get(l, UnityEngine.KeyCode.DownArrow), null);
         L.RegVar("RightArrow", l => Get(l, UnityEngine.KeyCode.RightArrow), null);

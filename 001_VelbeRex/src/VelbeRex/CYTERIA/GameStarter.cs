@@ -1,5 +1,6 @@
 using TordeZo;
 using UnityEngine;
+using VelbeRex.CYTERIA.UI;
 using Application = UnityEngine.Application;
 
 namespace VelbeRex.CYTERIA
@@ -30,6 +31,10 @@ namespace VelbeRex.CYTERIA
                 Data data = new Data();
                 data.Set("method", "onBackPressed");
                 App.Instance.SendNotification(NotiConst.SendNativeMessage, data);
+            }
+            if (Input.GetKeyDown(KeyCode.BackQuote))
+            {
+                Singleton<UIManager>.Instance.Open<LuaDebugMediator>();
             }
         }
 
