@@ -102,6 +102,25 @@ namespace VelbeRex.Tests
         }
 
         [Fact]
+        public void HelpShowsItsTextsOrThoseOfItsModuleAndItsButtonCloses()
+        {
+            StartScene();
+            LuaManager lua = Lua("");
+            foreach (var (show, title, content) in new[] {
+                ("'Transfers', 'Bid before the window closes'", "Transfers", "Bid before the window closes"),
+                ("'Home'", "About Home", "Home shows the server you play on; Quit takes you back to the login.") })
+            {
+                lua.RunCode<object>("VelbeRex.CYTERIA.PopupManager.Instance:ShowHelp(" + show + ")");
+                Run(5);
+                Transform panel = View("LuaMediator@UI/Popup/HelpPanel").Find("Panel");
+                Assert.Equal(new[] { title, content }, new[] { Text(panel, "Title"), Text(panel, "Content") });
+                Click(panel, "BtnClose");
+                Assert.False(panel.gameObject.activeInHierarchy);
+            }
+            UIManager.Instance.DestroyMediator("LuaMediator@UI/Popup/HelpPanel");
+        }
+
+        [Fact]
         public void ToastShowsItsMessageAndClosesAfterItsDelay()
         {
             StartScene();
