@@ -5,7 +5,7 @@
 //   key <KeyCode>         a key pressed for one frame (e.g. key Escape)
 //   native <message>      a message of the native side, "method,param", to GameStarter.OnMsgFromNative
 //   screen                the active UI objects with their texts: what a player would see
-//   wait <seconds>        game time passes
+//   wait <seconds>        game time passes, as real time does (a frame each 1/30 s)
 //   quit                  the end (as does the end of the input, or the game quitting)
 using System;
 using System.Collections.Concurrent;
@@ -105,7 +105,7 @@ public static class Program
                 for (float t = 0; t < seconds && !FrameLoop.QuitRequested; t += FrameTime)
                 {
                     FrameLoop.RunFrame(FrameTime);
-                    Thread.Sleep(1);
+                    Thread.Sleep((int)(FrameTime * 1000));
                 }
                 break;
             case "quit":
