@@ -364,6 +364,7 @@ Mesh/A MeshFilter MeshRenderer
             LuaManager lua = BoundLua();
             var button = new GameObject("Button").AddComponent<ButtonEx>();
             var toggle = new GameObject("Toggle").AddComponent<Toggle>();
+            var trigger = new GameObject("Trigger").AddComponent<EventTrigger>();
             var level = new Data();
             level.Set("level", "7");
             Run(1);
@@ -374,22 +375,29 @@ Mesh/A MeshFilter MeshRenderer
                         G.FormatDateAs('yyyy-MM-dd HH:mm', 90000, true), G.Base64Encode('VelbeRex'), G.Md5Encode('abc'),
                         ('%g'):format(TordeZo.Utils.CountFormula('{level} * 10 + 5', level)) }, ',')
                 end
-                function Hook(button, toggle)
+                function Hook(button, toggle, trigger)
                     heard = {}
+                    onTrigger = function() heard[#heard + 1] = 'trigger' end
+                    E.AddListener(trigger, UnityEngine.EventSystems.EventTriggerType.PointerClick, onTrigger)
                     E.AddClick(button, function() heard[#heard + 1] = 'click' end)
                     E.AddListener(button, UnityEngine.EventSystems.EventTriggerType.PointerDown, function() heard[#heard + 1] = 'down' end)
                     E.AddToggleChanged(toggle, function(on) heard[#heard + 1] = tostring(on) end)
                 end
-                function Unhook(button) E.RemoveClick(button) E.RemoveAllListeners(button, UnityEngine.EventSystems.EventTriggerType.PointerDown) end
+                function Unhook(button, trigger)
+                    E.RemoveClick(button) E.RemoveAllListeners(button, UnityEngine.EventSystems.EventTriggerType.PointerDown)
+                    E.RemoveListener(trigger, UnityEngine.EventSystems.EventTriggerType.PointerClick, onTrigger)
+                end
                 function Heard() return table.concat(heard, ' ') end", "WidgetTests");
             Assert.Equal("999,25K,30M,1.5KB,1970-01-02 01:00,VmVsYmVSZXg=,900150983cd24fb0d6963f7d28e17f72,75", Lua(lua, "Format", level));
 
-            lua.CallFunction(string.Empty, "Hook", false, button, toggle);
+            lua.CallFunction(string.Empty, "Hook", false, button, toggle, trigger);
             Assert.True(EventSystem.Click(button.gameObject));
             Assert.True(EventSystem.Click(toggle.gameObject));
-            lua.CallFunction(string.Empty, "Unhook", false, button);
+            Assert.True(EventSystem.Click(trigger.gameObject));
+            lua.CallFunction(string.Empty, "Unhook", false, button, trigger);
             Assert.True(EventSystem.Click(button.gameObject));
-            Assert.Equal("down click true", Lua(lua, "Heard"));
+            Assert.True(EventSystem.Click(trigger.gameObject));
+            Assert.Equal("down click true trigger", Lua(lua, "Heard"));
         }
 
         [Fact]
@@ -441,12 +449,23 @@ Mesh/A MeshFilter MeshRenderer
                 lua.RunCode("rows:Set(11, Row('changed')) rows:RemoveAt(10) rows:Insert(12, Row('new'))", "WidgetTests");
                 Run(10);
                 Assert.Equal("10=changed 11=r12 12=new 13=r13 14=r14 15=r15", Lua(lua, "Shown", "reused"));
+                Assert.Equal(400f, ((RectTransform)content).sizeDelta.y);
 
                 int clicked = -1;
                 ScrollViewReused.ScrollViewItem item = reused.GetItemByDataIndex(12);
                 EventUtils.AddClick(item.GetComponent<ButtonEx>(), () => clicked = item.Index);
                 Assert.True(EventSystem.Click(item.gameObject));
                 Assert.Equal(12, clicked);
+
+                // Two items a line: a step on from line 2 (item 4) goes to line 3.
+                reused.maxPerLine = 2;
+                reused.forceChildWidth = 50;
+                reused.Initialize();
+                reused.ScrollTo(4);
+                Run(30);
+                reused.Scroll(1);
+                Run(30);
+                Assert.Equal(60f, ((RectTransform)content).anchoredPosition.y, 3);
 
                 // The flow keeps its newest line at the bottom and the older ones above it.
                 Transform lines = view.transform.Find("Flow/Content");

@@ -5,7 +5,7 @@ using UnityEngine.EventSystems;
 
 namespace VelbeRex.CYTERIA
 {
-	public class EventUtils
+	public static class EventUtils
 	{
 		/// <summary>
 		/// 通用添加action監聽
@@ -36,7 +36,7 @@ namespace VelbeRex.CYTERIA
 			var eventTrigger = target as EventTrigger;
 			if (eventTrigger != null)
 			{
-				AddEventTriggerListener(eventTrigger, type, (baseData) => action.Invoke());
+				AddEventTriggerListener(eventTrigger, type, action.InvokeAction);
 				return;
 			}
 		}
@@ -69,7 +69,7 @@ namespace VelbeRex.CYTERIA
 			var eventTrigger = target as EventTrigger;
 			if (eventTrigger != null)
 			{
-				RemoveEventTriggerListener(eventTrigger, type, (baseData) => action.Invoke());
+				RemoveEventTriggerListener(eventTrigger, type, action.InvokeAction);
 				return;
 			}
 		}
@@ -125,9 +125,18 @@ namespace VelbeRex.CYTERIA
 
 		public static void RemoveEventTriggerListener(EventTrigger target, EventTriggerType type, UnityAction<BaseEventData> action)
 		{
-			target.triggers.RemoveAll((entry) => {
-				return entry.eventID.Equals(type) && entry.callback.Equals(action);
+			target.triggers.ForEach((entry) => {
+				if (entry.eventID.Equals(type)) entry.callback.RemoveListener(action);
 			});
+		}
+
+		/// <summary>
+		/// The trigger listener made from an action: made again from the same action it is an equal
+		/// listener, so RemoveListener finds the one AddListener added.
+		/// </summary>
+		private static void InvokeAction(this UnityAction action, BaseEventData baseData)
+		{
+			action.Invoke();
 		}
 
 		public static void RemoveEventTriggerAllListeners(EventTrigger target, EventTriggerType type)

@@ -385,7 +385,8 @@ public class Events
             // scrollStep 2 gives 2.
             int index = GetCurScrollPerLineIndex(true);
             int nextIndex = index + step * scrollStep;
-            ScrollTo(nextIndex);
+            // ScrollTo takes an item index: the line's first item.
+            ScrollTo(nextIndex * _numPerLine);
         }
 
         /// <summary>
@@ -912,11 +913,8 @@ public class Events
                     }
                 }
             }
-            // An append grows the count before the shift.
-            if (itemIndex >= _dataCount)
-            {
-                SetDataCount(itemIndex + 1);
-            }
+            // Every add grows the count before the shift.
+            SetDataCount(_dataCount + 1);
             if (changed)
             {
                 //改变索引后的显示数据
