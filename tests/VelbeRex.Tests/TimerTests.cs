@@ -18,6 +18,8 @@ namespace VelbeRex.Tests
             FrameLoop.Reset();
             var timers = TimerManager.Instance;
             int fired = 0, scaled = 0;
+            // Two timers from two methods of one object (the lambdas' shared closure).
+            var fast = timers.CreateTimer(new ScalableClock { timeScale = 2f }, (now, last) => scaled++, 0.2f);
             var timer = timers.CreateTimer((now, last) => fired++, 0.2f, 4);
             timers.AddTimer(timer);
             Run(0.5f);
@@ -30,7 +32,6 @@ namespace VelbeRex.Tests
             Assert.Equal(4, fired);
             Assert.False(timers.HasTimer(timer));
 
-            var fast = timers.CreateTimer(new ScalableClock { timeScale = 2f }, (now, last) => scaled++, 0.2f);
             timers.AddTimer(fast);
             Run(1f);
             Assert.InRange(scaled, 8, 10);

@@ -56,9 +56,9 @@ namespace TordeZo
         /// <param name="delay">延时时间</param>
         public TimerEvent CreateTimer(IClock clock, Action<double, double> action, float interval, int runTimes=0, float delay=0)
         {
-            // Timers are keyed by the delegate's hash code, so creating one again with the same
-            // delegate updates and returns the existing timer instead of adding a new one.
-            int id = action.GetHashCode();
+            // Timers are keyed by the delegate's method and target, so creating one again with the
+            // same delegate updates and returns the existing timer instead of adding a new one.
+            int id = HashCode.Combine(action.Method, action.Target);
             TimerEvent timerEvent;
             if(_timerEventDict.ContainsKey(id))
             {
@@ -79,7 +79,7 @@ namespace TordeZo
 
         public TimerEvent CreateTimer(UnityAction action, float interval = 1, int runTimes = 0, float delay = 0)
         {
-            int id = action.GetHashCode();
+            int id = HashCode.Combine(action.Method, action.Target);
             TimerEvent timerEvent;
             if (_timerEventDict.ContainsKey(id))
             {
@@ -119,7 +119,7 @@ namespace TordeZo
 
         public TimerEvent CreateTimer(Action<double,double> action, float interval, int runTimes = 0, float delay = 0)
         {
-            int id = action.GetHashCode();
+            int id = HashCode.Combine(action.Method, action.Target);
             TimerEvent timerEvent;
             if (_timerEventDict.ContainsKey(id))
             {
