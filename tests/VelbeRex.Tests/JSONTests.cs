@@ -61,6 +61,18 @@ namespace VelbeRex.Tests
             var parse = JSONParser.Parse("{\"a\": \"b", d => parsed = d);
             for (int i = 0; i < 1000000 && parse.MoveNext(); i++) System.Threading.Thread.Yield();
             Assert.Empty(parsed.Keys);
+
+            // Too many closing brackets is logged and gives an empty Data; the next parse runs, and
+            // holds an array inside an array in a Data under "Value".
+            var got = new List<Data>();
+            foreach (string text in new[] { "{\"a\": \"b\"}}", "{\"grid\": [[\"b\"]]}" })
+            {
+                parse = JSONParser.Parse(text, got.Add);
+                for (int i = 0; i < 1000000 && parse.MoveNext(); i++) System.Threading.Thread.Yield();
+            }
+            Assert.Empty(got[0].Keys);
+            var inner = (List<IData>)got[1].Get<List<IData>>("grid")[0].Get("Value");
+            Assert.Equal("b", inner[0].Get("Value"));
         }
     }
 }

@@ -23,7 +23,16 @@ namespace VelbeRex.CYTERIA
 			_stack.Clear();
 			_token.Length = 0;
 			_jsonData = null;
-			Thread aThread = new Thread(ParseThread);
+			// A malformed document is logged and gives an empty Data, so the parser is freed.
+			Thread aThread = new Thread((json) => {
+				try {
+					ParseThread(json);
+				} catch (Exception e) {
+					TordeZo.DebugEx.LogException(e);
+					_jsonData = new TordeZo.Data();
+					_isDone = true;
+				}
+			});
 			aThread.Start(aJson);
 			while (!_isDone) yield return null;
 			callback(_jsonData);
@@ -74,7 +83,9 @@ namespace VelbeRex.CYTERIA
 						Key = Key.Trim();
 						var listData = ctx as List<TordeZo.IData>;
 						if (listData != null) {
-							listData.Add(_stack.Peek() as TordeZo.Data);
+							var value = new TordeZo.Data();
+							value.Set("Value", _stack.Peek());
+							listData.Add(value);
 						} else if(Key != "") {
 							var ctxData = ctx as TordeZo.Data;
 							if (ctxData != null) ctxData.Set(Key, _stack.Peek());
