@@ -17,26 +17,9 @@ namespace VelbeRex.Tests
 {
     public class HighlightsTests
     {
-        // The sheets MatchStage reads, as in Config/GameSheets.<lang>.json.
-        private const string Sheets = @"{
-            ""match_tpls"": { ""1"": { ""id"": 1, ""file"": ""Shot01"", ""is_mirror"": 0 } },
-            ""match_process"": {
-                ""1"": { ""id"": 1, ""start_time"": 0, ""end_time"": 45 },
-                ""2"": { ""id"": 2, ""start_time"": 46, ""end_time"": 0 } },
-            ""positions"": {
-                ""1"": { ""id"": 1, ""short_name"": ""GK"", ""coord_x"": 0, ""coord_y"": 0 },
-                ""4"": { ""id"": 4, ""short_name"": ""CB"", ""coord_x"": 0, ""coord_y"": 20 },
-                ""7"": { ""id"": 7, ""short_name"": ""LW"", ""coord_x"": -30, ""coord_y"": 70 },
-                ""9"": { ""id"": 9, ""short_name"": ""ST"", ""coord_x"": 0, ""coord_y"": 80 } },
-            ""setting"": { ""gk_position"": { ""value"": 1 } },
-            ""skins"": {
-                ""1"": { ""id"": 1, ""first_pic"": ""RedHome"", ""second_pic"": ""RedAway"", ""gk_pic"": ""GkGreen"" },
-                ""2"": { ""id"": 2, ""first_pic"": ""BlueHome"", ""second_pic"": ""BlueAway"", ""gk_pic"": ""GkYellow"" } },
-            ""players"": { ""p9"": { ""quality"": ""5"" } }
-        }";
-
-        // What a match panel does: builds the stage, hands over the teams, then plays the shot
-        // and waits for the ball's circuit to end.
+        // What a match panel does: builds the stage, hands over the teams (both in red: the
+        // defence wears its second kit), then plays the shot (an unknown template first, before any
+        // circuit) and waits for the ball's circuit to end.
         private const string Panel = @"
             MatchPanel = { ended = 0 }
             local function player(id, pos, number, name)
@@ -48,14 +31,17 @@ namespace VelbeRex.Tests
                 local stage = TordeZo.Singleton_VelbeRex_CYTERIA_MatchStage.Instance
                 stage:Initialize()
                 local init, atk, def = TordeZo.Data.New(), TordeZo.Data.New(), TordeZo.Data.New()
-                init:Set('atkSkin', 1) init:Set('defSkin', 2)
+                init:Set('atkSkin', 1) init:Set('defSkin', 1)
                 atk:Set('9', player('p9', 9, 9, 'Vega')) atk:Set('7', player('p7', 7, 11, 'Lind'))
                 def:Set('1', player('p1', 1, 1, 'Okafor')) def:Set('4', player('p4', 4, 4, 'Brandt'))
                 local shot = TordeZo.Data.New()
                 shot:Set('tpl', '1') shot:Set('side', 0) shot:Set('time', 30) shot:Set('secondActionId', 0)
                 shot:Set('firstAtkPlayerPositions', '9')
+                local unknown = TordeZo.Data.New()
+                unknown:Set('tpl', '0')
                 stage:InitMatchData(panel, init, atk:ToDataList(), def:ToDataList(), function()
                     stage.mainTracker:AddListener('OnComplete', function(e) MatchPanel.ended = MatchPanel.ended + 1 end)
+                    stage:PlayEvent(unknown)
                     stage:PlayEvent(shot)
                 end)
             end";
@@ -67,7 +53,7 @@ namespace VelbeRex.Tests
             Assert.NotNull(EventManager.Instance);  // as at start-up: events reach listeners in its Update
             ResourceManager.Instance.ClearCache();  // the assets of earlier tests went with the reset
             JSON.asyncParser = null;                // the sheets parse at once, not on a start-up's parser thread
-            JSON.Parse(Sheets, App.LoadGameSheets);
+            JSON.Parse(Resources.Load<TextAsset>("Config/GameSheets.en.json").text, App.LoadGameSheets);
             LanguageManager.Instance.Strings = new Data();
             LanguageManager.Instance.Strings.Set("match.playername", "{0} {1}");
             Object.Instantiate(Resources.Load<GameObject>("Match/MatchScene"));
@@ -101,7 +87,8 @@ namespace VelbeRex.Tests
                 Assert.Equal(2, def.Length);
                 Assert.Equal(4, uiPanel.transform.childCount);
                 Assert.Equal(new[] { "RedHome", "FaceWhite" }, atk[0].GetComponentInChildren<SkinnedMeshRenderer>().materials.Select(m => m.name));
-                Assert.Equal(new[] { "GkYellow", "FaceGKWhite" }, def[0].GetComponentInChildren<SkinnedMeshRenderer>().materials.Select(m => m.name));
+                Assert.Equal(new[] { "GkGreen", "FaceGKWhite" }, def[0].GetComponentInChildren<SkinnedMeshRenderer>().materials.Select(m => m.name));
+                Assert.Equal(new[] { "RedAway", "FaceWhite" }, def[1].GetComponentInChildren<SkinnedMeshRenderer>().materials.Select(m => m.name));
 
                 // Each player ends where its circuit ends: the striker (queued for event 1), the
                 // winger (by short name), the goalkeeper; the centre back has no circuit.

@@ -174,9 +174,10 @@ namespace VelbeRex.CYTERIA.Highlights.Waypoint
 
         public void Stop()
         {
+            // Without a circuit there is nothing to stop.
+            if (!_circuit)
+                return;
             isPlaying = false;
-            // Requires a circuit; Stop is reached through SetPosition only after Execute has
-            // checked _circuit.
             _routeIndex = _circuit.routes.Length - 1;
             DispatchEvent(new Event(Events.OnComplete));
         }
