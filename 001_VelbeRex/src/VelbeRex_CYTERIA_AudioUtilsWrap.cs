@@ -23,7 +23,7 @@ public class VelbeRex_CYTERIA_AudioUtilsWrap
 		int result;
 		try
 		{
-			// With one argument compressRate defaults to 2. With two, the second is truncated to
+			// With one argument bytesPerSample defaults to 2. With two, the second is truncated to
 			// an int, so 2.5 becomes 2. Any other count raises an error.
 			int num = LuaInterface.LuaDLL.lua_gettop(L);
 			if (num == 1)
@@ -36,8 +36,8 @@ public class VelbeRex_CYTERIA_AudioUtilsWrap
 			else if (num == 2)
 			{
 				float[] samples2 = LuaInterface.ToLua.CheckNumberArray<float>(L, 1);
-				int compressRate = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-				byte[] o2 = VelbeRex.CYTERIA.AudioUtils.SamplesToBytes(samples2, compressRate);
+				int bytesPerSample = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+				byte[] o2 = VelbeRex.CYTERIA.AudioUtils.SamplesToBytes(samples2, bytesPerSample);
 				LuaInterface.ToLua.Push(L, (System.Array)o2);
 				result = 1;
 			}
@@ -59,8 +59,8 @@ public class VelbeRex_CYTERIA_AudioUtilsWrap
 		int result;
 		try
 		{
-			// Uses the same default compressRate of 2 as SamplesToBytes, so a one-argument
-			// round trip uses the same rate in both directions.
+			// Uses the same default of 2 bytes per sample as SamplesToBytes, so a one-argument
+			// round trip uses the same width in both directions.
 			int num = LuaInterface.LuaDLL.lua_gettop(L);
 			if (num == 1)
 			{
@@ -72,8 +72,8 @@ public class VelbeRex_CYTERIA_AudioUtilsWrap
 			else if (num == 2)
 			{
 				byte[] bytes2 = LuaInterface.ToLua.CheckByteBuffer(L, 1);
-				int compressRate = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-				float[] o2 = VelbeRex.CYTERIA.AudioUtils.BytesToSamples(bytes2, compressRate);
+				int bytesPerSample = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+				float[] o2 = VelbeRex.CYTERIA.AudioUtils.BytesToSamples(bytes2, bytesPerSample);
 				LuaInterface.ToLua.Push(L, (System.Array)o2);
 				result = 1;
 			}

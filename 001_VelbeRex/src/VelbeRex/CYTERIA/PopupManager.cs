@@ -243,7 +243,8 @@ namespace VelbeRex.CYTERIA
 		                             IProgressUnit progressUnit = null, bool autoClose = true,
 		                             float showDelay = 0, string id = null)
 		{
-			// Uses the same id ownership rule as the progress panel, with its own state.
+			// While a loading panel with an id is showing, calls with any other id are ignored,
+			// until its close with that id frees it; its state is its own.
 			if (!string.IsNullOrEmpty(_loadingId) && id != _loadingId) return;
 			_loadingId = id;
 			_loadingPanel = panel;
