@@ -7,15 +7,10 @@ public class TordeZo_FacadeWrap
 	{
 		L.BeginClass(typeof(TordeZo.Facade), typeof(object), null);
 		L.RegFunction("RegisterCommand", RegisterCommand);
-		L.RegFunction("HasCommand", HasCommand);
-		L.RegFunction("RemoveCommand", RemoveCommand);
 		L.RegFunction("RegisterProxy", RegisterProxy);
 		L.RegFunction("RetrieveProxy", RetrieveProxy);
-		L.RegFunction("HasProxy", HasProxy);
-		L.RegFunction("RemoveProxy", RemoveProxy);
 		L.RegFunction("RegisterMediator", RegisterMediator);
 		L.RegFunction("RetrieveMediator", RetrieveMediator);
-		L.RegFunction("HasMediator", HasMediator);
 		L.RegFunction("RemoveMediator", RemoveMediator);
 		L.RegFunction("NotifyObservers", NotifyObservers);
 		L.RegFunction("SendNotification", SendNotification);
@@ -35,41 +30,6 @@ public class TordeZo_FacadeWrap
 			string arg0 = ToLua.CheckString(L, 2);
 			System.Type arg1 = (System.Type)ToLua.CheckObject<System.Type>(L, 3);
 			obj.RegisterCommand(arg0, arg1);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			return LuaDLL.toluaL_exception(L, e);
-		}
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int HasCommand(IntPtr L)
-	{
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			TordeZo.Facade obj = (TordeZo.Facade)ToLua.CheckObject<TordeZo.Facade>(L, 1);
-			string arg0 = ToLua.CheckString(L, 2);
-			bool o = obj.HasCommand(arg0);
-			LuaDLL.lua_pushboolean(L, o);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			return LuaDLL.toluaL_exception(L, e);
-		}
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int RemoveCommand(IntPtr L)
-	{
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			TordeZo.Facade obj = (TordeZo.Facade)ToLua.CheckObject<TordeZo.Facade>(L, 1);
-			string arg0 = ToLua.CheckString(L, 2);
-			obj.RemoveCommand(arg0);
 			return 0;
 		}
 		catch (Exception e)
@@ -114,42 +74,6 @@ public class TordeZo_FacadeWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int HasProxy(IntPtr L)
-	{
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			TordeZo.Facade obj = (TordeZo.Facade)ToLua.CheckObject<TordeZo.Facade>(L, 1);
-			string arg0 = ToLua.CheckString(L, 2);
-			bool o = obj.HasProxy(arg0);
-			LuaDLL.lua_pushboolean(L, o);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			return LuaDLL.toluaL_exception(L, e);
-		}
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int RemoveProxy(IntPtr L)
-	{
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			TordeZo.Facade obj = (TordeZo.Facade)ToLua.CheckObject<TordeZo.Facade>(L, 1);
-			string arg0 = ToLua.CheckString(L, 2);
-			TordeZo.IProxy o = obj.RemoveProxy(arg0);
-			ToLua.PushObject(L, o);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			return LuaDLL.toluaL_exception(L, e);
-		}
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int RegisterMediator(IntPtr L)
 	{
 		try
@@ -176,24 +100,6 @@ public class TordeZo_FacadeWrap
 			string arg0 = ToLua.CheckString(L, 2);
 			CALVEBEX.IMediator o = obj.RetrieveMediator(arg0);
 			ToLua.PushObject(L, o);
-			return 1;
-		}
-		catch (Exception e)
-		{
-			return LuaDLL.toluaL_exception(L, e);
-		}
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	static int HasMediator(IntPtr L)
-	{
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			TordeZo.Facade obj = (TordeZo.Facade)ToLua.CheckObject<TordeZo.Facade>(L, 1);
-			string arg0 = ToLua.CheckString(L, 2);
-			bool o = obj.HasMediator(arg0);
-			LuaDLL.lua_pushboolean(L, o);
 			return 1;
 		}
 		catch (Exception e)

@@ -9,8 +9,9 @@
 // their text, a missing member is empty. An error, or an answer without a token, is logged and
 // `callback` is not called.
 //
-// A button of type BIND signs in with the social account, which binds the guest; a guest sign-in
-// keeps the id and password it got, as SetGaltenixId/SetGaltenixPwd do for saved ones.
+// A button of type BIND signs in with the social account, which binds the guest. SetGaltenixId,
+// SetGaltenixPwd and SetLoginType hand the SDK the saved guest and the account's kind; nothing
+// here reads them.
 //
 // An ACCOUNT button signs in with an id and password typed by the player: 002_amsdll has no URL of
 // its own for it, so it takes the social sign-in's URL with them as the social id and token. Where
@@ -38,10 +39,6 @@ public class AMSLoginButton : MonoBehaviour
     // guest's; empty for others).
     public static Action<LoginType, string, string, string> callback;
 
-    private static string _galtenixId = string.Empty;
-    private static string _galtenixPwd = string.Empty;
-    private static LoginType? _currentLoginType;
-
     // The sign-in this button does.
     public LoginType loginType = LoginType.UDID;
 
@@ -66,18 +63,14 @@ public class AMSLoginButton : MonoBehaviour
 
     public static void SetGaltenixId(string id)
     {
-        _galtenixId = id ?? string.Empty;
     }
 
     public static void SetGaltenixPwd(string pwd)
     {
-        _galtenixPwd = pwd ?? string.Empty;
     }
 
-    // The kind of account signed in now.
     public static void SetLoginType(LoginType type)
     {
-        _currentLoginType = type;
     }
 
     // Starts the sign-in; a click while one runs is ignored.
@@ -119,13 +112,6 @@ public class AMSLoginButton : MonoBehaviour
             Debug.LogError("AMSLoginButton: sign-in answer not understood: " + www.text);
             yield break;
         }
-
-        if (isGuest)
-        {
-            _galtenixId = id;
-            _galtenixPwd = pwd;
-        }
-        _currentLoginType = loginType;
 
         if (callback != null)
         {

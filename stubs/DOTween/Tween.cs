@@ -187,15 +187,6 @@ namespace DG.Tweening
         }
     }
 
-    public static class DOTween
-    {
-        public static Tweener To(DOGetter<float> getter, DOSetter<float> setter, float endValue, float duration)
-        {
-            float start = 0f;
-            return new Tweener(null, duration, () => start = getter(), e => setter(start + (endValue - start) * e));
-        }
-    }
-
     public static class TweenSettingsExtensions
     {
         public static T SetEase<T>(this T t, Ease ease) where T : Tween

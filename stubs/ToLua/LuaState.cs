@@ -121,8 +121,6 @@ return M, wrap, newclass, setmetatable({}, { __mode = 'v' })";
 
         public void Start() { }
 
-        public void LuaSetTop(int top) => L.SetTop(top);
-
         /// <summary>Runs a chunk; a Lua error becomes a LuaException.</summary>
         public void DoString(string chunk, string chunkName = "LuaState.cs")
         {

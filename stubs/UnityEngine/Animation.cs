@@ -14,14 +14,8 @@ namespace UnityEngine
 
         public float speed { get; set; } = 1f;
 
-        // The state playing, and how far into it it started.
-        public string playingState { get; private set; }
-        public float playingStartTime { get; private set; }
-
         public void PlayInFixedTime(string stateName, int layer, float fixedTime)
         {
-            playingState = stateName;
-            playingStartTime = fixedTime;
         }
 
         // Ready once on an active object.
@@ -52,16 +46,6 @@ namespace UnityEngine
         }
 
         public void SetFloat(string name, float value)
-        {
-            parameters[name] = value;
-        }
-
-        public int GetInteger(string name)
-        {
-            return parameters.TryGetValue(name, out object v) && v is int i ? i : 0;
-        }
-
-        public void SetInteger(string name, int value)
         {
             parameters[name] = value;
         }

@@ -37,7 +37,6 @@ namespace UnityEngine
         }
 
         public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
 
         // <repository>/001_VelbeRex/Assets, the repository found above the running program.
         public static string dataPath

@@ -91,15 +91,6 @@ namespace UnityEngine
             }
         }
 
-        public void UnPause()
-        {
-            if (playing && paused)
-            {
-                paused = false;
-                startedAt = Time.unscaledTime - pausedAt;
-            }
-        }
-
         // A one-shot source at the point, gone at the clip's end.
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
         {

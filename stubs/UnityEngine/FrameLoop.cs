@@ -285,19 +285,6 @@ namespace UnityEngine
             }
         }
 
-        // Sends OnApplicationPause(paused) to the active behaviours (the start calls it).
-        public static void ApplicationPause(bool paused)
-        {
-            foreach (MonoBehaviour mb in behaviours.ToArray())
-            {
-                MethodInfo m = FindMethod(mb.GetType(), "OnApplicationPause", 1);
-                if (m != null && mb.isActiveAndEnabled)
-                {
-                    Call(mb, m, new object[] { paused });
-                }
-            }
-        }
-
         internal static void Message(MonoBehaviour mb, string name)
         {
             MethodInfo m = FindMethod(mb.GetType(), name, 0);

@@ -8,7 +8,6 @@ namespace UnityEngine
     {
         private static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
-        private static readonly HashSet<KeyCode> up = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> queued = new HashSet<KeyCode>();
 
         public static Vector3 mousePosition { get; set; }
@@ -18,26 +17,16 @@ namespace UnityEngine
             get { return 0; }
         }
 
-        // A tap: GetKeyDown/GetKey are true in the next frame, GetKeyUp in the one after.
+        // A tap: GetKeyDown/GetMouseButton are true in the next frame.
         // Mouse buttons are KeyCode.Mouse0.. as in the engine.
         public static void PressKey(KeyCode key)
         {
             queued.Add(key);
         }
 
-        public static bool GetKey(KeyCode key)
-        {
-            return held.Contains(key);
-        }
-
         public static bool GetKeyDown(KeyCode key)
         {
             return down.Contains(key);
-        }
-
-        public static bool GetKeyUp(KeyCode key)
-        {
-            return up.Contains(key);
         }
 
         public static bool GetMouseButton(int button)
@@ -57,11 +46,9 @@ namespace UnityEngine
 
         internal static void BeginFrame()
         {
-            up.Clear();
             foreach (KeyCode k in down)
             {
                 held.Remove(k);
-                up.Add(k);
             }
             down.Clear();
             foreach (KeyCode k in queued)
@@ -76,7 +63,6 @@ namespace UnityEngine
         {
             held.Clear();
             down.Clear();
-            up.Clear();
             queued.Clear();
             mousePosition = Vector3.zero;
         }

@@ -142,11 +142,6 @@ namespace UnityEngine
             FrameLoop.CancelInvoke(this, methodName);
         }
 
-        public bool IsInvoking(string methodName)
-        {
-            return FrameLoop.invokes.Exists(i => i.owner == this && i.name == methodName);
-        }
-
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             if (!gameObject.activeInHierarchy)
@@ -165,11 +160,6 @@ namespace UnityEngine
         public void StopCoroutine(Coroutine routine)
         {
             routine?.StopIf(this, null);
-        }
-
-        public void StopAllCoroutines()
-        {
-            FrameLoop.coroutines.ForEach(c => c.StopIf(this, null));
         }
     }
 }

@@ -51,11 +51,6 @@ namespace UnityEngine
             return TryGet(key, JsonValueKind.String, out JsonElement e) ? e.GetString() : defaultValue;
         }
 
-        public static void SetInt(string key, int value)
-        {
-            Set(key, value);
-        }
-
         public static void SetFloat(string key, float value)
         {
             Set(key, value);
@@ -64,23 +59,6 @@ namespace UnityEngine
         public static void SetString(string key, string value)
         {
             Set(key, value ?? string.Empty);
-        }
-
-        public static bool HasKey(string key)
-        {
-            return Prefs.ContainsKey(key);
-        }
-
-        public static void DeleteKey(string key)
-        {
-            Prefs.Remove(key);
-            Save();
-        }
-
-        public static void DeleteAll()
-        {
-            Prefs.Clear();
-            Save();
         }
 
         public static void Save()

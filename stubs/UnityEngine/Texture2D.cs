@@ -49,20 +49,6 @@ namespace UnityEngine
             return t;
         }
 
-        public Color[] GetPixels()
-        {
-            return (Color[])pixels.Clone();
-        }
-
-        public void SetPixels(Color[] colors)
-        {
-            if (colors == null || colors.Length != pixels.Length)
-            {
-                throw new ArgumentException("Array size must be at least width*height");
-            }
-            Array.Copy(colors, pixels, pixels.Length);
-        }
-
         // The pixels are used as they are; there is no graphics card to send them to.
         public void Apply()
         {

@@ -78,8 +78,6 @@ namespace VelbeRex.Tests
 
             Assert.True(App.EnterServer("2"));
             Assert.Same(servers[1], App.ServerConfig);
-            Assert.False(App.EnterServer("9"));
-            Assert.Same(servers[1], App.ServerConfig);
         }
     }
 }

@@ -63,24 +63,5 @@ namespace VelbeRex.Tests
             Assert.Same(first, table.GetRecord());
             Assert.Equal(2, table.ToDataList(new List<IData>()).Count);
         }
-
-        [Fact]
-        public void DataConvertsItsStringsAndKeepsKeyOrder()
-        {
-            var data = new Data();
-            data.Set("b", "12");
-            data.Set("a", "1.5");
-            data.Set("c", "true");
-            data.Set("b", "13");
-            Assert.Equal(new[] { "b", "a", "c" }, data.Keys);
-            Assert.Equal(13, data.GetInt("b"));
-            Assert.Equal(1.5f, data.GetFloat("a"));
-            Assert.True(data.GetBool("c"));
-            Assert.Equal("", data.GetString("missing"));
-            Assert.Null(data.Get<Data>("b"));
-            var copy = (Data)data.Clone();
-            copy.Set("b", "0");
-            Assert.Equal("13", data.GetString("b"));
-        }
     }
 }

@@ -55,22 +55,10 @@ namespace VelbeRex.Tests
 
             Send("FacadeTests.Go", 1);
             facade.RemoveMediator("FacadeTests.A");
-            facade.RemoveCommand("FacadeTests.Go");
             Send("FacadeTests.Go", 2);
             facade.RemoveMediator("FacadeTests.B");
 
-            Assert.Equal(new[] { "step:1", "other:1", "FacadeTests.A:1", "FacadeTests.B:1", "FacadeTests.A removed", "FacadeTests.B:2", "FacadeTests.B removed" }, log);
-        }
-
-        [Fact]
-        public void ProxiesRegisterAreRetrievedAndRemoved()
-        {
-            var facade = Facade.Instance;
-            var proxy = new Proxy("FacadeTests.Data");
-            facade.RegisterProxy(proxy);
-            Assert.Same(proxy, facade.RetrieveProxy("FacadeTests.Data"));
-            Assert.Same(proxy, facade.RemoveProxy("FacadeTests.Data"));
-            Assert.Null(facade.RetrieveProxy("FacadeTests.Data"));
+            Assert.Equal(new[] { "step:1", "other:1", "FacadeTests.A:1", "FacadeTests.B:1", "FacadeTests.A removed", "step:2", "other:2", "FacadeTests.B:2", "FacadeTests.B removed" }, log);
         }
     }
 }

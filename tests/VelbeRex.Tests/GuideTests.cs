@@ -25,21 +25,6 @@ Home/BtnMatch RectTransform ButtonEx UIGuideItem UIGuideItem.key=Home_BtnMatch
 Match/BtnStart RectTransform ButtonEx UIGuideItem UIGuideItem.key=Match_BtnStart
 ";
 
-        // The start scene's UI root as the Player makes it, without its GameStarter (no start-up
-        // here), and the running EventManager that delivers the queued notifications. The views an
-        // earlier test cached went with its objects. The sheets parse at once, not on the game's
-        // parser thread that an earlier start-up set.
-        static void StartScene()
-        {
-            StartHelper.ForgetUnfinished();
-            JSON.asyncParser = null;
-            Singleton<ResourceManager>.Instance.ClearCache();
-            Program.CreateStartScene();
-            Object.DestroyImmediate(GameObject.Find("GameStarter"));
-            var events = EventManager.Instance;
-            FrameLoop.RunFrame();
-        }
-
         static void Run(float seconds)
         {
             for (float t = 0; t < seconds; t += 1f / 30f)
@@ -112,7 +97,7 @@ Match/BtnStart RectTransform ButtonEx UIGuideItem UIGuideItem.key=Match_BtnStart
         {
             using (new ViewFiles(("GuideHome", HomeView)))
             {
-                StartScene();
+                StartHelper.StartScene();
                 WidgetTests.BoundLua();
                 var languages = Singleton<LanguageManager>.Instance;
                 Data strings = languages.Strings;
@@ -196,7 +181,7 @@ C RectTransform ButtonEx UIGuideItem UIGuideItem.key=c
         // The guide started over the items, with the sheet given: the mission's rows by item key.
         static GameObject StartItems(string guideSheet, params (string id, int type, bool completed)[] missions)
         {
-            JSON.Parse("{\"guide\": " + guideSheet + "}", App.LoadGameSheets);
+            StartHelper.Parse("{\"guide\": " + guideSheet + "}", App.LoadGameSheets);
             Missions(missions);
             GameObject view = Object.Instantiate(Resources.Load<GameObject>(ViewFiles.Folder + "/GuideItems"));
             UIGuideManager.Instance.StartGuide();
@@ -216,7 +201,7 @@ C RectTransform ButtonEx UIGuideItem UIGuideItem.key=c
         {
             using (new ViewFiles(("GuideItems", ItemsView)))
             {
-                StartScene();
+                StartHelper.StartScene();
                 LuaManager lua = WidgetTests.BoundLua();
                 lua.RunCode("GuideTest = { ready = false }", "GuideTests");
                 try
@@ -243,7 +228,7 @@ C RectTransform ButtonEx UIGuideItem UIGuideItem.key=c
         {
             using (new ViewFiles(("GuideItems", ItemsView)))
             {
-                StartScene();
+                StartHelper.StartScene();
                 try
                 {
                     // Mission 2 comes first (type 1); its B outranks its A; mission 3 is done.
@@ -277,7 +262,7 @@ C RectTransform ButtonEx UIGuideItem UIGuideItem.key=c
         {
             using (new ViewFiles(("GuideItems", ItemsView)))
             {
-                StartScene();
+                StartHelper.StartScene();
                 try
                 {
                     StartItems(@"{ ""4"": {

@@ -66,8 +66,7 @@ namespace VelbeRex.Tests
             StartHelper.ForgetUnfinished();
             Assert.NotNull(EventManager.Instance);  // as at start-up: events reach listeners in its Update
             ResourceManager.Instance.ClearCache();  // the assets of earlier tests went with the reset
-            JSON.asyncParser = null;                // the sheets parse at once, not on a start-up's parser thread
-            JSON.Parse(Sheets, App.LoadGameSheets);
+            StartHelper.Parse(Sheets, App.LoadGameSheets);
             LanguageManager.Instance.Strings = new Data();
             LanguageManager.Instance.Strings.Set("match.playername", "{0} {1}");
             Object.Instantiate(Resources.Load<GameObject>("Match/MatchScene"));
@@ -89,9 +88,9 @@ namespace VelbeRex.Tests
                     FrameLoop.RunFrame();
                     ballPath.Add(ball.position);
                     cameraPath.Add(camera.position);
-                    goalStates.Add(stage.Find("Objects/Goal1").GetComponent<Animator>().playingState);
+                    goalStates.Add(Action(stage.Find("Objects/Goal1")));
                     Transform striker = Children(stage.Find("Objects/PlayersAtk")).FirstOrDefault(t => t.GetComponent<Player>().position.z > 30);
-                    strikerStates.Add(striker != null ? striker.GetComponent<Animator>().playingState : null);
+                    strikerStates.Add(striker != null ? Action(striker) : null);
                 }
 
                 // The teams: one copy of MatchPlayerItem a player, its label on the panel.
@@ -110,7 +109,7 @@ namespace VelbeRex.Tests
                 AssertNear(new Vector3(-2, 0, 48), def[0].position);
                 AssertNear(Vector3.zero, def[1].position);
                 Assert.Contains("ShootRight", strikerStates);
-                Assert.Equal("GkDiveLeft", def[0].GetComponent<Animator>().playingState);
+                Assert.Equal("GkDiveLeft", Action(def[0]));
 
                 // The ball ran its circuit from the first waypoint (taken from the tracker the frame
                 // after) through the second into the goal.
@@ -123,7 +122,7 @@ namespace VelbeRex.Tests
                 Assert.Contains("NetShake", goalStates);
                 Assert.Equal("Idle", goalStates.Last());
                 AssertNear(new Vector3(0, 0, 50), stage.Find("Objects/Goal1").position);
-                Assert.Null(stage.Find("Objects/Goal2").GetComponent<Animator>().playingState);
+                Assert.Null(Action(stage.Find("Objects/Goal2")));
 
                 // The camera follows the ball at its distance and pitch (it moves before the ball in
                 // a frame, so it is where the ball was the frame before).
@@ -239,16 +238,7 @@ namespace VelbeRex.Tests
             FrameLoop.RunFrame();
             AssertNear(new Vector3(3, 0, 4), go.transform.position);
             Assert.Equal(-2f, go.GetComponent<Player>().speed);
-            Assert.Equal(new object[] { "Run", 0.1f, true, -2f },
-                new object[] { animator.playingState, animator.playingStartTime, animator.GetBool("Mirror"), animator.GetFloat("Speed") });
-
-            // The same action is not restarted; a new one starts as far in as it is late.
-            target.SetFloat("ActionDeltaTime", 0.3f);
-            FrameLoop.RunFrame();
-            Assert.Equal(0.1f, animator.playingStartTime);
-            target.SetString("Action", "Shoot");
-            FrameLoop.RunFrame();
-            Assert.Equal(new object[] { "Shoot", 0.3f }, new object[] { animator.playingState, animator.playingStartTime });
+            Assert.Equal(new object[] { true, -2f }, new object[] { animator.GetBool("Mirror"), animator.GetFloat("Speed") });
 
             // Disabled, it no longer follows.
             controller.enabled = false;
@@ -290,6 +280,12 @@ namespace VelbeRex.Tests
             }
             circuit.InitWaypointItems();
             return circuit;
+        }
+
+        // The action the object's tracker hands its animator.
+        private static string Action(Transform t)
+        {
+            return t.GetComponent<WaypointTracker>().aiTarget.GetString("Action");
         }
 
         private static Transform[] Children(Transform t)

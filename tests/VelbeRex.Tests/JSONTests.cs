@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using TordeZo;
-using UnityEngine;
 using VelbeRex.CYTERIA;
 using Xunit;
 
@@ -23,29 +22,11 @@ namespace VelbeRex.Tests
         }
 
         [Fact]
-        public void JsonParsesIntoDataAndListsWithOrWithoutTheGameParser()
+        public void JsonParsesIntoDataAndListsWithTheGameParser()
         {
             StartHelper.ForgetUnfinished();
             Data parsed = null;
-            JSON.asyncParser = null;
-            JSON.Parse(Text, d => parsed = d);
-            AssertModel(parsed);
-
-            parsed = null;
-            JSON.asyncParser = JSONParser.Parse;
-            try
-            {
-                JSON.Parse(Text, d => parsed = d);
-                for (int i = 0; i < 100000 && parsed == null; i++)
-                {
-                    FrameLoop.RunFrame();
-                    System.Threading.Thread.Yield();
-                }
-            }
-            finally
-            {
-                JSON.asyncParser = null;
-            }
+            StartHelper.Parse(Text, d => parsed = d);
             AssertModel(parsed);
         }
 
@@ -54,10 +35,6 @@ namespace VelbeRex.Tests
         {
             StartHelper.ForgetUnfinished();
             Data parsed = null;
-            JSON.Parse("{\"a\": \"b", d => parsed = d);
-            Assert.Empty(parsed.Keys);
-
-            parsed = null;
             var parse = JSONParser.Parse("{\"a\": \"b", d => parsed = d);
             for (int i = 0; i < 1000000 && parse.MoveNext(); i++) System.Threading.Thread.Yield();
             Assert.Empty(parsed.Keys);

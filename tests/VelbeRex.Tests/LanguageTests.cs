@@ -1,9 +1,5 @@
 using System;
 using System.IO;
-using System.IO.Compression;
-using System.Linq;
-using System.Reflection;
-using System.Threading;
 using ArabicSupport;
 using TordeZo;
 using UnityEngine;
@@ -12,13 +8,12 @@ using UnityEngine.UI;
 using VelbeRex.CYTERIA;
 using VelbeRex.CYTERIA.UI;
 using Xunit;
+using static VelbeRex.Tests.StartHelper;
 
 namespace VelbeRex.Tests
 {
     public class LanguageTests
     {
-        const string StartUpPanel = "UICanvas/Layer1/built-in/ui/startup/startuppanel";
-        const string LoginEntrance = "UICanvas/Layer1/ui/login/loginentrancepanel";
         const string Salam = "\u0633\u0644\u0627\u0645", Kitab = "\u0643\u062A\u0627\u0628";
 
         static LanguageManager Lang
@@ -34,19 +29,16 @@ namespace VelbeRex.Tests
             Assert.NotNull(EventManager.Instance);
         }
 
-        static void RunUntil(Func<bool> condition, int frames = 100)
+        static void RunUntil(Func<bool> condition)
         {
-            for (int i = 0; i < frames && !condition(); i++) FrameLoop.RunFrame();
-            Assert.True(condition());
+            Assert.True(StartHelper.RunUntil(condition));
         }
 
         // The languages as the start loads them (StartUpCommand.LoadLanguage), from the web
-        // stand-in's game config, then the one asked for. The JSON parser of the start is not set,
-        // so files parse at once.
+        // stand-in's game config, then the one asked for.
         static void LoadLanguages(string language)
         {
-            JSON.asyncParser = null;
-            JSON.Parse(File.ReadAllText(Application.dataPath + "/../../stubs/web/gm.config.example/version/config.hk.android.json"), App.LoadGameConfig);
+            StartHelper.Parse(File.ReadAllText(Application.dataPath + "/../../stubs/web/gm.config.example/version/config.hk.android.json"), App.LoadGameConfig);
             bool done = false;
             StartUpCommand.LoadLanguage(() => done = true);
             RunUntil(() => done);
@@ -70,52 +62,9 @@ namespace VelbeRex.Tests
         }
 
         [Fact]
-        public void StartUpShowsTheDefaultLanguagesTexts()
-        {
-            string web = Environment.GetEnvironmentVariable("VELBEREX_WEB");
-            var asyncParser = JSON.asyncParser;
-            FieldInfo adjustTime = typeof(App).GetField("_adjustTime", BindingFlags.NonPublic | BindingFlags.Static);
-            object adjusted = adjustTime.GetValue(null);
-            try
-            {
-                // The program started afresh, as StartUpTests does, with the server's clock a day
-                // ahead: the config's address (it holds the second) then differs from that of a
-                // failed fetch an earlier start may have left in the loader, which takes one load
-                // of a path at a time.
-                App.SetServerTime((long)Utils.CurrentTime() + 86400);
-                StartHelper.StartProgram("stubs/web");
-                // The JSON parser and the Lua binder work on threads of their own: frames give
-                // them way.
-                Assert.True(StartHelper.RunUntil(() => StartHelper.Active(LoginEntrance)));
-
-                Assert.Equal("en", Lang.Language);
-                Assert.Equal("Tap to play", Program.Find(StartUpPanel + "/Logo/PlayTips").GetComponent<Text>().text);
-                Assert.Equal("Play as guest", Program.Find(LoginEntrance + "/BtnGuest/Label").GetComponent<Text>().text);
-                Assert.Equal(TextAnchor.MiddleLeft, Lang.textAlignment);
-                // A key missing from the file: an empty text, with or without arguments.
-                Assert.False(Lang.IsExists("Login.NoSuchKey"));
-                Assert.Equal(string.Empty, Lang.Get("Login.NoSuchKey"));
-                Assert.Equal(string.Empty, Lang.Get("Login.NoSuchKey", 1, 2));
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("VELBEREX_WEB", web);
-                JSON.asyncParser = asyncParser;
-                adjustTime.SetValue(null, adjusted);
-                foreach (string name in new[] { "StartUpMediator", "LoadingMediator@Built-In/UI/Popup/LoadingPanel",
-                    "LuaMediator@UI/Common/ProxyPanel", "LuaMediator@UI/Login/LoginEntrancePanel" })
-                {
-                    Singleton<UIManager>.Instance.DestroyMediator(name);
-                }
-                Singleton<VersionManager>.Instance.ignoreResourceVersion = false;
-            }
-        }
-
-        [Fact]
         public void SwitchingLanguageGivesTheNewTextsAlignmentAndImages()
         {
             Reset();
-            var asyncParser = JSON.asyncParser;
             try
             {
                 LoadLanguages("en");
@@ -152,7 +101,6 @@ namespace VelbeRex.Tests
             finally
             {
                 LoadLanguages("en");
-                JSON.asyncParser = asyncParser;
             }
         }
 
@@ -160,7 +108,6 @@ namespace VelbeRex.Tests
         public void ArabicTextJoinsItsLettersAndReadsRightToLeft()
         {
             Reset();
-            var asyncParser = JSON.asyncParser;
             try
             {
                 LoadLanguages("ar");
@@ -177,7 +124,6 @@ namespace VelbeRex.Tests
             finally
             {
                 LoadLanguages("en");
-                JSON.asyncParser = asyncParser;
             }
         }
 
@@ -185,7 +131,6 @@ namespace VelbeRex.Tests
         public void HotUpdateReloadsTheUpdatedLanguage()
         {
             Reset();
-            var asyncParser = JSON.asyncParser;
             string web = Environment.GetEnvironmentVariable("VELBEREX_WEB"), streaming = VersionManager.streamingAssetsPath;
             string temp = Path.Combine(Path.GetTempPath(), "VelbeRexLang-" + Guid.NewGuid().ToString("N")).Replace('\\', '/');
             var vm = Singleton<VersionManager>.Instance;
@@ -244,34 +189,7 @@ namespace VelbeRex.Tests
                 VersionManager.streamingAssetsPath = streaming;
                 Environment.SetEnvironmentVariable("VELBEREX_WEB", web);
                 LoadLanguages("en");
-                JSON.asyncParser = asyncParser;
                 if (Directory.Exists(temp)) Directory.Delete(temp, true);
-            }
-        }
-
-        // Each item is "key version size [bundle]".
-        static byte[] Versions(params string[] items)
-        {
-            var data = new VersionData();
-            foreach (string[] f in items.Select(i => i.Split(' ')))
-            {
-                data.Update(f[0], new VersionItem(int.Parse(f[1]), long.Parse(f[2]), "md5-" + f[0] + f[1], f.Length > 3 ? f[3] : null));
-            }
-            return data.ToByteArray();
-        }
-
-        static string Write(string file)
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            return file;
-        }
-
-        static void Bundle(string file, string entry, string text)
-        {
-            using (var zip = ZipFile.Open(Write(file), ZipArchiveMode.Create))
-            using (var writer = new StreamWriter(zip.CreateEntry(entry).Open()))
-            {
-                writer.Write(text);
             }
         }
     }

@@ -13,19 +13,6 @@ namespace VelbeRex.Tests
     // and the sign-in call it, or the Lua call a panel makes.
     public class PopupTests
     {
-        // The start scene's UI root, the running EventManager and the English texts. The views
-        // cached before the reset went with it (another test's toast, say): they are loaded again.
-        static void StartScene()
-        {
-            StartHelper.ForgetUnfinished();
-            ResourceManager.Instance.ClearCache();
-            new GameObject(FrameworkConst.UIRootName).AddComponent<Canvas>();
-            var events = EventManager.Instance;
-            bool done = false;
-            LanguageManager.Instance.Initialize("Lang", new[] { "en" }, "en", () => done = true);
-            Assert.True(StartHelper.RunUntil(() => done));
-        }
-
         static void Run(int frames)
         {
             for (int i = 0; i < frames; i++)
@@ -60,7 +47,7 @@ namespace VelbeRex.Tests
         [Fact]
         public void AlertShowsItsTextsAndItsButtonRunsTheActionAndCloses()
         {
-            StartScene();
+            StartHelper.StartScene("en");
             int updates = 0;
             PopupManager.Instance.ShowAlert("Update", "Download 2 MB?", () => updates++);
             Run(5);
@@ -84,7 +71,7 @@ namespace VelbeRex.Tests
         [Fact]
         public void ConfirmAndCancelCallTheirOwnActions()
         {
-            StartScene();
+            StartHelper.StartScene("en");
             LuaManager lua = Lua("answers = {}");
             const string Show = "VelbeRex.CYTERIA.PopupManager.Instance:ShowConfirm('Quit', 'Leave the match?', function() table.insert(answers, 'yes') end, function() table.insert(answers, 'no') end)";
             foreach (string button in new[] { "BtnConfirm", "BtnCancel", "BtnClose" })
@@ -104,7 +91,7 @@ namespace VelbeRex.Tests
         [Fact]
         public void ToastShowsItsMessageAndClosesAfterItsDelay()
         {
-            StartScene();
+            StartHelper.StartScene("en");
             PopupManager.Instance.ShowToast("Login failed", null, 4f);
             Run(5);
             Transform view = View("ToastMediator");
@@ -120,7 +107,7 @@ namespace VelbeRex.Tests
         [Fact]
         public void LoadingShowsUnderItsIdAndOnlyThatIdClosesIt()
         {
-            StartScene();
+            StartHelper.StartScene("en");
             const string Name = "LoadingMediator@Built-In/UI/Popup/LoadingPanel";
             PopupManager.Instance.ShowLoading("Signing in...", id: "LoginGameLoading");
             Run(40);    // after its 1 s delay
@@ -148,7 +135,7 @@ namespace VelbeRex.Tests
         [Fact]
         public void ProgressUnitsDriveTheBarAndTextToCompletion()
         {
-            StartScene();
+            StartHelper.StartScene("en");
             var unit = new ProgressUnit();
             unit.ProgressInfo.maxValue = 200;
             PopupManager.Instance.ShowProgress("Updating game resources", unit);
@@ -170,7 +157,7 @@ namespace VelbeRex.Tests
         [Fact]
         public void MaskShowsAndHidesWithItsColour()
         {
-            StartScene();
+            StartHelper.StartScene("en");
             LuaManager lua = Lua("VelbeRex.CYTERIA.PopupManager.Instance:ShowMask(0.5, true)");
             Run(5);
             Transform view = View("MaskMediator");
@@ -190,7 +177,7 @@ namespace VelbeRex.Tests
         [Fact]
         public void NumberSelectorKeepsItsNumberWithinItsRangeAndHandsItOn()
         {
-            StartScene();
+            StartHelper.StartScene("en");
             LuaManager lua = Lua("picked, short = 0, 0");
             lua.RunCode<object>("VelbeRex.CYTERIA.PopupManager.Instance:ShowNumberSelector(function(n) picked = n end, 5, 1, 20)");
             Run(5);
@@ -269,7 +256,7 @@ namespace VelbeRex.Tests
         [Fact]
         public void MenuShowsItsItemsBesideTheTargetAndEachCallsItsAction()
         {
-            StartScene();
+            StartHelper.StartScene("en");
             LuaManager lua = Lua(@"chosen = {}
                 local items = TordeZo.Data.New()
                 for i, name in ipairs({ 'Profile', 'Add friend', 'Block' }) do
@@ -300,7 +287,7 @@ namespace VelbeRex.Tests
         [Fact]
         public void NoticeScrollsAndClosedByTheUserStaysAwayForItsCoolDown()
         {
-            StartScene();
+            StartHelper.StartScene("en");
             LuaManager lua = Lua("VelbeRex.CYTERIA.PopupManager.Instance:ShowNotice('Server maintenance at 8')");
             Run(20);    // after its 0.5 s delay
             Transform view = View("NoticeMediator");
@@ -336,7 +323,7 @@ namespace VelbeRex.Tests
         [Fact]
         public void TipsShowAtTheirPlaceAnimateAndReturnToThePool()
         {
-            StartScene();
+            StartHelper.StartScene("en");
             LuaManager lua = Lua("VelbeRex.CYTERIA.PopupManager.Instance:ShowTips('Saved')");
             Run(3);
             lua.RunCode<object>("VelbeRex.CYTERIA.PopupManager.Instance:ShowTips('Level up')");
@@ -362,7 +349,7 @@ namespace VelbeRex.Tests
         [Fact]
         public void TooltipOpensBesideItsTargetOnPressAndClosesOnRelease()
         {
-            StartScene();
+            StartHelper.StartScene("en");
             GameObject target = Target();
             Lua("VelbeRex.CYTERIA.TooltipManager.Instance:Register(..., 'Stamina refills over time', 'Hold', 400, 'Right')", target.GetComponent<ButtonEx>());
             Assert.True(EventSystem.PointerDown(target));

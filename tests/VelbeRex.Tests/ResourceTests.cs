@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using TordeZo;
 using UnityEngine;
+using VelbeRex.CYTERIA;
 using Xunit;
+using static VelbeRex.Tests.StartHelper;
 
 namespace VelbeRex.Tests
 {
@@ -43,8 +44,9 @@ namespace VelbeRex.Tests
                 Assert.Null(rm.Get<TextAsset>("VelbeRexTests/missing"));
 
                 Data json = null;
+                JSON.asyncParser = JSONParser.Parse;
                 rm.LoadJsonAsset("VelbeRexTests/config.json", data => json = data);
-                VersionFixture.RunUntil(() => json != null);
+                Assert.True(RunUntil(() => json != null));
                 Assert.Equal(7, json.GetInt("speed"));
             }
         }
@@ -215,32 +217,6 @@ namespace VelbeRex.Tests
                     if (Directory.Exists(_madeInRepo[i])) Directory.Delete(_madeInRepo[i], true);
                 }
                 Directory.Delete(_temp, true);
-            }
-
-            // Each item is "key version size".
-            private static byte[] Versions(params string[] items)
-            {
-                var data = new VersionData();
-                foreach (string[] f in items.Select(i => i.Split(' ')))
-                {
-                    data.Update(f[0], new VersionItem(int.Parse(f[1]), long.Parse(f[2]), "md5-" + f[0] + f[1]));
-                }
-                return data.ToByteArray();
-            }
-
-            private static string Write(string file)
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(file));
-                return file;
-            }
-
-            private static void Bundle(string file, string entry, string text)
-            {
-                using (var zip = ZipFile.Open(Write(file), ZipArchiveMode.Create))
-                using (var writer = new StreamWriter(zip.CreateEntry(entry).Open()))
-                {
-                    writer.Write(text);
-                }
             }
 
             // Records the file and the topmost folder it needed, to delete them afterwards.

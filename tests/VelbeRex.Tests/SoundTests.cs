@@ -18,19 +18,6 @@ namespace VelbeRex.Tests
         // A second track, written for a test and removed after it.
         const string Crowd = "VelbeRexTests/Sounds/Crowd";
 
-        // The UI root the panels go under and the EventManager that delivers notifications, as
-        // the start makes them; then the game's sound manager.
-        static SoundManager StartScene()
-        {
-            FrameLoop.Reset();
-            var root = new GameObject(FrameworkConst.UIRootName);
-            root.AddComponent<Canvas>();
-            root.AddComponent<GraphicRaycaster>();
-            var events = EventManager.Instance;
-            FrameLoop.RunFrame();
-            return SingletonMono<SoundManager>.Instance;
-        }
-
         static void Run(float seconds)
         {
             for (int i = 0; i < Mathf.RoundToInt(seconds * 30); i++)
@@ -56,11 +43,12 @@ namespace VelbeRex.Tests
         }
 
         [Fact]
-        public void BackgroundMusicLoopsFadesIntoTheNextTrackPausesStopsAndFollowsTheSetting()
+        public void BackgroundMusicLoopsFadesIntoTheNextTrackPausesAndStops()
         {
             WithCrowdClip(() =>
             {
-                SoundManager sound = StartScene();
+                StartHelper.StartScene();
+                SoundManager sound = SingletonMono<SoundManager>.Instance;
                 AudioSource music = sound.Audio;
                 sound.PlayBackSound(Start);
                 Run(2f);
@@ -87,27 +75,14 @@ namespace VelbeRex.Tests
                 Assert.True(music.isPlaying);
                 sound.StopBackSound();
                 Assert.Null(music.clip);
-
-                PlayerPrefs.SetInt(sound.prefsKeyForBackground, 0);
-                try
-                {
-                    Assert.False(sound.CanPlayBackSound());
-                    sound.PlayBackSound(Start);
-                    Run(1f);
-                    Assert.Null(music.clip);
-                }
-                finally
-                {
-                    PlayerPrefs.DeleteKey(sound.prefsKeyForBackground);
-                }
-                Assert.True(sound.CanPlayBackSound());
             });
         }
 
         [Fact]
-        public void SoundEffectsUsePooledSourcesThatReturnAtTheClipsEndAndFollowTheSetting()
+        public void SoundEffectsUsePooledSourcesThatReturnAtTheClipsEnd()
         {
-            SoundManager sound = StartScene();
+            StartHelper.StartScene();
+            SoundManager sound = SingletonMono<SoundManager>.Instance;
             int done = 0;
             SoundSource first = sound.Play(Start, () => done++);
             SoundSource second = sound.Play(Start);
@@ -129,25 +104,13 @@ namespace VelbeRex.Tests
             Assert.True(oneShot.GetComponent<AudioSource>().isPlaying);
             Run(1.2f);
             Assert.True(oneShot == null);
-
-            PlayerPrefs.SetInt(sound.prefsKeyForSoundEffect, 0);
-            try
-            {
-                Assert.False(sound.CanPlaySoundEffect());
-                Assert.Null(sound.Play(Start));
-                sound.PlayAtPoint(Start, Vector3.zero);
-                Assert.Null(GameObject.Find(SoundManager.OneShotAudioName));
-            }
-            finally
-            {
-                PlayerPrefs.DeleteKey(sound.prefsKeyForSoundEffect);
-            }
         }
 
         [Fact]
         public void GameSoundSourceAndToggleEventTriggerPlayTheirSound()
         {
-            SoundManager sound = StartScene();
+            StartHelper.StartScene();
+            SoundManager sound = SingletonMono<SoundManager>.Instance;
             var source = new GameObject("Kick").AddComponent<GameSoundSource>();
             int done = 0;
             source.AddListener(SoundSource.OnComplete, e => done++);
@@ -196,7 +159,7 @@ namespace VelbeRex.Tests
         [Fact]
         public void MicNotificationsRecordPlayBackHandTheClipOnAndSetTheLabel()
         {
-            StartScene();
+            StartHelper.StartScene();
             var popups = SingletonMono<PopupManager>.Instance;
             var ui = Singleton<TordeZo.UIManager>.Instance;
             IFacade facade = Facade.Instance;

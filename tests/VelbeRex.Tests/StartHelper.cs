@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using TordeZo;
@@ -10,8 +13,8 @@ using Xunit;
 
 namespace VelbeRex.Tests
 {
-    // The start as the tests drive it: the program afresh, frames until a condition, the guest's
-    // sign-in up to the server list, and what the start leaves behind cleared.
+    // The start as the tests drive it: the program afresh or its start scene alone, frames until a
+    // condition, the guest's sign-in up to the server list, and what the start leaves behind cleared.
     static class StartHelper
     {
         public const string LoginEntrance = "UICanvas/Layer1/ui/login/loginentrancepanel";
@@ -47,6 +50,37 @@ namespace VelbeRex.Tests
                 ((IDictionary<string, WWW>)typeof(Loader).GetField("loadingList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(loader)).Clear();
             }
             typeof(JSONParser).GetField("_isRunning", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        }
+
+        // The start scene's UI root as the Player makes it, without its GameStarter (no start-up
+        // here), the running EventManager that delivers the queued notifications and the JSON parser
+        // the start sets; with a language, its texts loaded. The views an earlier test cached went
+        // with its objects.
+        public static GameObject StartScene(string language = null)
+        {
+            ForgetUnfinished();
+            Singleton<ResourceManager>.Instance.ClearCache();
+            JSON.asyncParser = JSONParser.Parse;
+            Program.CreateStartScene();
+            UnityEngine.Object.DestroyImmediate(GameObject.Find("GameStarter"));
+            Assert.NotNull(EventManager.Instance);
+            FrameLoop.RunFrame();
+            if (language != null)
+            {
+                bool done = false;
+                LanguageManager.Instance.Initialize("Lang", new[] { language }, language, () => done = true);
+                Assert.True(RunUntil(() => done));
+            }
+            return GameObject.Find(FrameworkConst.UIRootName);
+        }
+
+        // The text parsed as the start parses it, with the game's parser on its thread.
+        public static void Parse(string json, Action<Data> callback)
+        {
+            JSON.asyncParser = JSONParser.Parse;
+            bool done = false;
+            JSON.Parse(json, data => { callback(data); done = true; });
+            Assert.True(RunUntil(() => done));
         }
 
         // The state bound as LuaManager binds its own: the wraps register on a worker thread while
@@ -118,20 +152,53 @@ namespace VelbeRex.Tests
             Singleton<VersionManager>.Instance.ignoreResourceVersion = false;
         }
 
-        // Records the notifications of one name.
+        // Records the notifications of the names given: their bodies, and each as "name body".
         public class Listener : Mediator
         {
-            readonly string _name;
+            readonly string[] _names;
             public readonly List<object> bodies = new List<object>();
-            public Listener(string name) : base("StartHelper.Listener." + name) { _name = name; }
-            public override IList<string> ListNotifications() { return new[] { _name }; }
-            public override void HandleNotification(INotification notification) { bodies.Add(notification.body); }
-
-            public static Listener Add(string name)
+            public readonly List<string> heard = new List<string>();
+            public Listener(string[] names) : base("StartHelper.Listener." + string.Join(",", names)) { _names = names; }
+            public override IList<string> ListNotifications() { return _names; }
+            public override void HandleNotification(INotification notification)
             {
-                var listener = new Listener(name);
+                bodies.Add(notification.body);
+                heard.Add(notification.name + " " + notification.body);
+            }
+
+            public static Listener Add(params string[] names)
+            {
+                var listener = new Listener(names);
                 Facade.Instance.RegisterMediator(listener);
                 return listener;
+            }
+        }
+
+        // A version file's bytes; each item is "key version size [bundle]".
+        public static byte[] Versions(params string[] items)
+        {
+            var data = new VersionData();
+            foreach (string[] f in items.Select(i => i.Split(' ')))
+            {
+                data.Update(f[0], new VersionItem(int.Parse(f[1]), long.Parse(f[2]), "md5-" + f[0] + f[1], f.Length > 3 ? f[3] : null));
+            }
+            return data.ToByteArray();
+        }
+
+        // The file's folder made.
+        public static string Write(string file)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            return file;
+        }
+
+        // An asset bundle (a zip file) of one entry.
+        public static void Bundle(string file, string entry, string text)
+        {
+            using (var zip = ZipFile.Open(Write(file), ZipArchiveMode.Create))
+            using (var writer = new StreamWriter(zip.CreateEntry(entry).Open()))
+            {
+                writer.Write(text);
             }
         }
     }

@@ -115,19 +115,6 @@ namespace VelbeRex.Tests
             public PageChildMediator(string mediatorName, string assetPath) : base(mediatorName ?? Name, assetPath ?? ViewComponentAsset, Layer) { }
         }
 
-        // What the start scene holds: the UI root canvas the layer containers go under. The
-        // EventManager runs as in the game, so queued events arrive on the frames driven here.
-        static GameObject StartScene()
-        {
-            FrameLoop.Reset();
-            var root = new GameObject(FrameworkConst.UIRootName);
-            root.AddComponent<Canvas>();
-            root.AddComponent<GraphicRaycaster>();
-            var events = EventManager.Instance;
-            FrameLoop.RunFrame();
-            return root;
-        }
-
         // Long enough for the mediator's delayed create (0.1 s) and the queued events.
         static void Run(int frames = 10)
         {
@@ -142,7 +129,7 @@ namespace VelbeRex.Tests
         {
             using (new ViewFiles(("UIPanel", PanelView)))
             {
-                GameObject root = StartScene();
+                GameObject root = StartHelper.StartScene();
                 var ui = Singleton<UIManager>.Instance;
                 string name = ui.Open<UIPanelMediator>();
                 Run();
@@ -193,7 +180,7 @@ namespace VelbeRex.Tests
         {
             using (new ViewFiles(("Stage", PanelView)))
             {
-                StartScene();
+                StartHelper.StartScene();
                 var stages = Singleton<StageManager>.Instance;
                 int opened = 0;
                 string name = stages.Open<StageMediator>(null, () => opened++);
@@ -226,7 +213,7 @@ namespace VelbeRex.Tests
         {
             using (new ViewFiles(("Page", PanelView)))
             {
-                StartScene();
+                StartHelper.StartScene();
                 var ui = Singleton<UIManager>.Instance;
                 string a = ui.Open<PageAMediator>(true);
                 Run();

@@ -40,18 +40,6 @@ Flow/Item VerticalLayoutGroup ContentSizeFitter ContentSizeFitter.verticalFit=Pr
 Flow/Item/Label Text
 ";
 
-        // What the start scene holds, as in UIManagerTests: the UI root and the running EventManager
-        // (the providers' and the facade's events wait in its queue).
-        static GameObject StartScene()
-        {
-            FrameLoop.Reset();
-            var root = new GameObject(FrameworkConst.UIRootName);
-            root.AddComponent<Canvas>();
-            var events = EventManager.Instance;
-            FrameLoop.RunFrame();
-            return root;
-        }
-
         // A Lua state bound as LuaManager binds its own, given to LuaManager in place of the one
         // Initialize makes (Initialize also runs the start-up's Main.lua).
         internal static LuaManager BoundLua()
@@ -95,7 +83,7 @@ Flow/Item/Label Text
             FrameLoop.Reset();
             using (new ViewFiles(("Drag", ". RectTransform\nItem Image DraggableItem\nSlot Image DroppableItem\n")))
             {
-                StartScene();
+                StartHelper.StartScene();
                 var listener = new Listener();
                 Facade.Instance.RegisterMediator(listener);
                 GameObject view = Open("Drag");
@@ -135,7 +123,7 @@ Flow/Item/Label Text
             FrameLoop.Reset();
             using (new ViewFiles(("Funcs", ". RectTransform\nShop Image UIFuncItem UIFuncItem.flag=Shop\nMail Image UIFuncItem UIFuncItem.flag=mail\n")))
             {
-                StartScene();
+                StartHelper.StartScene();
                 LuaManager lua = BoundLua();
                 lua.RunCode(@"
                     FuncModel = { open = { shop = true }, notify = { shop = '3' } }
@@ -191,7 +179,7 @@ Input/Graphic SpriteGraphic.indexType=ByName
 Input SpriteInputField.textComponent=@Input/Text
 ")))
             {
-                StartScene();
+                StartHelper.StartScene();
                 LuaManager lua = BoundLua();
                 typeof(StartUpCommand).GetMethod("InitializeManagers", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
                 App.managersInited = false;
@@ -248,7 +236,7 @@ Input SpriteInputField.textComponent=@Input/Text
         public void TheLuaConsoleRunsWhatIsTypedAndShowsItsOutputOrItsError()
         {
             FrameLoop.Reset();
-            StartScene();
+            StartHelper.StartScene();
             LuaManager lua = BoundLua();
             var ui = Singleton<UIManager>.Instance;
             string name = ui.Open<LuaDebugMediator>();
@@ -360,7 +348,7 @@ Mesh/A MeshFilter MeshRenderer
         public void EventUtilsAndGameUtilsGiveWhatTheirWrapsPromise()
         {
             FrameLoop.Reset();
-            StartScene();
+            StartHelper.StartScene();
             LuaManager lua = BoundLua();
             var button = new GameObject("Button").AddComponent<ButtonEx>();
             var toggle = new GameObject("Toggle").AddComponent<Toggle>();
@@ -398,7 +386,7 @@ Mesh/A MeshFilter MeshRenderer
             FrameLoop.Reset();
             using (new ViewFiles(("Lists", ListsView)))
             {
-                StartScene();
+                StartHelper.StartScene();
                 LuaManager lua = BoundLua();
                 GameObject view = Open("Lists");
                 Run(1);

@@ -74,16 +74,6 @@ namespace TordeZo
             controller.RegisterCommand(notificationName, commandType);
         }
 
-        public virtual bool HasCommand(string notificationName)
-        {
-            return controller.HasCommand(notificationName);
-        }
-
-        public virtual void RemoveCommand(string notificationName)
-        {
-            controller.RemoveCommand(notificationName);
-        }
-
         public virtual void RegisterProxy(IProxy proxy)
         {
             model.RegisterProxy(proxy);
@@ -94,16 +84,6 @@ namespace TordeZo
             return model.RetrieveProxy(proxyName);
         }
 
-        public virtual bool HasProxy(string proxyName)
-        {
-            return model.HasProxy(proxyName);
-        }
-
-        public virtual IProxy RemoveProxy(string proxyName)
-        {
-            return model.RemoveProxy(proxyName);
-        }
-
         public virtual void RegisterMediator(IMediator mediator)
         {
             view.RegisterMediator(mediator);
@@ -112,11 +92,6 @@ namespace TordeZo
         public virtual IMediator RetrieveMediator(string mediatorName)
         {
             return view.RetrieveMediator(mediatorName);
-        }
-
-        public virtual bool HasMediator(string mediatorName)
-        {
-            return view.HasMediator(mediatorName);
         }
 
         public virtual IMediator RemoveMediator(string mediatorName)

@@ -9,15 +9,10 @@ namespace TordeZo
     public interface IFacade : INotifier
     {
         void RegisterCommand(string notificationName, Type commandType);
-        bool HasCommand(string notificationName);
-        void RemoveCommand(string notificationName);
         void RegisterProxy(IProxy proxy);
         IProxy RetrieveProxy(string proxyName);
-        bool HasProxy(string proxyName);
-        IProxy RemoveProxy(string proxyName);
         void RegisterMediator(IMediator mediator);
         IMediator RetrieveMediator(string mediatorName);
-        bool HasMediator(string mediatorName);
         IMediator RemoveMediator(string mediatorName);
         void NotifyObservers(INotification notification);
     }

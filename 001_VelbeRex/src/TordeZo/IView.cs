@@ -12,7 +12,6 @@ namespace TordeZo
         void NotifyObservers(INotification notification);
         void RegisterMediator(IMediator mediator);
         IMediator RetrieveMediator(string mediatorName);
-        bool HasMediator(string mediatorName);
         IMediator RemoveMediator(string mediatorName);
     }
 }

@@ -5,18 +5,11 @@ namespace TordeZo
     /// </summary>
     public class Proxy : Notifier, IProxy
     {
-        public const string NAME = "Proxy";
-
         protected string proxyName;
-
-        public Proxy()
-            : this(NAME)
-        {
-        }
 
         public Proxy(string proxyName)
         {
-            this.proxyName = (proxyName != null) ? proxyName : NAME;
+            this.proxyName = proxyName;
         }
 
         public virtual string ProxyName

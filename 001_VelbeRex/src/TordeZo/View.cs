@@ -122,14 +122,6 @@ namespace TordeZo
             }
         }
 
-        public virtual bool HasMediator(string mediatorName)
-        {
-            lock (syncRoot)
-            {
-                return mediatorMap.ContainsKey(mediatorName);
-            }
-        }
-
         public virtual IMediator RemoveMediator(string mediatorName)
         {
             IMediator mediator = null;
