@@ -18,13 +18,6 @@ namespace VelbeRex.Tests
         const string Story = "UI/Story/StoryPanel";
         const string Skip = "UI/Guide/SubPanel/GuideSkipPanel";
 
-        // Two screens of a game panel, each with the button a guide step points at.
-        const string HomeView = @"
-. RectTransform
-Home/BtnMatch RectTransform ButtonEx UIGuideItem UIGuideItem.key=Home_BtnMatch
-Match/BtnStart RectTransform ButtonEx UIGuideItem UIGuideItem.key=Match_BtnStart
-";
-
         // The start scene's UI root as the Player makes it, without its GameStarter (no start-up
         // here), and the running EventManager that delivers the queued notifications. The views an
         // earlier test cached went with its objects. The sheets parse at once, not on the game's
@@ -108,79 +101,42 @@ Match/BtnStart RectTransform ButtonEx UIGuideItem UIGuideItem.key=Match_BtnStart
         }
 
         [Fact]
-        public void GuideSpotlightsEachStepTellsTheStoryCompletesTheMissionAndStartsAgainAfterLogin()
+        public void OnceTheGameIsEnteredTheGuideTellsTheStorySpotlightsTheMatchEndsWithItAndStartsAgainAfterLogin()
         {
-            using (new ViewFiles(("GuideHome", HomeView)))
+            string web = Environment.GetEnvironmentVariable("VELBEREX_WEB");
+            var server = new GameServer(0);
+            try
             {
-                StartScene();
-                WidgetTests.BoundLua();
-                var languages = Singleton<LanguageManager>.Instance;
-                Data strings = languages.Strings;
-                var completed = new Completed();
-                Facade.Instance.RegisterMediator(completed);
-                try
-                {
-                    bool loaded = false;
-                    languages.Initialize("Lang", new[] { "en" }, "en", () => loaded = true);
-                    Singleton<ResourceManager>.Instance.LoadJsonAsset("Config/GameSheets.en.json", App.LoadGameSheets);
-                    Run(0.2f);
-                    Assert.True(loaded);
-                    Table missions = Missions(("1", 1, false));
-                    GameObject view = Object.Instantiate(Resources.Load<GameObject>(ViewFiles.Folder + "/GuideHome"));
-                    GameObject home = view.transform.Find("Home").gameObject, match = view.transform.Find("Match").gameObject;
-                    match.SetActive(false);
-                    // The game panel's buttons: Match opens the match screen.
-                    home.transform.Find("BtnMatch").GetComponent<ButtonEx>().onClick.AddListener(() => { home.SetActive(false); match.SetActive(true); });
+                // Step 1 has a story: the story panel first, the spot once it is read.
+                Func<bool> story = () => Find(LuaMediator.Name, Story, null)?.GetComponent<Text>().text == "Coach: Welcome to the club! Your first match is waiting.";
+                StartHelper.EnterGame(server);
+                Assert.True(StartHelper.RunUntil(story));
+                Assert.Null(Find(Guide, null, Spot));
+                Assert.True(EventSystem.Click(Find(LuaMediator.Name, Story, "BtnNext")));
+                Assert.True(StartHelper.RunUntil(() => Hint() != null));
+                Assert.Null(Find(LuaMediator.Name, Story, null));
+                Assert.Same(Program.Find(StartHelper.Home + "/BtnMatch"), Mediator().targetRt.gameObject);
+                Assert.Equal("Tap Match to play your first match.", Hint());
+                Assert.NotNull(Find(LuaMediator.Name, Skip, "BtnSkip"));
 
-                    var guide = UIGuideManager.Instance;
-                    guide.StartGuide();
-                    Run(1.5f);
-                    // Step 1 has a story: the story panel first, the spot once it is read.
-                    Assert.Equal("Coach: Welcome to the club! Your first match is waiting.", Find(LuaMediator.Name, Story, null).GetComponent<Text>().text);
-                    Assert.Null(Find(Guide, null, Spot));
-                    Assert.True(EventSystem.Click(Find(LuaMediator.Name, Story, "BtnNext")));
-                    Run(1f);
-                    Assert.Null(Find(LuaMediator.Name, Story, null));
-                    GameObject spot = Find(Guide, null, Spot);
-                    Assert.NotNull(spot);
-                    Assert.Same(home.transform.Find("BtnMatch").gameObject, Mediator().targetRt.gameObject);
-                    Assert.Equal("Tap Match to play your first match.", Hint());
-                    Assert.NotNull(Find(LuaMediator.Name, Skip, "BtnSkip"));
-                    Assert.Empty(completed.missions);
+                // The step followed: the match played completes mission 1, and the guide closes.
+                StartHelper.Click(StartHelper.Home + "/BtnMatch");
+                Assert.True(StartHelper.RunUntil(() => Find(Guide, null, null) == null));
+                Assert.True(((Data)App.Database.GetRecord("MissionProcess", "1")).GetBool("isCompleted"));
 
-                    // A click on the target: the match screen opens and the spot moves to step 2,
-                    // whose showing completes the mission.
-                    Assert.True(EventSystem.Click(home.transform.Find("BtnMatch").gameObject));
-                    Run(1.5f);
-                    Assert.Same(match.transform.Find("BtnStart").gameObject, Mediator().targetRt.gameObject);
-                    Assert.Equal("Tap Start to kick off.", Hint());
-                    Assert.Null(Find(LuaMediator.Name, Skip, "BtnSkip"));
-                    Assert.Equal(new object[] { 1 }, completed.missions);
-
-                    // The mission model records it; the guide closes.
-                    ((Data)missions.GetRecord("1")).Set("isCompleted", true);
-                    guide.ClearMissionList();
-                    Run(1.5f);
-                    Assert.Null(Mediator().ViewObject);
-
-                    // A new login: LoginEntrance clears the database and the mission list, and
-                    // the account's unfinished mission is guided again.
-                    App.Database.Clear();
-                    Missions(("1", 1, false));
-                    match.SetActive(false);
-                    home.SetActive(true);
-                    Run(1.5f);
-                    Assert.Null(Find(Guide, null, Spot));
-                    guide.ClearMissionList();
-                    Run(1.5f);
-                    Assert.Same(home.transform.Find("BtnMatch").gameObject, Mediator().targetRt.gameObject);
-                }
-                finally
-                {
-                    Facade.Instance.RemoveMediator(completed.MediatorName);
-                    languages.Strings = strings;
-                    CloseAll(Story, Skip);
-                }
+                // A new login: LoginEntrance's new database, and the account's unfinished mission is
+                // guided again, its story too.
+                StartHelper.Click(StartHelper.Home + "/BtnQuit");
+                Assert.True(StartHelper.RunUntil(() => StartHelper.Active(StartHelper.LoginEntrance + "/BtnGuest")));
+                StartHelper.Click(StartHelper.LoginEntrance + "/BtnGuest");
+                Assert.True(StartHelper.RunUntil(() => StartHelper.Active(StartHelper.ServerList + "/Servers/Server1")));
+                App.ServersData["1"].Set("port", server.Port);
+                StartHelper.Click(StartHelper.ServerList + "/Servers/Server1");
+                Assert.True(StartHelper.RunUntil(story));
+            }
+            finally
+            {
+                StartHelper.Finish(web, server);
             }
         }
 
@@ -244,22 +200,26 @@ C RectTransform ButtonEx UIGuideItem UIGuideItem.key=c
             using (new ViewFiles(("GuideItems", ItemsView)))
             {
                 StartScene();
+                var completed = new Completed();
+                Facade.Instance.RegisterMediator(completed);
                 try
                 {
-                    // Mission 2 comes first (type 1); its B outranks its A; mission 3 is done.
+                    // Mission 2 comes first (type 1); its B outranks its A, and B's step completes it;
+                    // mission 3 is done.
                     GameObject view = StartItems(@"{
                         ""1"": { ""c"": [ { ""mission_id"": 1, ""seq"": 1 } ] },
-                        ""2"": { ""a"": [ { ""mission_id"": 2, ""seq"": 1 } ], ""b"": [ { ""mission_id"": 2, ""seq"": 2 } ] },
+                        ""2"": { ""a"": [ { ""mission_id"": 2, ""seq"": 1 } ], ""b"": [ { ""mission_id"": 2, ""seq"": 2, ""complete_mission_id"": 2 } ] },
                         ""3"": { ""c"": [ { ""mission_id"": 3, ""seq"": 1 } ] } }",
                         ("1", 2, false), ("2", 1, false), ("3", 0, true));
                     Assert.Equal("B2", Shown());
+                    Assert.Equal(new object[] { 2 }, completed.missions);
 
                     // B leaves the screen: the guide goes on to A.
                     view.transform.Find("B").gameObject.SetActive(false);
                     Run(1.5f);
                     Assert.Equal("A1", Shown());
 
-                    // Mission 2 done: mission 1's step on C.
+                    // The mission model records mission 2 done: mission 1's step on C.
                     ((Data)App.Database.GetRecord("MissionProcess", "2")).Set("isCompleted", true);
                     UIGuideManager.Instance.ClearMissionList();
                     Run(1.5f);
@@ -267,6 +227,7 @@ C RectTransform ButtonEx UIGuideItem UIGuideItem.key=c
                 }
                 finally
                 {
+                    Facade.Instance.RemoveMediator(completed.MediatorName);
                     CloseAll();
                 }
             }

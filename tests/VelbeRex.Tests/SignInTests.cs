@@ -126,29 +126,43 @@ namespace VelbeRex.Tests
         }
 
         [Fact]
-        public void EnterGamePreloadsOpensHomeAndClosesTheStartUp()
+        public void EnterGamePreloadsOpensHomeClosesTheStartUpAndOnTheConfigTheGuestsBindPanel()
         {
+            const string LoginPanel = "UICanvas/Layer2/ui/hkgaltenixloginpanel", BindPanel = "UICanvas/Layer3/ui/hkgaltenixbindpanel";
             var server = new GameServer(0);
             try
             {
-                EnterGame(server);
+                // A guest of the sign-in SDK: its bind panel stays open until the game's config comes.
+                StartProgram("stubs/web");
+                Assert.True(RunUntil(() => Active(LoginEntrance)));
+                GameObject.Find("GameStarter").SendMessage("OnMsgFromNative", "HKGaltenixLogin,");
+                Assert.True(RunUntil(() => Active(LoginPanel)));
+                Click(LoginPanel + "/BtnGuest");
+                Assert.True(RunUntil(() => Active(BindPanel) && Active(ServerList + "/Servers/Server1")));
+                App.ServersData["1"].Set("port", server.Port);
+                Click(ServerList + "/Servers/Server1");
+                Assert.True(RunUntil(() => Active(Home) && !Active(BindPanel)));
                 Assert.True(SingletonMono<LuaManager>.Instance.IsRequired("UI/Home/HomePanel.lua"));
                 Assert.Equal("Velbe One", Program.Find(Home + "/Server").GetComponent<UnityEngine.UI.Text>().text);
                 Assert.True(RunUntil(() => !Active(StartUp), 100));
             }
             finally
             {
+                // The saved sign-in goes.
+                Facade.Instance.SendNotification("HKGaltenixLogout");
+                RunUntil(() => PlayerPrefs.GetString("HKGaltenixLoginCode") == string.Empty, 10);
                 Finish(_web, server);
             }
         }
 
         [Fact]
-        public void QuitGameClosesTheUIDisconnectsAndComesBackToLogin()
+        public void EnteringClosesTheLoginPanelsAndQuitGameClosesTheUIDisconnectsAndComesBackToLogin()
         {
             var server = new GameServer(0);
             try
             {
                 EnterGame(server);
+                Assert.True(RunUntil(() => !Active(LoginEntrance) && !Active(ServerList)));
                 Assert.True(SingletonMono<NetworkManager>.Instance.IsConnected());
                 Click(Home + "/BtnQuit");
                 Assert.True(RunUntil(() => Active(LoginEntrance) && Active(StartUp) && !Active(Home) && !Active(ServerList)));

@@ -106,12 +106,17 @@ namespace VelbeRex.Tests
         // The other tests expect no panels of the start, no connection and the version manager's default.
         public static void Finish(string web, GameServer server = null)
         {
-            Environment.SetEnvironmentVariable("VELBEREX_WEB", web);
             if (server != null) server.Stop();
             SingletonMono<NetworkManager>.Instance.Disconnect();
+            // The home panel's close empties the monopoly stack, and a few frames deliver what the
+            // notification queue still holds (the game config's answer among it) and end the loads.
+            Singleton<UIManager>.Instance.Close("LuaMediator", true, "UI/Home/HomePanel", null, true);
+            RunUntil(() => false, 5);
+            Environment.SetEnvironmentVariable("VELBEREX_WEB", web);
             foreach (string name in new[] { "StartUpMediator", "LoadingMediator@Built-In/UI/Popup/LoadingPanel", "ToastMediator",
                 "LuaMediator@UI/Common/ProxyPanel", "LuaMediator@UI/Login/LoginEntrancePanel",
-                "LuaMediator@UI/Login/GameEntrancePanel", "LuaMediator@UI/Home/HomePanel" })
+                "LuaMediator@UI/Login/GameEntrancePanel", "LuaMediator@UI/Home/HomePanel", "GuideMediator",
+                "LuaMediator@UI/Story/StoryPanel", "LuaMediator@UI/Guide/SubPanel/GuideSkipPanel", "HKGaltenixLoginMediator", "HKGaltenixBindMediator" })
             {
                 Singleton<UIManager>.Instance.DestroyMediator(name);
             }

@@ -3,6 +3,14 @@
 -- to the function Socket.handlers holds for its code, if any.
 Socket = { handlers = {} }
 
+-- The game's config: HomePanel asks for it once the game is entered, and its answer is told to the
+-- mediators as "ReceiveData:Config" (the Galtenix bind panel closes on it).
+Socket.Config = 1
+
+Socket.handlers[Socket.Config] = function(bytes)
+    TordeZo.Facade.Instance:SendNotification("ReceiveData:Config", bytes)
+end
+
 function Socket.Send(code, bytes)
     VelbeRex.CYTERIA.SocketMessageManager.Instance:Send(code, bytes)
 end

@@ -1,6 +1,7 @@
 -- UI/Login/GameEntrancePanel: the server list, opened by PickServerCommand once App holds the
 -- servers. It asks for the announcement (AnnounceRequest) and shows what AnnounceResponse brings.
--- Choosing a server sends EnterServer with its id; once the socket is connected (OnConnect), EnterGame.
+-- Choosing a server sends EnterServer with its id; once the socket is connected (OnConnect), EnterGame,
+-- and the panel closes.
 GameEntrancePanel = {}
 
 local App = VelbeRex.CYTERIA.App
@@ -44,5 +45,6 @@ function GameEntrancePanel.HandleNotification(name, body, target)
         GameEntrancePanel.view:Find("Announce"):GetComponent("Text").text = body:GetString("content")
     elseif name == "OnConnect" then
         Send("EnterGame")
+        VelbeRex.CYTERIA.LuaManager.Instance:ClosePanel("UI/Login/GameEntrancePanel")
     end
 end

@@ -1,5 +1,6 @@
 -- UI/Login/LoginEntrancePanel: a player signs in as a guest. The device id and the login type go
 -- into the global record as LoginCode and LoginType, which PickServerCommand reads on PickServer.
+-- The panel closes once the game is entered (EnterGame); QuitGame's LoginEntrance opens it again.
 LoginEntrancePanel = {}
 
 local App = VelbeRex.CYTERIA.App
@@ -10,7 +11,7 @@ local function GuestButton(mediator)
 end
 
 function LoginEntrancePanel.ListNotifications()
-    return {}
+    return { "EnterGame" }
 end
 
 function LoginEntrancePanel.RequireList(mediator)
@@ -22,6 +23,9 @@ function LoginEntrancePanel.Start(mediator)
 end
 
 function LoginEntrancePanel.HandleNotification(name, body, target)
+    if name == "EnterGame" then
+        VelbeRex.CYTERIA.LuaManager.Instance:ClosePanel("UI/Login/LoginEntrancePanel")
+    end
 end
 
 function LoginEntrancePanel.OnDisable(mediator)
