@@ -41,19 +41,9 @@ namespace UnityEngine
             return TryGet(key, JsonValueKind.Number, out JsonElement e) && e.TryGetInt32(out int v) ? v : defaultValue;
         }
 
-        public static float GetFloat(string key, float defaultValue = 0f)
-        {
-            return TryGet(key, JsonValueKind.Number, out JsonElement e) ? e.GetSingle() : defaultValue;
-        }
-
         public static string GetString(string key, string defaultValue = "")
         {
             return TryGet(key, JsonValueKind.String, out JsonElement e) ? e.GetString() : defaultValue;
-        }
-
-        public static void SetFloat(string key, float value)
-        {
-            Set(key, value);
         }
 
         public static void SetString(string key, string value)
