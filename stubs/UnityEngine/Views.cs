@@ -85,7 +85,8 @@ namespace UnityEngine
         }
 
         // A simple name matches component types only: other assemblies have types of the same
-        // name (System.Private.Xml has a "Text").
+        // name (System.Private.Xml has a "Text"). A miss is not kept: the type's assembly may load
+        // later (AMS's once the game starts).
         internal static Type FindType(string name)
         {
             if (!types.TryGetValue(name, out Type found))
@@ -105,10 +106,10 @@ namespace UnityEngine
                     }
                     if (found != null)
                     {
+                        types[name] = found;
                         break;
                     }
                 }
-                types[name] = found;
             }
             return found;
         }
