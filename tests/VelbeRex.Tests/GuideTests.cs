@@ -78,14 +78,6 @@ namespace VelbeRex.Tests
             }
         }
 
-        class Completed : Mediator
-        {
-            public readonly List<object> missions = new List<object>();
-            public Completed() : base("GuideTests.Completed") { }
-            public override IList<string> ListNotifications() { return new[] { NotiConst.OnCompleteMission }; }
-            public override void HandleNotification(INotification notification) { missions.Add(notification.body); }
-        }
-
         [Fact]
         public void OnceTheGameIsEnteredTheGuideTellsTheStorySpotlightsTheMatchEndsWithItAndStartsAgainAfterLogin()
         {
@@ -186,8 +178,7 @@ C RectTransform ButtonEx UIGuideItem UIGuideItem.key=c
             using (new ViewFiles(("GuideItems", ItemsView)))
             {
                 StartHelper.StartScene();
-                var completed = new Completed();
-                Facade.Instance.RegisterMediator(completed);
+                var completed = StartHelper.Listener.Add(NotiConst.OnCompleteMission);
                 try
                 {
                     // Mission 2 comes first (type 1); its B outranks its A, and B's step completes it;
@@ -198,7 +189,7 @@ C RectTransform ButtonEx UIGuideItem UIGuideItem.key=c
                         ""3"": { ""c"": [ { ""mission_id"": 3, ""seq"": 1 } ] } }",
                         ("1", 2, false), ("2", 1, false), ("3", 0, true));
                     Assert.Equal("B2", Shown());
-                    Assert.Equal(new object[] { 2 }, completed.missions);
+                    Assert.Equal(new object[] { 2 }, completed.bodies);
 
                     // B leaves the screen: the guide goes on to A.
                     view.transform.Find("B").gameObject.SetActive(false);
