@@ -106,6 +106,13 @@ namespace VelbeRex.Tests
                 field.onEndEdit.Invoke(field.text);
                 Assert.Equal(Salam, input.text);
                 Assert.Equal("\uFEE1\uFEFC\uFEB3", field.text);
+
+                // Each switch loads its file again, which stays cached only while it is parsed.
+                LoadLanguages("en");
+                Assert.Equal("OK", Lang.Get("Popup.Confirm"));
+                Assert.False(Singleton<ResourceManager>.Instance.IsCached("Lang/en.json", "TextAsset"));
+                LoadLanguages("ar");
+                Assert.Equal("\u0645\u0648\u0627\u0641\u0642", Lang.Get("Popup.Confirm"));
             }
             finally
             {

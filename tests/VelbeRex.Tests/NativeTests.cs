@@ -62,9 +62,12 @@ namespace VelbeRex.Tests
                 data.Set("method", "share");
                 data.Set("param", "hello");
                 App.Instance.SendNotification(NotiConst.SendNativeMessage, data);
+                // A local notification from Lua: its six values in one param.
+                SingletonMono<LuaManager>.Instance.RunCode("VelbeRex.CYTERIA.App.AddLocalNotification(1, 'Your match starts', 'Match day', 'm1', 3600, '')", "NativeTests");
                 RunUntil(() => false, 10);
             });
             Assert.Contains(Activity + "share(hello)", output);
+            Assert.Contains(Activity + "AddLocalNotification(1|Your match starts|Match day|m1|3600|)", output);
         }
 
         [Fact]

@@ -99,9 +99,7 @@ namespace TordeZo
                     JSON.Parse(jsonTextAsset.text, callback);
                 }
 
-                // Unref lowercases the bare file name, while cache keys carry an "@TypeName"
-                // suffix, so this key differs from the one the asset was cached under.
-                Unref(jsonFile);
+                Unref(GetCacheKey(jsonFile, resItem.type.Name));
                 jsonTextAsset = null;
             }, ignoreError );
         }

@@ -268,6 +268,10 @@ namespace VelbeRex.CYTERIA
 
 		public static void AddLocalNotification(int builderId,string content,string title,string nId,int broadcastTime,string extraStr)
 		{
+			Data data = new Data();
+			data.Set("method", "AddLocalNotification");
+			data.Set("param", builderId + "|" + content + "|" + title + "|" + nId + "|" + broadcastTime + "|" + extraStr);
+			Instance.SendNotification(NotiConst.SendNativeMessage, data);
 		}
 	}
 }
