@@ -26,15 +26,16 @@ namespace VelbeRex.Tests
                     new ResourceItem("VelbeRexTests/hello", typeof(TextAsset)),     // Resources
                     new ResourceItem("VelbeRexTests/panel", typeof(GameObject)),    // remote bundle
                     new ResourceItem("VelbeRexTests/missing", typeof(TextAsset)),   // local, no file
-                }, () => calls++);
+                }, () => { calls++; rm.LoadList(new List<ResourceItem> { new ResourceItem("VelbeRexTests/plain", null, false) }, () => calls++); });
 
                 ProgressInfo progress = rm.resourceLoader.ProgressInfo;
                 Assert.Equal(0, calls);
                 Assert.Equal(new[] { 1, 3 }, new[] { progress.step, progress.maxStep });
                 Assert.InRange(progress.progress, 10f / 360f, 0.99f);
                 VersionFixture.RunUntil(() => calls > 0);
+                Assert.True(rm.resourceLoader.isLoading);   // the queue the callback started
                 for (int i = 0; i < 10; i++) FrameLoop.RunFrame();
-                Assert.Equal(1, calls);
+                Assert.Equal(2, calls);
                 Assert.Equal(1f, rm.resourceLoader.ProgressInfo.progress);
 
                 Assert.Equal("Hello, pitch", rm.Get<TextAsset>("VelbeRexTests/hello").text);
@@ -42,6 +43,31 @@ namespace VelbeRex.Tests
                 Assert.True(File.Exists(fx.localDir + "/velberextests/panel.unity3d"));
                 Assert.False(rm.resourceLoader.IsAssetBundleLoaded("velberextests/panel.unity3d"));
                 Assert.Null(rm.Get<TextAsset>("VelbeRexTests/missing"));
+
+                // A destroyed asset loads again; an item of no type loads too.
+                UnityEngine.Object.DestroyImmediate(rm.Get<TextAsset>("VelbeRexTests/hello"));
+                rm.LoadList(new List<ResourceItem> { new ResourceItem("VelbeRexTests/hello", typeof(TextAsset)), new ResourceItem("VelbeRexTests/hello") { type = null } }, () => calls++);
+                Assert.Equal(3, calls);
+                Assert.Equal("Hello, pitch", rm.GetString("VelbeRexTests/hello"));
+
+                // A view's asset after the "|" is loaded and shown.
+                rm.ClearCache();
+                new GameObject(FrameworkConst.UIRootName);
+                var view = new ViewMediator("VelbeRexTests", "entry|VelbeRexTests/panel", 1);
+                view.Initialize();
+                VersionFixture.RunUntil(() => view.state == ViewState.Show);
+                Assert.Equal("Kick off", view.ViewObject.transform.Find("Panel/BtnOk").GetComponent<UnityEngine.UI.Text>().text);
+
+                // A failed load leaves the loading list: a second caller of an ignored failure is
+                // called back, and retries that run out let the path load again.
+                var failing = new Loader { maxRetryTimes = 1 };
+                string gone = fx.localDir + "/gone.unity3d";
+                failing.Load(gone, www => calls++, true);
+                failing.Load(gone, www => calls++, true);
+                Assert.True(RunUntil(() => calls == 5, 30));
+                failing.Load(gone);
+                VersionFixture.RunUntil(() => failing.retryCount > 1);
+                Assert.False(failing.IsLoading(gone));
 
                 Data json = null;
                 JSON.asyncParser = JSONParser.Parse;
@@ -67,6 +93,8 @@ namespace VelbeRex.Tests
                 Assert.Equal(new[] { "android" }, ToUpdate(vm));
 
                 vm.SyncLocalVersionFile();
+                var upper = new VersionData(Versions("velberextests/panel 3 300 VelbeRexTests/Panel.unity3d"));
+                Assert.Equal(3, upper.GetVersionItem("VelbeRexTests/panel").version);
                 var written = new VersionData(File.ReadAllBytes(fx.localDir + "/" + VersionManager.VersionFileName));
                 Assert.Equal(vm.remoteVersion.GetData(), written.GetData());
                 Assert.Equal("2", File.ReadAllText(fx.localDir + "/" + VersionManager.VersionCheckFileName));

@@ -178,11 +178,13 @@ namespace TordeZo
 			WWW www = new WWW (path);
 			AddLoading (path, www);
 
+			// No frame passes on this path, so the request is waited for here.
+			while (!www.isDone) {
+			}
+
 			bool inRetry = false;
 			bool onError = false;
 
-			// A synchronous WWW may not be finished yet; when isDone is false, no callback runs
-			// and the path stays in loadingList.
 			if (!string.IsNullOrEmpty (www.error)) {
 				onError = true;
 
@@ -214,6 +216,8 @@ namespace TordeZo
 						this.RemoveLoading (path);
 						this.DispatchEvent (new Event (LoaderEvent.OnComplete, path, this));
 					}
+				} else {
+					this.RemoveLoading (path);
 				}
 			}
 		}
@@ -234,8 +238,7 @@ namespace TordeZo
 				}
 
 				if (!this.IsLoading (path)) {
-					// The reload drops ignoreError, so it falls back to false.
-					this.Load (path, callback);
+					this.Load (path, callback, ignoreError);
 				}
 
 				yield break;
@@ -284,6 +287,8 @@ namespace TordeZo
 						this.RemoveLoading (path);
 						this.DispatchEvent (new Event (LoaderEvent.OnComplete, path, this));
 					}
+				} else {
+					this.RemoveLoading (path);
 				}
 			}
 		}

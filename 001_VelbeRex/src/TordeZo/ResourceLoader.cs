@@ -589,12 +589,13 @@ namespace TordeZo
 			}
 			
 			// The callback runs after the progress reset but before the Immediately-flagged
-			// bundles are unloaded, so it can still read assets from them.
+			// bundles are unloaded, so it can still read assets from them. A queue the callback
+			// starts leaves its bundles loaded and isLoading set until that queue completes.
 			if (queueItem.callback != null) {
 				queueItem.callback();
 			}
 
-			if (complete) {
+			if (complete && _loadingQueue.Count == 0) {
 				UnloadAssetBundles(UnloadFlag.Immediately);
 
 				isLoading = false;

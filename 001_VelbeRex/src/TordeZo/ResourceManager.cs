@@ -46,9 +46,10 @@ namespace TordeZo
                     continue;
                 }
 
-                if (IsCached(resItem.assetPath, resItem.type.Name))
+                string typeName = resItem.type != null ? resItem.type.Name : null;
+                if (IsCached(resItem.assetPath, typeName))
                 {
-                    UpdateCacheTime(resItem.assetPath, resItem.type.Name);
+                    UpdateCacheTime(resItem.assetPath, typeName);
                     continue;
                 }
                 resItemsToLoad.Add(resItem);
@@ -154,7 +155,7 @@ namespace TordeZo
 
         public string GetString (string assetName, bool unref = false)
         {
-            var asset = Get<UnityEngine.Object>(assetName, unref);
+            var asset = Get<TextAsset>(assetName, unref) ?? Get<UnityEngine.Object>(assetName, unref);
             return asset != null ? asset.ToString() : null;
         }
 
@@ -270,18 +271,18 @@ namespace TordeZo
         }
 
         /// <summary>
-        /// The first entry stored under a key is kept; a later item with the same key is ignored
-        /// rather than replacing it.
+        /// The first entry stored under a key is kept while its object lives; a later item with the
+        /// same key replaces it only once that object is missing or destroyed.
         /// </summary>
         private void CacheAsset(string key, ResourceItem resItem)
         {
-            if(resItem == null || _assetCache.ContainsKey(key))
+            if(resItem == null || IsCached(key, null))
             {
                 return;
             }
 
             resItem.cacheTime = Utils.CurrentTime();
-            _assetCache.Add(key, resItem);
+            _assetCache[key] = resItem;
         }
 
     }

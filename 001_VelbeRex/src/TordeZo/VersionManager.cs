@@ -152,7 +152,7 @@ namespace TordeZo
                     string pathWithoutExtension = Utils.GetPathWithoutExtension(item.assetBundlePath);
                     // An asset stored inside another bundle takes its version and hash from the
                     // bundle's own entry but keeps its own bundle path.
-                    if (!pathWithoutExtension.Equals(assetName))
+                    if (!pathWithoutExtension.ToLower().Equals(assetName))
                     {
                         item = GetVersionItem(pathWithoutExtension);
                         item.assetBundlePath = assetBundlePath;

@@ -247,6 +247,10 @@ namespace TordeZo
                 {
                     subAsset = 0;
                 }
+                else
+                {
+                    subAsset++;
+                }
 
                 var prefabPath = viewObjectAsset.Substring(subAsset);
                 var resourceItem = new ResourceItem(prefabPath, typeof(GameObject));
@@ -288,7 +292,7 @@ namespace TordeZo
         /// </summary>
         protected virtual void CreateViewObject()
         {
-            viewObjectPrefab = Singleton<ResourceManager>.Instance.Get<GameObject>(viewObjectAsset);
+            viewObjectPrefab = Singleton<ResourceManager>.Instance.Get<GameObject>(viewObjectAsset.Substring(viewObjectAsset.IndexOf('|') + 1));
             if (viewObjectPrefab == null)
             {
                 return;
