@@ -127,7 +127,7 @@ namespace TordeZo
                 {
                     lock (StaticSyncRoot)
                     {
-                        instance = new Controller();
+                        if (instance == null) instance = new Controller();
                     }
                 }
                 return instance;

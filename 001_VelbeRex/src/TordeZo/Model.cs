@@ -114,7 +114,7 @@ namespace TordeZo
                 {
                     lock (StaticSyncRoot)
                     {
-                        instance = new Model();
+                        if (instance == null) instance = new Model();
                     }
                 }
                 return instance;
