@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using TordeZo;
 using Xunit;
 
@@ -25,6 +27,18 @@ namespace VelbeRex.Tests
             Assert.Equal(7.0, Formular.Caculate("max({a}, floor({b})) + round(2.6)", args));
             var data = new DictRetriever(new Dictionary<string, object> { { "hp", 6 }, { "atk", 12 } });
             Assert.Equal(2.0, Formular.Caculate("{hp} * 2 - min({atk}, 10)", data));
+            Assert.Equal(120.0, Formular.Caculate(string.Join("+", Enumerable.Repeat(1, 120))));
+            // Literals and values read the same where the culture writes a decimal comma.
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(3.5, Formular.Caculate("{x} * 2 + 0.5", new Dictionary<string, object> { { "x", 1.5 } }));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             for (int i = 0; i < 20; i++)
             {
                 var roll = (double)Formular.Caculate("floor(random() * 6)");
@@ -86,6 +100,8 @@ namespace VelbeRex.Tests
             Assert.Equal("() is not pair", unpaired.Message);
             var empty = Assert.Throws<Exception>(() => Formular.Caculate(" "));
             Assert.Equal("Formular compile error", empty.Message);
+            var unknown = Assert.Throws<Exception>(() => Formular.Caculate("1+2$3"));
+            Assert.Equal("Formular compile error", unknown.Message);
         }
     }
 }

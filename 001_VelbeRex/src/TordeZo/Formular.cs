@@ -120,12 +120,12 @@ namespace TordeZo
             bool isHead = true;
             while (true)
             {
-                // One pass consumes at most one operand and one operator. This cap therefore also
-                // stops the loop when a character matches no operator and the text stops
-                // shrinking.
-                if (run++ > 100)
+                // Every pass that finds an operator consumes at least one character, so more passes
+                // than characters means a character matched no operator and the text stopped
+                // shrinking; the formula does not compile.
+                if (run++ > _expression.Length)
                 {
-                    break;
+                    return false;
                 }
                 offset = 0;
                 operand = Operand.FindOperand(expression, ref offset, _operandCollection);

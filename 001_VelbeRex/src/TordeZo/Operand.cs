@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -95,7 +96,8 @@ namespace TordeZo
 
         private static bool IsNumber(string str, out double v)
         {
-            return Double.TryParse(str, out v);
+            // Invariant, so "1.5" reads the same under every culture.
+            return Double.TryParse(str, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out v);
         }
 
         private static bool IsBoolean(string str, out bool v)
@@ -108,8 +110,9 @@ namespace TordeZo
             var o = new Operand { name = n };
 
             // A null v throws on ToString, and text that is neither numeric nor boolean throws
-            // FormatException. type is set only for booleans.
-            if (!IsNumber(v.ToString(), out o.figure))
+            // FormatException. type is set only for booleans. A number is written invariant, as
+            // IsNumber reads it.
+            if (!IsNumber(Convert.ToString(v, CultureInfo.InvariantCulture), out o.figure))
             {
                 o.boolean = bool.Parse(v.ToString());
                 o.type = OperandType.BOOLEAN;
@@ -125,7 +128,7 @@ namespace TordeZo
             // type is never changed here.
             set
             {
-                var str = value.ToString();
+                var str = Convert.ToString(value, CultureInfo.InvariantCulture);
                 if (!IsNumber(str, out figure))
                 {
                     boolean = bool.Parse(str);
