@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using TordeZo;
 using UnityEngine;
@@ -40,6 +41,13 @@ namespace VelbeRex.Tests
             int stopped = scaled;
             Run(1f);
             Assert.Equal(stopped, scaled);
+
+            // Made again without a clock, a timer runs on the playing clock.
+            Action<double, double> count = (now, last) => fired++;
+            timers.CreateTimer(new ScalableClock(), count, 0.2f, 2);
+            timers.AddTimer(timers.CreateTimer(null, count, 0.2f, 2));
+            Run(0.5f);
+            Assert.Equal(6, fired);
         }
 
         [Fact]

@@ -63,7 +63,8 @@ namespace TordeZo
             if(_timerEventDict.ContainsKey(id))
             {
                 timerEvent                 = _timerEventDict[id];
-                timerEvent.clock           = clock;
+                // A null clock falls back to the playing clock, as in the constructor.
+                timerEvent.clock           = clock ?? PlayingClock.Instance;
                 timerEvent.interval        = interval;
                 timerEvent.runTimes        = runTimes;
                 timerEvent.delay           = delay;
