@@ -25,6 +25,10 @@ namespace VelbeRex.Tests
                 for (int i = 0; i < 30; i++) FrameLoop.RunFrame();
                 DebugEx.LogError("broken {0}", 3);
                 for (int i = 0; i < 30; i++) FrameLoop.RunFrame();
+                // A batch waiting out its pause is kept while the timer starts the next flush.
+                DebugEx.LogWarning("paused {0}", 4);
+                DebugEx.LogError(31415);
+                for (int i = 0; i < 60; i++) FrameLoop.RunFrame();
             }
             finally
             {
@@ -36,6 +40,8 @@ namespace VelbeRex.Tests
             Assert.DoesNotContain("plain 1", text);
             Assert.Contains("careful 2", text);
             Assert.Contains("broken 3", text);
+            Assert.Contains("paused 4", text);
+            Assert.Contains("31415", text);
         }
     }
 }

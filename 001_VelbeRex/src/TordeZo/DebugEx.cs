@@ -90,7 +90,6 @@ namespace TordeZo
 
 		private Queue _queueLog;
 		private static DebugEx _instance;
-		private static StringBuilder _stringBuilder;
 
 		private static void LogContext (object msg, DebugLevel logLevel)
 		{
@@ -117,12 +116,9 @@ namespace TordeZo
 			DebugLevel lastLogLevel = DebugLevel.Off;
 			int logCount = 0;
 			int msgLength = 0;
-
-			if (_stringBuilder == null) {
-				_stringBuilder = new StringBuilder ();
-			} else if (_stringBuilder.Length > 0) {
-				_stringBuilder.Length = 0;
-			}
+			// Each run has its own builder: a run paused below keeps its batch while the timer
+			// starts the next run.
+			StringBuilder stringBuilder = new StringBuilder ();
 
 			while (_queueLog.Count > 0) {
 				LogItem logItem = (LogItem)_queueLog.Dequeue ();
@@ -134,7 +130,7 @@ namespace TordeZo
 				// A batch grows while the level stays the same and the gathered length is under
 				// maxLength; the first item always joins because lastLogLevel starts as Off.
 				if (combineLog && (logLevel == lastLogLevel || lastLogLevel == DebugLevel.Off) && msgLength < maxLength) {
-					_stringBuilder.Append (string.Format ("{0}\n\n", msg));
+					stringBuilder.Append (string.Format ("{0}\n\n", msg));
 					logCount++;
 					msgLength += msg.Length;
 				} else {
@@ -142,10 +138,10 @@ namespace TordeZo
 					// then starts a new batch with the current message.
 					yield return new WaitForSeconds (showLogRate);
 
-					OutputLog (_stringBuilder, lastLogLevel, logCount);
+					OutputLog (stringBuilder, lastLogLevel, logCount);
 
-					_stringBuilder.Length = 0;
-					_stringBuilder.Append (string.Format ("{0}\n\n", msg));
+					stringBuilder.Length = 0;
+					stringBuilder.Append (string.Format ("{0}\n\n", msg));
 					logCount = 1;
 					msgLength = msg.Length;
 				}
@@ -153,17 +149,17 @@ namespace TordeZo
 				lastLogLevel = logLevel;
 			}
 
-			if (_stringBuilder.Length > 0) {
+			if (stringBuilder.Length > 0) {
 				if (_container != null) {
 					// Newest text goes on top, and truncating from the end drops the oldest lines
 					// once the text passes maxLength.
-					_debugText = string.Format ("{0}{1}\n", _stringBuilder, _debugText);
+					_debugText = string.Format ("{0}{1}\n", stringBuilder, _debugText);
 					if (_debugText.Length > maxLength) {
 						_debugText = _debugText.Substring (0, maxLength);
 					}
 					_container.text = _debugText;
 				}
-				OutputLog (_stringBuilder, lastLogLevel, logCount);
+				OutputLog (stringBuilder, lastLogLevel, logCount);
 			}
 		}
 
@@ -202,7 +198,7 @@ namespace TordeZo
 
 		private static string MakeMessage (object msg, params object[] argvs)
 		{
-			string message = (string)msg;
+			string message = (msg == null) ? null : msg.ToString ();
 			try {
 				// Braces not followed by a digit are doubled so string.Format treats them as
 				// literals; for example "{a}" becomes "{{a}}" while "{0}" stays a placeholder.
