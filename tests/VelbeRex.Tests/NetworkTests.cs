@@ -16,11 +16,12 @@ namespace VelbeRex.Tests
             public readonly List<string> calls = new List<string>();
             public bool sendResult = true;
             public bool receiveResult = true;
+            public bool leaveOnConnect;
 
             void Add(string call) { lock (calls) calls.Add(call); }
             public bool Has(string call) { lock (calls) return calls.Contains(call); }
             public int Count(string prefix) { lock (calls) return calls.FindAll(c => c.StartsWith(prefix)).Count; }
-            public void OnConnect() { Add("connect"); }
+            public void OnConnect() { Add("connect"); if (leaveOnConnect) NetworkManager.Instance.RemoveMessageHandler(this); }
             public void OnDisconnect() { Add("disconnect"); }
             public void OnException() { Add("exception"); }
             public bool OnSend(byte[] data) { Add("send " + Convert.ToHexString(data)); return sendResult; }
@@ -62,7 +63,9 @@ namespace VelbeRex.Tests
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             var handler = new RecordingHandler();
-            var network = StartNetwork(Port(listener), handler);
+            // A handler leaving in its connect callback; the next one still hears everything.
+            var leaving = new RecordingHandler { leaveOnConnect = true };
+            var network = StartNetwork(Port(listener), leaving, handler);
             network.Connect();
             Assert.True(RunUntil(() => listener.Pending() && handler.Has("connect")));
             Socket server = listener.AcceptSocket();
@@ -88,6 +91,7 @@ namespace VelbeRex.Tests
             Assert.False(network.IsConnected());
             listener.Stop();
             Assert.Equal(new[] { "connect", "send 010203", "send 04", "completed", "completed", "receive AABB", "receive CC", "exception" }, handler.calls);
+            Assert.Equal(new[] { "connect" }, leaving.calls);
         }
 
         [Fact]

@@ -63,35 +63,38 @@ namespace TordeZo
 
         private void OnConnect(IEvent e)
         {
-            // The count is read once, so a handler added during this loop is not notified; one
-            // removed during it can shift indexes or run past the end.
-            for(int i = 0, cnt = _messageHandlers.Count; i < cnt; ++i)
+            // The handlers are copied first, so one added or removed by a handler during this loop
+            // is not noticed until the next event.
+            IList<IMessageHandler> handlers = new List<IMessageHandler>(_messageHandlers);
+            for(int i = 0, cnt = handlers.Count; i < cnt; ++i)
             {
-                if(_messageHandlers[i] != null)
+                if(handlers[i] != null)
                 {
-                    _messageHandlers[i].OnConnect();
+                    handlers[i].OnConnect();
                 }
             }
         }
 
         private void OnDisconnect(IEvent e)
         {
-            for(int i = 0, cnt = _messageHandlers.Count; i < cnt; ++i)
+            IList<IMessageHandler> handlers = new List<IMessageHandler>(_messageHandlers);
+            for(int i = 0, cnt = handlers.Count; i < cnt; ++i)
             {
-                if(_messageHandlers[i] != null)
+                if(handlers[i] != null)
                 {
-                    _messageHandlers[i].OnDisconnect();
+                    handlers[i].OnDisconnect();
                 }
             }
         }
 
         private void OnException(IEvent e)
         {
-            for(int i = 0, cnt = _messageHandlers.Count; i < cnt; ++i)
+            IList<IMessageHandler> handlers = new List<IMessageHandler>(_messageHandlers);
+            for(int i = 0, cnt = handlers.Count; i < cnt; ++i)
             {
-                if(_messageHandlers[i] != null)
+                if(handlers[i] != null)
                 {
-                    _messageHandlers[i].OnException();
+                    handlers[i].OnException();
                 }
             }
         }
@@ -107,9 +110,10 @@ namespace TordeZo
         /// </summary>
         private bool OnSend(byte[] data)
         {
-            for(int i = 0, cnt = _messageHandlers.Count; i < cnt; ++i)
+            IList<IMessageHandler> handlers = new List<IMessageHandler>(_messageHandlers);
+            for(int i = 0, cnt = handlers.Count; i < cnt; ++i)
             {
-                if( _messageHandlers[i].OnSend(data) == false )
+                if( handlers[i].OnSend(data) == false )
                 {
                     return false;
                 }
@@ -127,9 +131,10 @@ namespace TordeZo
             {
                 return;
             }
-            for(int i = 0, cnt = _messageHandlers.Count; i < cnt; ++i)
+            IList<IMessageHandler> handlers = new List<IMessageHandler>(_messageHandlers);
+            for(int i = 0, cnt = handlers.Count; i < cnt; ++i)
             {
-                if( _messageHandlers[i].OnReceive(data) == false )
+                if( handlers[i].OnReceive(data) == false )
                 {
                     break;
                 }
@@ -138,9 +143,10 @@ namespace TordeZo
 
         public void OnSendCompleted(IEvent e)
         {
-            for(int i = 0, cnt = _messageHandlers.Count; i < cnt; ++i)
+            IList<IMessageHandler> handlers = new List<IMessageHandler>(_messageHandlers);
+            for(int i = 0, cnt = handlers.Count; i < cnt; ++i)
             {
-                _messageHandlers[i].OnSendCompleted();
+                handlers[i].OnSendCompleted();
             }
         }
 
