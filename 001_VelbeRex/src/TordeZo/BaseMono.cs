@@ -105,7 +105,7 @@ namespace TordeZo
         public static List<T> FindObjectsOfInterface<T>() where T : class
         {
             // Visits every active MonoBehaviour, then asks its GameObject for T. A GameObject with
-            // several behaviours can add the same component more than once.
+            // several behaviours gives the same component again, so it is added only once.
             MonoBehaviour[] monoBehaviors = FindObjectsOfType<MonoBehaviour>();
             List<T> list = new List<T>();
 
@@ -114,7 +114,7 @@ namespace TordeZo
                 MonoBehaviour behaviour = monoBehaviors[i];
 
                 T t = behaviour.GetComponent(typeof(T)) as T;
-                if (t != null)
+                if (t != null && !list.Contains(t))
                     list.Add(t);
             }
             return list;
