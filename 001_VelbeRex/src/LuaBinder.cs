@@ -30,6 +30,11 @@ public static class LuaBinder {
 	/// </summary>
 	public static IEnumerator Bind(LuaInterface.LuaState L, System.Action callback)	{
 		float t = Time.realtimeSinceStartup;
+		// The lock lets a second Bind on the same thread in, so a Bind started while another still
+		// waits for its worker first waits here until that worker has finished.
+		while (_luaState != null && !_isDone)	{
+			yield return new WaitForEndOfFrame();
+		}
 		lock (_lockd)	{
 			// Reset before the worker starts. A true value left over from an earlier Bind would
 			// otherwise end the wait at once and run the callback before this registration.

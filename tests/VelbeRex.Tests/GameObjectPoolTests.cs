@@ -42,7 +42,7 @@ namespace VelbeRex.Tests
         }
 
         [Fact]
-        public void PoolKeepsCapacityPlusOneSkipsForeignAndDeadItemsAndClearsAllButTheExcluded()
+        public void PoolKeepsItsCapacitySkipsForeignAndDeadItemsAndClearsAllButTheExcluded()
         {
             FrameLoop.Reset();
             var pool = GameObjectPool.Instance;
@@ -51,10 +51,9 @@ namespace VelbeRex.Tests
                 pool.SetCapacity(1);
                 var balls = new List<GameObjectPoolItem> { pool.Create(Ball), pool.Create(Ball), pool.Create(Ball) };
                 balls.ForEach(pool.Store);
-                Assert.Null(balls[2].gameObject.transform.parent);
-                Assert.Same(balls[1], pool.Create(Ball));
+                Assert.Null(balls[1].gameObject.transform.parent);
                 Assert.Same(balls[0], pool.Create(Ball));
-                Assert.NotSame(balls[2], pool.Create(Ball));
+                Assert.NotSame(balls[1], pool.Create(Ball));
 
                 var foreign = new GameObjectPoolItem(Ball, new GameObject("foreign"));
                 pool.Store(foreign);

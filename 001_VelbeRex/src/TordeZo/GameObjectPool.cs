@@ -190,9 +190,8 @@ namespace TordeZo
             }
 
             Stack<GameObjectPoolItem> objectStack = objectStacks[item.key];
-            // Zero means unlimited. The check is "<=", so a stack can reach capacity + 1 items;
-            // for capacity 4, a fifth push happens when Count is 4.
-            if (capacity == 0 || objectStack.Count <= capacity)
+            // Zero means unlimited; otherwise a stack holds at most capacity items.
+            if (capacity == 0 || objectStack.Count < capacity)
             {
                 // A destroyed object is still pushed; Create discards it when it is popped.
                 if (item.gameObject != null)

@@ -41,8 +41,10 @@ namespace TordeZo
         /// </summary>
         public void Clear()
         {
-            // Unlike Create and Store, this does not take the stack lock.
-            objectStack.Clear();
+            lock (objectStack)
+            {
+                objectStack.Clear();
+            }
         }
 
         /// <summary>
@@ -89,8 +91,8 @@ namespace TordeZo
             {
                 if (obj != null && obj.IsCreatedFromPool)
                 {
-                    // Zero means unlimited; "<=" allows capacity + 1 objects to be held.
-                    if (capacity == 0 || objectStack.Count <= capacity)
+                    // Zero means unlimited; otherwise at most capacity objects are held.
+                    if (capacity == 0 || objectStack.Count < capacity)
                     {
                         obj.Reset();
                         objectStack.Push(obj);

@@ -62,6 +62,7 @@ namespace TordeZo
             maxStep = step = 0;
             progress = 0f;
             stepName = string.Empty;
+            smoothEnabled = true;
             _mergeCount = 0;
         }
 
