@@ -14,6 +14,7 @@ namespace VelbeRex.Tests
             // مدرسة: meem initial, dal final, reh isolated, seen initial, teh marbuta final.
             Assert.Equal("\uFE94\uFEB3\uFEAD\uFEAA\uFEE3", ArabicFixer.Fix("\u0645\u062F\u0631\u0633\u0629", true));
             Assert.Equal("Hello 123 (ok)", ArabicFixer.Fix("Hello 123 (ok)", true));
+            Assert.Equal("Hello  World ", ArabicFixer.Fix("Hello  World", false));
         }
 
         [Fact]

@@ -33,14 +33,14 @@ namespace ArabicSupport
             {
                 // Splits on spaces. A word whose middle character is lowercase after ToLower
                 // counts as left-to-right and is kept as is; each run of other words is fixed as
-                // one block. Empty words from double spaces make the indexing throw.
+                // one block. Empty words from double spaces go with the block.
                 String[] words = str.Split(' ');
                 String retWords = String.Empty;
                 String tempWords = String.Empty;
                 foreach (String w in words)
                 {
 
-                    bool isLower = Char.IsLower(w.ToLower()[w.Length / 2]);
+                    bool isLower = w.Length > 0 && Char.IsLower(w.ToLower()[w.Length / 2]);
 
                     if (isLower)
                     {
