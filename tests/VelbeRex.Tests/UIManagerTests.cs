@@ -127,7 +127,7 @@ namespace VelbeRex.Tests
         [Fact]
         public void UIManagerOpensShowsHidesClosesAndReusesAPanel()
         {
-            using (new ViewFiles(("UIPanel", PanelView)))
+            using (new ViewFiles(("UIPanel", PanelView), ("Effect", ".")))
             {
                 GameObject root = StartHelper.StartScene();
                 var ui = Singleton<UIManager>.Instance;
@@ -140,6 +140,26 @@ namespace VelbeRex.Tests
                 Assert.Equal("Layer3", view.transform.parent.name);
                 Assert.Same(root.transform, view.transform.parent.parent);
                 Assert.Equal(name, view.transform.Find("Panel/Title").GetComponent<Text>().text);
+
+                // Two effects: neither camera sees the other's effect. One on a hidden object
+                // renders nothing.
+                var versions = typeof(VersionManager).GetProperty("isVersionLoaded");
+                object loaded = versions.GetValue(Singleton<VersionManager>.Instance);
+                versions.SetValue(Singleton<VersionManager>.Instance, true);
+                GameObject title = view.transform.Find("Panel/Title").gameObject;
+                ui.AddEffect(title.transform.parent.gameObject, ViewFiles.Folder + "/Effect");
+                ui.AddEffect(title, ViewFiles.Folder + "/Effect");
+                Run();
+                var cameras = GameManager.Instance.GetComponentsInChildren<Camera>();
+                Vector3 seen = cameras[0].WorldToScreenPoint(cameras[1].transform.GetChild(0).position);
+                Assert.False(seen.x >= 0 && seen.x <= cameras[0].targetTexture.width);
+                ui.RemoveEffect(title);
+                Run(1);
+                title.SetActive(false);
+                ui.AddEffect(title, ViewFiles.Folder + "/Effect");
+                Run();
+                Assert.Single(GameManager.Instance.GetComponentsInChildren<Camera>());
+                versions.SetValue(Singleton<VersionManager>.Instance, loaded);
 
                 ui.Close(name, false);
                 Run();
@@ -168,8 +188,10 @@ namespace VelbeRex.Tests
                 Run(1);
                 Assert.True(view == null);
 
-                ui.CloseAll();
+                // The first tracked name excluded, the callback goes with the last close.
+                ui.CloseAll(true, () => closed++, new[] { name });
                 Run();
+                Assert.Equal(2, closed);
                 ui.DestroyMediator(name);
                 ui.DestroyMediator(bar);
             }

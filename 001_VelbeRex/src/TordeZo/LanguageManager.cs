@@ -241,7 +241,7 @@ namespace TordeZo
                 if (start < 0 || length <= start)
                     break;
                 string txt = text.Substring(start, length - start);
-                length = start - 1;
+                length = start;
                 sb.Append(txt.Trim('\n').Trim('\r'));
                 if (line > 0)
                     sb.Append('\n');

@@ -137,11 +137,9 @@ namespace TordeZo
         {
             var key = MakeMediatorName(mediatorName, assetPath);
             facade.RemoveMediator(key);
-            // This uses the raw name while the mediator was removed under the combined key, so a
-            // name with a path may stay in the stage list.
-            if (_stageList.Contains(mediatorName))
+            if (_stageList.Contains(key))
             {
-                _stageList.Remove(mediatorName);
+                _stageList.Remove(key);
             }
         }
 

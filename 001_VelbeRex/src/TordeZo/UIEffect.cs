@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
@@ -60,6 +61,11 @@ namespace TordeZo
         /// Layer层级
         /// </summary>
         private static int _layer = 24;
+
+        /// <summary>
+        /// 特效摄像机位置
+        /// </summary>
+        private static List<UIEffect> _cameraSlots = new List<UIEffect>();
 
         /// <summary>
         /// 材质文件路径
@@ -139,13 +145,14 @@ namespace TordeZo
                     }
 
                     var item = new ResourceItem(_materialAssetPath, typeof(Material), true, false);
-                    // Loading is asynchronous; StartRender runs from the callback, possibly after
-                    // this object has been disabled.
+                    // Loading is asynchronous; an object disabled or destroyed meanwhile does not
+                    // render, OnEnable starts it again.
                     Singleton<ResourceManager>.Instance.Load(item, () =>
                     {
                         _material = Singleton<ResourceManager>.Instance.Get<Material>(_materialAssetPath, true);
 
-                        StartRender();
+                        if (this != null && isActiveAndEnabled)
+                            StartRender();
                     }, true);
                 }
             }
@@ -177,6 +184,17 @@ namespace TordeZo
             // The camera lives under the game manager, not this UI object, so it must be destroyed
             // explicitly in ClearEffect.
             go.transform.SetParent(GameManager.Instance.transform);
+
+            // Every effect is on the same layer, so each camera stands 100 units apart at a free
+            // slot and sees only its own effect; ClearEffect frees the slot.
+            var slot = _cameraSlots.IndexOf(null);
+            if (slot < 0)
+            {
+                slot = _cameraSlots.Count;
+                _cameraSlots.Add(null);
+            }
+            _cameraSlots[slot] = this;
+            go.transform.position = new Vector3(slot * 100f, 0f, 0f);
 
             _camera = go.AddComponent<Camera>();
             _camera.orthographicSize = 1f;
@@ -225,6 +243,12 @@ namespace TordeZo
             {
                 Object.Destroy(_camera.gameObject);
                 _camera = null;
+            }
+
+            var slot = _cameraSlots.IndexOf(this);
+            if (slot >= 0)
+            {
+                _cameraSlots[slot] = null;
             }
 
             if (_renderTexture != null)

@@ -299,15 +299,21 @@ namespace TordeZo
         /// <param name="excludes">mediatorName exclude</param>
         public void CloseAll(Boolean destroy = true, Action callback = null, String[] excludes = null)
         {
-            // Walks backwards so the callback goes with index 0, the last close issued, and
-            // removals do not shift indices still to come.
+            // Walks backwards so the callback goes with the lowest index not excluded, the last
+            // close issued, and removals do not shift indices still to come. With nothing to
+            // close the callback runs at once.
+            var last = 0;
+            while (excludes != null && last < _uiList.Count && excludes.Contains(_uiList[last])) last++;
+            if (last == _uiList.Count && callback != null)
+                callback();
+
             for (int i = _uiList.Count - 1; i >= 0; i--)
             {
                 //排除
                 if (excludes != null && excludes.Contains(_uiList[i])) continue;
 
                 //Action callback
-                if (i == 0 && callback != null)
+                if (i == last && callback != null)
                     Close(_uiList[i], destroy, callback: callback);
                 else
                     Close(_uiList[i], destroy);
@@ -575,6 +581,8 @@ namespace TordeZo
             ResourceItem ri = new ResourceItem(effectAsset, typeof(GameObject), true, false);
             _resourceManager.Load(ri, () =>
             {
+                // The object may be destroyed while the load runs.
+                if (effect == null) return;
                 effect.SetEffectPrefab(_resourceManager.Get<GameObject>(effectAsset, true));
                 effect.Initialize();
             }, true);
