@@ -65,6 +65,14 @@ namespace VelbeRex.Tests
             Click(panel, "BtnClose");
             Assert.Equal(2, updates);
             Assert.False(panel.gameObject.activeInHierarchy);
+
+            // An action that opens another alert: that alert shows.
+            PopupManager.Instance.ShowAlert("Update", "Done", () => PopupManager.Instance.ShowAlert("Restart", "Restart now?"));
+            Run(5);
+            Click(View("AlertMediator").Find("Panel"), "BtnConfirm");
+            Run(3);
+            Assert.Equal("Restart now?", Text(View("AlertMediator"), "Panel/Message"));
+            Click(View("AlertMediator").Find("Panel"), "BtnConfirm");
             UIManager.Instance.DestroyMediator("AlertMediator");
         }
 
@@ -170,6 +178,16 @@ namespace VelbeRex.Tests
             Assert.Equal(1f, bar.GetComponent<Slider>().value);
             Assert.Equal("100%", Text(bar, "Label"));
             Assert.False(bar.gameObject.activeInHierarchy);     // closed on completion
+
+            // Shown and closed under an id, then shown under another.
+            PopupManager.Instance.ShowProgress("Unpacking", null, false, 0f, "Unpack");
+            Run(2);
+            PopupManager.Instance.CloseProgress("Unpack");
+            Run(2);
+            PopupManager.Instance.ShowProgress("Updating game resources", null, false, 0f, "Update");
+            Run(5);
+            Assert.Equal("Updating game resources", Text(View("ProgressMediator@Built-In/UI/Popup/ProgressPanel"), "Panel/ProgressBar/SubLabel"));
+            PopupManager.Instance.CloseProgress("Update");
             UIManager.Instance.DestroyMediator("ProgressMediator@Built-In/UI/Popup/ProgressPanel");
         }
 
@@ -258,6 +276,17 @@ namespace VelbeRex.Tests
             Click(panel, "BtnConfirmCost");
             Assert.Equal("3,1", lua.RunCode<string>("return picked .. ',' .. short"));
             Assert.False(panel.gameObject.activeInHierarchy);
+
+            // Opened again with a new mediator, held Add still repeats.
+            UIManager.Instance.DestroyMediator("NumberSelectorMediator");
+            lua.RunCode<object>("VelbeRex.CYTERIA.PopupManager.Instance:ShowNumberSelector(function(n) picked = n end, 5, 1, 20)");
+            Run(5);
+            panel = View("NumberSelectorMediator").Find("Panel");
+            EventSystem.PointerDown(panel.Find("BtnAdd").gameObject);
+            Run(24);
+            EventSystem.PointerUp(panel.Find("BtnAdd").gameObject);
+            Assert.InRange(int.Parse(panel.Find("InputNumber").GetComponent<InputField>().text), 8, 12);
+            Click(panel, "BtnClose");
             UIManager.Instance.DestroyMediator("NumberSelectorMediator");
         }
 
@@ -295,6 +324,7 @@ namespace VelbeRex.Tests
                 Assert.Equal(new[] { "Profile", "Add friend", "Block" }, items.Select(t => t.GetComponentInChildren<Text>().text));
                 Assert.Equal(new Vector3(200f, 310f), panel.position);     // under the target
                 Assert.Equal(new Vector2(0.5f, 1f), panel.pivot);
+                Assert.Equal(300f, panel.rect.height);     // three items high
                 Assert.True(EventSystem.Click(items[pick].gameObject));
                 Run(2);
                 Assert.False(panel.gameObject.activeInHierarchy);
@@ -362,6 +392,15 @@ namespace VelbeRex.Tests
             lua.RunCode<object>("VelbeRex.CYTERIA.PopupManager.Instance:ShowTips('Again')");
             Run(2);
             Assert.Contains(TipsLabel.tipsLabelList[0].rectTransform, new[] { first, second });     // from the pool
+            Run(80);
+
+            // Two more than six while fading: the oldest two go at once, their tweens with them,
+            // so the eighth, on the first's pooled object, starts at its own scale.
+            lua.RunCode<object>("for i = 1, 6 do VelbeRex.CYTERIA.PopupManager.Instance:ShowTips('Tip ' .. i) end");
+            Run(70);
+            lua.RunCode<object>("VelbeRex.CYTERIA.PopupManager.Instance:ShowTips('Tip 7') VelbeRex.CYTERIA.PopupManager.Instance:ShowTips('Tip 8')");
+            Run(1);
+            Assert.Equal(1f, TipsLabel.tipsLabelList[5].rectTransform.localScale.x);
             Run(80);
         }
 

@@ -64,8 +64,9 @@ namespace VelbeRex.CYTERIA
 			{
 				UnityAction action = delegate()
 				{
-					if (onCloseAction != null) onCloseAction();
+					// Closed before the caller's action runs, so that action may open another alert.
 					CloseAlert();
+					if (onCloseAction != null) onCloseAction();
 				};
 				Data data = new Data();
 				data.Set("title", title);
@@ -221,9 +222,9 @@ namespace VelbeRex.CYTERIA
 			// The unit is cleared before the id check, so a close with a non-matching id still
 			// drops the unit while leaving the panel open.
 			_progressUnit = null;
-			// The id is never cleared here, so after a close only a call with the same id gets
-			// past this check.
 			if (!string.IsNullOrEmpty(_progressId) && id != _progressId) return;
+			// Closed, the id no longer owns the panel, so a later show under any id opens it.
+			_progressId = null;
 			CancelInvoke(_progressInvokeName);
 			this._uiManager.Close("ProgressMediator", true, panel);
 		}

@@ -116,10 +116,9 @@ namespace VelbeRex.CYTERIA.UI
                     RectTransform vector;
                     Vector3 vector23;
                     PopupManager.Menu body = (PopupManager.Menu) notification.body;
-                    // The height comes from the layout as it was before this call's items were
-                    // created.
-                    _panelRectTransform.sizeDelta = new Vector2(body.width, _layoutGroup.preferredHeight);
                     CreateMenuItems(body.menuItems);
+                    // The height comes from the layout with this call's items created.
+                    _panelRectTransform.sizeDelta = new Vector2(body.width, _layoutGroup.preferredHeight);
                     GameObject target = body.target;
                     // Without a target the panel keeps its size and items but is not moved.
                     if (target == null)

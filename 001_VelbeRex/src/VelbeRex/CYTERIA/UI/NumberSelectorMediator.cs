@@ -18,10 +18,9 @@ namespace VelbeRex.CYTERIA.UI
         public const int Layer = 2;
 
         /// <summary>
-        /// Static, so one repeat timer is shared by every instance; it is created only by the first
-        /// constructor and reused afterwards.
+        /// Each instance has its own repeat timer, which calls that instance's OnUpdate.
         /// </summary>
-        private static TimerEvent _changeValueTimer;
+        private TimerEvent _changeValueTimer;
         private static TimerManager _timerManager;
 
         private ButtonEx _btnConfirm;

@@ -58,9 +58,10 @@ namespace VelbeRex.CYTERIA.UI
                     }
                     _progressBar.SetProgressTitle(data.GetString("title"));
                     // With autoClose the panel closes itself when the bar raises OnComplete.
-                    // Sending this more than once adds the listener again.
+                    // Remove-then-add keeps one listener when this is sent more than once.
                     if (data.GetBool("autoClose"))
                     {
+                        _progressBar.RemoveListener("OnComplete", ClosePanel);
                         _progressBar.AddListener("OnComplete", ClosePanel);
                     }
                     break;

@@ -206,6 +206,8 @@ namespace VelbeRex.CYTERIA.UI
 				tipsLabelList.Remove(this);
 			}
 
+			// Its tweens stop with it, so none runs on after the object goes back to the pool.
+			rectTransform.DOKill();
 			SingletonMono<GameObjectPool>.Instance.Store(_poolItem);
 			_poolItem = null;
 
