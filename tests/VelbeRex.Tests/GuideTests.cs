@@ -157,17 +157,31 @@ C RectTransform ButtonEx UIGuideItem UIGuideItem.key=c
                 {
                     StartItems(@"{ ""7"": { ""a"": [
                         { ""mission_id"": 7, ""seq"": 1, ""check_lua_code"": ""GuideTest.mission = ... return GuideTest.ready"" },
-                        { ""mission_id"": 7, ""seq"": 2 } ] } }", ("7", 1, false));
-                    Assert.Equal("A2", Shown());
+                        { ""mission_id"": 7, ""seq"": 0 } ] } }", ("7", 1, false));
+                    Assert.Equal("A0", Shown());
                     Assert.Equal("7", lua.RunCode<string>("return GuideTest.mission"));
 
                     lua.RunCode("GuideTest.ready = true", "GuideTests");
                     Run(1f);
                     Assert.Equal("A1", Shown());
+
+                    // A step without a target: the spot hides and the panel closes.
+                    App.Instance.SendNotification(NotiConst.OnShowGuide, new Data());
+                    Run(0.5f);
+                    Assert.Null(Find(Guide, null, null));
+
+                    // Two binds of one Lua panel whose module names a scene: each announces its stage.
+                    var stages = StartHelper.Listener.Add("OnStageEnable");
+                    lua.RunCode("SceneTest = { RequireList = function() return { 'Scenes/SceneTest' } end }", "GuideTests");
+                    Singleton<UIManager>.Instance.BindMediator<LuaMediator>(new GameObject("One"), "1|Test/SceneTest");
+                    Singleton<UIManager>.Instance.BindMediator<LuaMediator>(new GameObject("Two"), "2|Test/SceneTest");
+                    Run(0.2f);
+                    Facade.Instance.RemoveMediator(stages.MediatorName);
+                    Assert.Equal(2, stages.bodies.Count);
                 }
                 finally
                 {
-                    CloseAll();
+                    CloseAll("1|Test/SceneTest", "2|Test/SceneTest");
                 }
             }
         }
@@ -243,6 +257,16 @@ C RectTransform ButtonEx UIGuideItem UIGuideItem.key=c
                     guide.Clear();
                     Run(1.5f);
                     Assert.Equal("B1", Shown());
+
+                    // The mission done while its step is about to open again (after Clear, a poll):
+                    // the guide closes and stays closed.
+                    guide.Clear();
+                    guide.StartGuide();
+                    Run(0.1f);
+                    ((Data)App.Database.GetRecord("MissionProcess", "4")).Set("isCompleted", true);
+                    guide.ClearMissionList();
+                    Run(1.5f);
+                    Assert.Null(Find(Guide, null, null));
                 }
                 finally
                 {

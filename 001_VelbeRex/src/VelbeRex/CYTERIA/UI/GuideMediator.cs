@@ -139,7 +139,7 @@ namespace VelbeRex.CYTERIA.UI
                         第一种执行DOTween延时特效，若由于其它逻辑不是最先执行，导致第二种执行好的又变回来； 
                         故增加判断：当引导高亮的target相同时，重置大小执行不受影响；若target改变，则走动态计算逻辑。
                         */
-                        _doSizeDelta = targetRt == null || !target.Equals(targetRt.gameObject);
+                        _doSizeDelta = targetRt == null || target != targetRt.gameObject;
                         ShowGuide(data);
                     }
                     break;

@@ -19,6 +19,10 @@ namespace VelbeRex.CYTERIA.UI
         /// once and reused by every mediator of that module.
         /// </summary>
         private static Dictionary<string, List<TordeZo.ResourceItem>> _listPreloads = new Dictionary<string, List<TordeZo.ResourceItem>>();
+        /// <summary>
+        /// Each module's preload scene (null for none), kept beside its cached preload list.
+        /// </summary>
+        private static Dictionary<string, string> _preloadScenes = new Dictionary<string, string>();
         private LuaManager _luaManager = SingletonMono<LuaManager>.Instance;
         private List<TordeZo.ResourceItem> _preloadList;
         private IList<string> _listNotifications = new List<string>();
@@ -187,7 +191,10 @@ namespace VelbeRex.CYTERIA.UI
                 // Add throws on a duplicate key; this is reached only when the lookup above
                 // missed.
                 _listPreloads.Add(moduleName, _preloadList);
+                _preloadScenes.Add(moduleName, preloadScene);
             }
+            // A later mediator of the module takes its scene from the cache too.
+            preloadScene = _preloadScenes[moduleName];
             return _preloadList;
         }
 

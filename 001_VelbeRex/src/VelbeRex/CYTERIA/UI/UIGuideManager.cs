@@ -189,8 +189,9 @@ namespace VelbeRex.CYTERIA.UI{
         }
 
         /// <summary>
-        /// If an open or close is already scheduled, the panel closes at once. Otherwise it plays
-        /// its close preparation and is closed after 2 × checkInterval, 0.6 s by default.
+        /// If an open or close is already scheduled, it is cancelled and the panel closes at once.
+        /// Otherwise it plays its close preparation and is closed after 2 × checkInterval, 0.6 s by
+        /// default.
         /// </summary>
         public void Close() {
             _currentTargetHashCode = 0;
@@ -198,6 +199,8 @@ namespace VelbeRex.CYTERIA.UI{
 
             if(_uiManager != null) {
                 if(_callLaterHandle != 0) {
+                    _coroutineProvider.CancelCallLater(_callLaterHandle);
+                    _callLaterHandle = 0;
                     _uiManager.Close("GuideMediator", false);
                 } else {
                     _currentSeq = 0;
@@ -596,8 +599,9 @@ namespace VelbeRex.CYTERIA.UI{
             int code = target.GetHashCode();
             int seq = guideInfo == null ? -1 : guideInfo.GetInt("seq");
 
-            // Does nothing if the same object and step are already shown.
-            if(code.Equals(_currentTargetHashCode) && _currentSeq == seq) {
+            // Does nothing if the same object and step are already shown; the step is compared as
+            // it is stored below, seq 0 as -1.
+            if(code.Equals(_currentTargetHashCode) && _currentSeq == (seq == 0 ? -1 : seq)) {
                 return;
             }
 
