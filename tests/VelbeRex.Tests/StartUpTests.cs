@@ -21,6 +21,11 @@ namespace VelbeRex.Tests
             try
             {
                 StartProgram("stubs/web");
+                // The logo fades in from clear over 5 s.
+                UnityEngine.UI.Image logo = null;
+                Assert.True(RunUntil(() => (logo = Program.Find(StartUp + "/Logo/Image")?.GetComponent<UnityEngine.UI.Image>()) != null));
+                RunUntil(() => false, 75);
+                Assert.InRange(logo.color.a, 0.3f, 0.9f);
                 // LuaBinder binds on a thread of its own: frames wait for it.
                 Assert.True(RunUntil(() => Active(LoginEntrance)));
                 Assert.True(Active(Proxy));

@@ -63,11 +63,14 @@ namespace VelbeRex.CYTERIA.UI
             _imageLogo = viewObject.transform.Find("Logo/Image").GetComponent<Image>();
             _imageLogo.SetNativeSize();
 
+            // The logo fades in from transparent; without a duration it shows fully opaque at once.
             if (_logoShowDuration > 0)
+            {
+                _imageLogo.color = new Color(1f, 1f, 1f, 0f);
                 _imageLogo.DOFade(1f, _logoShowDuration).SetEase(Ease.OutQuad);
-            // The colour is set after the tween starts, so the fade runs from full alpha back to
-            // full alpha and the logo shows fully opaque at once.
-            _imageLogo.color = Color.white;
+            }
+            else
+                _imageLogo.color = Color.white;
         }
 
         /// <summary>
