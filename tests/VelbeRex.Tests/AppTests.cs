@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using TordeZo;
 using UnityEngine;
@@ -34,6 +35,20 @@ namespace VelbeRex.Tests
             // Sunday closes the week: its Monday is six days before.
             App.SetServerTime((long)Seconds(new DateTime(2024, 5, 19, 9, 0, 0, DateTimeKind.Local)));
             Assert.Equal(Seconds(new DateTime(2024, 5, 13, 0, 0, 0, DateTimeKind.Local)), App.GetMondayTime());
+
+            // The same on a device whose culture puts the day first.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                App.SetServerTime(wednesday);
+                Assert.Equal(Seconds(new DateTime(2024, 5, 15, 0, 0, 0, DateTimeKind.Local)), App.GetTodayTime());
+                Assert.Equal(Seconds(new DateTime(2024, 5, 13, 0, 0, 0, DateTimeKind.Local)), App.GetMondayTime());
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             App.SetServerTime(Utils.CurrentTime());
         }
 

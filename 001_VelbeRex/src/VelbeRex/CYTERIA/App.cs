@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -188,7 +189,7 @@ namespace VelbeRex.CYTERIA
 			DateTime dt = Utils.GetDateTime((long)time*1000);
 			// Reformatting to midnight drops the time of day. 14:35 on a date becomes 00:00 of
 			// that same date.
-			DateTime dt1 = DateTime.Parse(dt.ToString("MM/dd/yyyy 00:00:00"));
+			DateTime dt1 = DateTime.Parse(dt.ToString("MM/dd/yyyy 00:00:00", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
             return Utils.GetTimeInMillis(dt1.ToUniversalTime()) / 1000.0;
 		}
 		
@@ -200,7 +201,7 @@ namespace VelbeRex.CYTERIA
 		{
 			double time = GetServerTime();
 			DateTime dt = Utils.GetDateTime((long)time*1000);
-			DateTime dt1 = DateTime.Parse(dt.ToString("MM/dd/yyyy 00:00:00"));
+			DateTime dt1 = DateTime.Parse(dt.ToString("MM/dd/yyyy 00:00:00", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
 			double time1 = Utils.GetTimeInMillis(dt1.ToUniversalTime()) / 1000.0;
 
 			// DayOfWeek gives Sunday as 0. It is remapped to 7 so Monday is 1 and Sunday ends the
