@@ -46,8 +46,8 @@ namespace VelbeRex.CYTERIA
                         continue;
                     try
                     {
-                        AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-                        AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity");
+                        using (AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                        using (AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"))
                         if (string.IsNullOrEmpty(param))
                             jo.Call(method);
                         else

@@ -24,7 +24,7 @@ namespace VelbeRex.CYTERIA.UI
             // The panel asset must have a child "RectBg" carrying a ButtonEx, because Find returns
             // null when the child is absent.
             _btnClose = ViewObject.transform.Find("RectBg").GetComponent<ButtonEx>();
-            EventUtils.AddClick(_btnClose, () => UIManager.Instance.Close(Name));
+            EventUtils.AddClick(_btnClose, () => UIManager.Instance.Close(MediatorName));
         }
 
         public override void OnDestroy()
