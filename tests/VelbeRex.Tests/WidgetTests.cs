@@ -38,6 +38,7 @@ Flow/List ScrollViewFlow.layout=Vertical
 Flow/List ScrollViewFlow.lineCount=2
 Flow/Item VerticalLayoutGroup ContentSizeFitter ContentSizeFitter.verticalFit=PreferredSize
 Flow/Item/Label Text
+Flow/Small Text ContentSizeFitter ContentSizeFitter.verticalFit=PreferredSize
 ";
 
         // A Lua state bound as LuaManager binds its own, given to LuaManager in place of the one
@@ -145,6 +146,11 @@ Flow/Item/Label Text
                     Assert.Equal(0f, mail.GetComponent<CanvasGroup>().alpha);
                     Assert.True(mail.GetComponent<LayoutElement>().ignoreLayout);
                     Assert.Same(shop, UIFuncItem.GetItem("SHOP"));
+                    Assert.True(UIFuncItem.IsActived("shop"));
+                    Assert.False(UIFuncItem.IsActived("mail"));
+                    shop.SetActive(false);
+                    Assert.False(UIFuncItem.IsActived("shop"));
+                    shop.SetActive(true);
 
                     Transform badge = shop.transform.Find(NotifyIcon.IconName);
                     Assert.True(badge.gameObject.activeSelf);
@@ -319,6 +325,9 @@ Mesh/A MeshFilter MeshRenderer
                         shown.Add(clip.graphic.sprite.rect.x);
                     }
                     Assert.Equal(new[] { 10f, 20f, 0f, 10f, 20f }, shown);
+                    clip.GotoAndPlay(2);
+                    Run(3);
+                    Assert.Equal(20f, clip.graphic.sprite.rect.x);
 
                     view.transform.Find("Toggle").GetComponent<Toggle>().isOn = true;
                     Run(4);
@@ -455,6 +464,18 @@ Mesh/A MeshFilter MeshRenderer
                 Run(30);
                 Assert.Equal(60f, ((RectTransform)content).anchoredPosition.y, 3);
 
+                // The side paddings widen the list once, however often the count changes; the top
+                // padding moves the first item down in either layout.
+                reused.paddingLeft = 10f;
+                reused.paddingTop = 10f;
+                lua.RunCode("rows:Add(Row('a')) rows:Add(Row('b'))", "WidgetTests");
+                Run(5);
+                Assert.Equal(10f, ((RectTransform)content).sizeDelta.x);
+                float top = reused.GetLocalPositionByIndex(0).y;
+                reused.layout = ScrollViewReused.Layout.Horizontal;
+                Assert.Equal(top, reused.GetLocalPositionByIndex(0).y);
+                reused.layout = ScrollViewReused.Layout.Vertical;
+
                 // The flow keeps its newest line at the bottom and the older ones above it.
                 Transform lines = view.transform.Find("Flow/Content");
                 Assert.Equal("0=m0 1=m1 2=m2", Lua(lua, "Shown", "flow"));
@@ -469,6 +490,21 @@ Mesh/A MeshFilter MeshRenderer
                 Assert.Equal("0=m0 1=m1 2=m2", Lua(lua, "Shown", "flow"));
                 Assert.Equal(3, lines.childCount);
                 Assert.Equal(300f, flow.GetItemByDataIndex(0).transform.localPosition.y);
+
+                // A new item view is laid out by its own size.
+                flow.itemPrefab = view.transform.Find("Flow/Small").gameObject;
+                Run(30);
+                Assert.Equal(new[] { 28f, 14f, 0f }, Array.ConvertAll(new[] { 1, 2, 3 }, i => flow.GetItemByDataIndex(i).transform.localPosition.y));
+
+                // A row queued before a list has a provider reaches one, and rows added through two
+                // reads of the provider before the next frame are both kept.
+                ScrollViewFlow queued = Open("Lists").GetComponentInChildren<ScrollViewFlow>(), read = Open("Lists").GetComponentInChildren<ScrollViewFlow>();
+                queued.EnqueueData(new Data());
+                read.dataProvider.Add(new Data());
+                read.dataProvider.Add(new Data());
+                Run(10);
+                Assert.Equal(1, queued.dataProvider.Count);
+                Assert.Equal(2, read.dataProvider.Count);
             }
         }
     }

@@ -170,6 +170,8 @@ namespace VelbeRex.CYTERIA.UI
 		{
 			this.GotoAndStop(frame);
 			this.StartPlay();
+			// StartPlay's Stop reset currentFrame to startFrame; play goes on from frame.
+			this.currentFrame = frame;
 		}
 		
 		/// <summary>

@@ -85,9 +85,13 @@ namespace VelbeRex.CYTERIA.UI{
         public DataProvider dataProvider {
             get{
                 if(_dataProvider == null){
-                    // This goes through the setter, so the new provider is only staged.
-                    // _dataProvider stays null until the next dirty Update adopts it.
-                    return dataProvider = new DataProvider();
+                    // A new provider is only staged, once, keeping queued data; later reads return
+                    // it. _dataProvider stays null until the next dirty Update adopts it.
+                    if(_newDataProvider == null){
+                        _newDataProvider = new DataProvider();
+                        SetDirty(true);
+                    }
+                    return _newDataProvider;
                 }
                 return _dataProvider;
             }
@@ -189,9 +193,9 @@ namespace VelbeRex.CYTERIA.UI{
                 return;
             }
             // Only one queued item is added per frame, so a large EnqueueData batch spreads over
-            // many frames.
+            // many frames. With no provider yet, the getter stages one for the item.
             var data = _dataQueue.Dequeue() as Data;
-            _dataProvider.Add(data);
+            dataProvider.Add(data);
         }
         void UpdateDataProvider(){
             if(_newDataProvider == null){
@@ -240,6 +244,9 @@ namespace VelbeRex.CYTERIA.UI{
                 return ;
             }
             int amount = _dataProvider.Count;
+            // Positions and content size measured with an earlier prefab are dropped.
+            _listPosition.Clear();
+            ResetContentSize();
             
             for(int i = 0;i < amount;i++){
                 _listPosition.Add(new Position(){isNew = true});

@@ -1050,9 +1050,9 @@ public class Events
                 // 横向滚动
                 case Layout.Horizontal:
                     // Horizontal: the column is index / _numPerLine and the row within it is index
-                    // % _numPerLine.
+                    // % _numPerLine; the top padding moves it down, as in the vertical layout.
                     x = (index / _numPerLine) * (_cellWidth + childWidthSpace) + paddingLeft;
-                    y = -(index % _numPerLine) * (_cellHeight + childHeightSpace) + paddingTop;
+                    y = -(index % _numPerLine) * (_cellHeight + childHeightSpace) - paddingTop;
                     break;
                 // 纵向滚动
                 case Layout.Vertical:
@@ -1151,16 +1151,17 @@ public class Events
             // 行数
             int lineCount = Mathf.CeilToInt(_dataCount/(float)_numPerLine);
             // Scroll-axis extent is cells, the gaps between them and both paddings; e.g. 7 items,
-            // 3 per line, cell 100, spacing 20 gives 3 lines and 340.
+            // 3 per line, cell 100, spacing 20 gives 3 lines and 340. The cross axis is the two
+            // paddings over the zero size Start gave it, set once rather than added on each call.
             switch (layout)
             {
                 // 横向滚动
                 case Layout.Horizontal:
-                    _content.sizeDelta = new Vector2(_cellWidth * lineCount + childWidthSpace * (lineCount - 1) + paddingLeft + paddingRight, _content.sizeDelta.y + paddingTop + paddingBottom);
+                    _content.sizeDelta = new Vector2(_cellWidth * lineCount + childWidthSpace * (lineCount - 1) + paddingLeft + paddingRight, paddingTop + paddingBottom);
                     break;
                 // 纵向滚动
                 case Layout.Vertical:
-                    _content.sizeDelta = new Vector2(_content.sizeDelta.x + paddingLeft + paddingRight, _cellHeight * lineCount + childHeightSpace * (lineCount - 1) + paddingTop + paddingBottom);
+                    _content.sizeDelta = new Vector2(paddingLeft + paddingRight, _cellHeight * lineCount + childHeightSpace * (lineCount - 1) + paddingTop + paddingBottom);
                     break;
                 default:
                     break;

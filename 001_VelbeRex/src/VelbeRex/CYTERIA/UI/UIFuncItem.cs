@@ -54,8 +54,8 @@ namespace VelbeRex.CYTERIA.UI
             var flag = item.flag;
             if (string.IsNullOrEmpty(flag)) return;
 
-            // The count rises only when the flag is new or this item is not yet listed, so a
-            // repeated add of the same item leaves it unchanged.
+            // The count rises only for a shown item when the flag is new or this item is not yet
+            // listed, so a repeated add of the same item leaves it unchanged.
             var isChanged = false;
             flag = flag.ToLower().Trim();
             if (!_funcItems.ContainsKey(flag))
@@ -71,7 +71,7 @@ namespace VelbeRex.CYTERIA.UI
                 isChanged = true;
             }
 
-            if (isChanged)
+            if (isChanged && item.isActived)
                 item.UpdateActivedFuncItemsCount(1);
         }
 
@@ -87,7 +87,7 @@ namespace VelbeRex.CYTERIA.UI
             items.Remove(item);
 
             // When the last item leaves, the flag's entries are dropped, and the decrement below
-            // then recreates its count at 0.
+            // for a shown item then recreates its count at 0.
             if (items.Count < 1)
             {
                 _funcItems.Remove(flag);
@@ -95,7 +95,8 @@ namespace VelbeRex.CYTERIA.UI
                     _countActivedFuncItems.Remove(flag);
             }
 
-            item.UpdateActivedFuncItemsCount(-1);
+            if (item.isActived)
+                item.UpdateActivedFuncItemsCount(-1);
         }
 
         public static UIFuncItem GetItem(string flag)
@@ -184,7 +185,8 @@ namespace VelbeRex.CYTERIA.UI
 
             _force = force;
 
-            if (isActived != show) UpdateActivedFuncItemsCount(show ? 1 : -1);
+            // Only a listed item counts; AddItem counts it when it is listed shown.
+            if (isActived != show && GetList(flag).Contains(this)) UpdateActivedFuncItemsCount(show ? 1 : -1);
             isActived = show;
 
             if (_animator != null) _animator.enabled = show;
