@@ -50,6 +50,14 @@ namespace UnityEngine
             return new Vector3((p.x / (d * h * aspect) + 1f) * 0.5f * pixelWidth, (p.y / (d * h) + 1f) * 0.5f * pixelHeight, p.z);
         }
 
+        // The inverse of WorldToScreenPoint: z is the distance in front of the camera.
+        public Vector3 ScreenToWorldPoint(Vector3 position)
+        {
+            float h = HalfHeight, aspect = pixelWidth / pixelHeight, d = orthographic ? 1f : position.z;
+            float x = (position.x / pixelWidth * 2f - 1f) * h * aspect * d, y = (position.y / pixelHeight * 2f - 1f) * h * d;
+            return transform.position + transform.rotation * new Vector3(x, y, position.z);
+        }
+
         public Ray ScreenPointToRay(Vector3 position)
         {
             float h = HalfHeight, aspect = pixelWidth / pixelHeight;

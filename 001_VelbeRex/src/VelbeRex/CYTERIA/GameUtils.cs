@@ -34,7 +34,8 @@ namespace VelbeRex.CYTERIA
 
 		public static GameObject GetHitGameObject2D()
 		{
-			var hit = Physics2D.Raycast(Input.mousePosition, -Vector2.up);
+			// The pointer is in screen pixels; the ray starts at its world point through the main camera.
+			var hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), -Vector2.up);
 			return hit.collider != null ? hit.collider.gameObject : null;
 		}
 
