@@ -10,6 +10,7 @@ using VelbeRex.CYTERIA.Highlights.Core.Ai;
 using VelbeRex.CYTERIA.Highlights.Core.Object;
 using VelbeRex.CYTERIA.Highlights.Core.Utils;
 using VelbeRex.CYTERIA.Highlights.Object;
+using VelbeRex.CYTERIA.Highlights.Utils;
 using VelbeRex.CYTERIA.Highlights.Waypoint;
 using Xunit;
 
@@ -19,13 +20,20 @@ namespace VelbeRex.Tests
     {
         // What a match panel does: builds the stage, hands over the teams (both in red: the
         // defence wears its second kit), then plays the shot (an unknown template first, before any
-        // circuit) and waits for the ball's circuit to end.
+        // circuit) and waits for the ball's circuit to end. An earlier panel closed (the stage
+        // destroyed) once its teams had come.
         private const string Panel = @"
             MatchPanel = { ended = 0 }
             local function player(id, pos, number, name)
                 local p = TordeZo.Data.New()
                 p:Set('playerId', id) p:Set('position', pos) p:Set('number', number) p:Set('name', name)
                 return p
+            end
+            function MatchPanel.Closed(panel)
+                local stage = TordeZo.Singleton_VelbeRex_CYTERIA_MatchStage.Instance
+                stage:Initialize()
+                local none = TordeZo.Data.New():ToDataList()
+                stage:InitMatchData(panel, TordeZo.Data.New(), none, none, function() stage:Destroy() end)
             end
             function MatchPanel.Show(panel)
                 local stage = TordeZo.Singleton_VelbeRex_CYTERIA_MatchStage.Instance
@@ -50,6 +58,7 @@ namespace VelbeRex.Tests
         public void APanelPlaysAShotThroughLuaAlongTheTemplatesCircuits()
         {
             StartHelper.ForgetUnfinished();
+            Application.targetFrameRate = -1;       // the engine's default: no start-up here set one
             Assert.NotNull(EventManager.Instance);  // as at start-up: events reach listeners in its Update
             ResourceManager.Instance.ClearCache();  // the assets of earlier tests went with the reset
             StartHelper.Parse(Resources.Load<TextAsset>("Config/GameSheets.en.json").text, App.LoadGameSheets);
@@ -61,7 +70,14 @@ namespace VelbeRex.Tests
             {
                 StartHelper.Bind(state);
                 state.DoString(Panel);
+                state.GetFunction("MatchPanel.Closed").Call(uiPanel);
+                for (int i = 0; i < 30; i++) FrameLoop.RunFrame();
+                Assert.Null(MatchStage.Instance.mainTracker);
                 state.GetFunction("MatchPanel.Show").Call(uiPanel);
+
+                // Something the player drags on the stage, within the camera's zoom.
+                var dragged = new GameObject("Dragged").AddComponent<FollowTarget>();
+                dragged.cameraController = MatchStage.Instance.cameraController;
 
                 Transform stage = GameObject.Find("Stage").transform, ball = stage.Find("Objects/Ball");
                 Transform camera = stage.Find("Camera");
@@ -71,6 +87,12 @@ namespace VelbeRex.Tests
                 var strikerStates = new List<string>();
                 for (int i = 0; i < 150; i++)
                 {
+                    if (i == 60)
+                    {
+                        // A mouse press: the dragged object starts from where the game moved it.
+                        dragged.transform.localPosition = new Vector3(5, 5, 0);
+                        Input.PressKey(KeyCode.Mouse0);
+                    }
                     FrameLoop.RunFrame();
                     ballPath.Add(ball.position);
                     cameraPath.Add(camera.position);
@@ -127,6 +149,19 @@ namespace VelbeRex.Tests
                 // The play ended once, and the panel heard it.
                 state.DoString("assert(MatchPanel.ended == 1, 'ended ' .. MatchPanel.ended)");
                 Assert.False(MatchStage.Instance.mainTracker.isPlaying);
+                AssertNear(new Vector3(5, 5, 0), dragged.transform.localPosition);
+
+                // A slow-motion replay: the game's time scale eases towards the camera's.
+                MatchStage.Instance.cameraController.timeScale = 0.5f;
+                for (int i = 0; i < 30; i++) FrameLoop.RunFrame();
+                Assert.InRange(Time.timeScale, 0.55f, 0.95f);
+
+                // Another scene made active hides the stage; back in the match's, it shows again.
+                UnityEngine.SceneManagement.SceneManager.LoadScene("Lobby", UnityEngine.SceneManagement.LoadSceneMode.Additive);
+                SceneUtils.LoadScene("Scenes/Lobby");
+                Assert.False(stage.gameObject.activeSelf);
+                SceneUtils.LoadScene("Scenes/Start");
+                Assert.True(stage.gameObject.activeSelf);
             }
         }
 
@@ -207,6 +242,13 @@ namespace VelbeRex.Tests
             FrameLoop.RunFrame(0.25f);      // the controller, and the event queue, a frame behind
             AssertNear(new Vector3(10, 0, 10), go.transform.position);
             Assert.Equal(1, ended);
+
+            // A copy, its circuit set as in the inspector, tells CompleteEvent near the end.
+            var copy = Object.Instantiate(tracker);
+            double completeAt = -1;
+            copy.AddListener(WaypointTracker.Events.OnCompleteEvent, e => completeAt = copy.nowTime);
+            for (int i = 0; i < 10; i++) FrameLoop.RunFrame(0.25f);
+            Assert.Equal(0.75, completeAt);     // on the way to the last waypoint: the last but one
         }
 
         [Fact]

@@ -188,6 +188,7 @@ namespace VelbeRex.Tests
                 Run(1f);
                 Assert.Equal(LanguageManager.Instance.DealArabic("Hold to talk", null), view.Find("Panel/Text").GetComponent<Text>().text);
                 Assert.True(Microphone.IsRecording(null));
+                Assert.True(mic.audioSource.isPlaying && mic.audioSource.mute);  // played unheard while recording
                 Assert.InRange(view.Find("Panel/SliderVol").GetComponent<Slider>().value, 0.9f, 1f);
 
                 facade.SendNotification(MicphoneNoti.StopRecord);

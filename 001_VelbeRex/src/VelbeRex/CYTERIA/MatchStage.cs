@@ -101,6 +101,17 @@ namespace VelbeRex.CYTERIA
 			var tfCamera = gameObject.transform.Find("Camera");
 			_camera = tfCamera.GetComponent<Camera>();
 			cameraController = tfCamera.GetComponent<CameraController>();
+			// Destroy disables the controller and drops the clock and the material arrays; they
+			// come back here, so the stage can play again.
+			cameraController.enabled = true;
+			if (matchClock == null) matchClock = new ScalableClock(){timeScale = 1f};
+			if (_clothMaterials == null)
+			{
+				_clothMaterials = new Material[2];
+				_clothGkMaterials = new Material[2];
+				_faceMaterials = new Material[2];
+				_faceGkMaterials = new Material[2];
+			}
 
 			_light = gameObject.transform.Find("LightForPlayer").GetComponent<Light>();
 			_light.cullingMask = -1;

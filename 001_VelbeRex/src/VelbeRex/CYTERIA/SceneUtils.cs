@@ -45,7 +45,7 @@ namespace VelbeRex.CYTERIA
 					//active change
 					SetSceneState(srcScene, false);
 					SceneManager.SetActiveScene(destScene);
-					SetSceneState(destScene, false);
+					SetSceneState(destScene, true);
 				}
 			}
 		}

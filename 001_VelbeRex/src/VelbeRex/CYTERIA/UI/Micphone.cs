@@ -91,9 +91,7 @@ namespace VelbeRex.CYTERIA.UI
 			Microphone.End (null);
 
 			audioSource.clip = Microphone.Start (null, false, maxRecordTime, sampleRate);
-			while (Microphone.GetPosition (null) > 0) {
-				audioSource.Play ();
-			}
+			audioSource.Play ();
 		}
 
 		public void StopRecord()

@@ -89,8 +89,9 @@ namespace VelbeRex.CYTERIA.Highlights.Utils
         {
             base.Start();
 
-            // Scales every easing factor. A target frame rate of 60 gives 1, and 30 gives 0.5.
-            _frameRateRatio = Application.targetFrameRate / 60f;
+            // Scales every easing factor. A target frame rate of 60 gives 1, and 30 gives 0.5; the
+            // default of -1 (none set) counts as 60, as at start-up.
+            _frameRateRatio = Application.targetFrameRate > 0 ? Application.targetFrameRate / 60f : 1;
         }
 
         private void OnEnable()
@@ -129,6 +130,9 @@ namespace VelbeRex.CYTERIA.Highlights.Utils
 
         private static bool IsPointerOverGameObject()
         {
+            // The mouse, with no touches, is the default pointer.
+            if (Input.touchCount == 0)
+                return EventSystem.current.IsPointerOverGameObject();
             return EventSystem.current.IsPointerOverGameObject(Input.GetTouch(0).fingerId);
         }
 
@@ -363,6 +367,9 @@ namespace VelbeRex.CYTERIA.Highlights.Utils
 
         private static bool IsPointerOverGameObject()
         {
+            // The mouse, with no touches, is the default pointer.
+            if (Input.touchCount == 0)
+                return EventSystem.current.IsPointerOverGameObject();
             var touch = Input.GetTouch(0);
             return !touch.Equals(null) && EventSystem.current.IsPointerOverGameObject(touch.fingerId);
         }

@@ -272,7 +272,7 @@ namespace VelbeRex.CYTERIA.Highlights.Waypoint
                             DispatchEvent(new Event(Events.OnSecondEvent));
                         }
                         else if (!_isCompleteEventDispatched &&
-                                 (_nextRoute.pointIndex >= _countPoints - 2 || nextPointItem.action == "CompleteEvent"))
+                                 (_nextRoute.pointIndex >= _circuit.waypoints.Length - 2 || nextPointItem.action == "CompleteEvent"))
                         {
                             _isCompleteEventDispatched = true;
                             DispatchEvent(new Event(Events.OnCompleteEvent));
