@@ -28,17 +28,15 @@ public class ShowFps : MonoBehaviour
             enabled = false;
             return;
         }
-        // The interval is counted down in scaled time, so at a time scale of 0.5 each reading
-        // spans one real second.
+        // The interval is counted down in real time, so readings go on while the game is paused.
         timeleft = updateInterval;
     }
 
     void Update()
     {
-        timeleft -= Time.deltaTime;
-        // Time.deltaTime is scaled, so dividing the scale by it recovers the real frame rate. At
-        // 60 frames per second and a scale of 0.5, 0.5 / 0.00833 gives 60.
-        accum += Time.timeScale / Time.deltaTime;
+        timeleft -= Time.unscaledDeltaTime;
+        // The real frame time, which a time scale of zero (a pause) does not make zero.
+        accum += 1 / Time.unscaledDeltaTime;
 
         ++frames;
 

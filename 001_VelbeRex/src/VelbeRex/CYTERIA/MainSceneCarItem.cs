@@ -41,6 +41,8 @@ namespace VelbeRex.CYTERIA
 
         public void Stop()
         {
+            // A delayed play still pending would start the car again.
+            CancelInvoke("DoPlay");
             if (_animator != null)
             {
                 _animator.Stop();

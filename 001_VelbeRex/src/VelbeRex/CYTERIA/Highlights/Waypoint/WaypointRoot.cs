@@ -21,10 +21,10 @@ namespace VelbeRex.CYTERIA.Highlights.Waypoint
         {
             get
             {
-                // Searches the scene only while no instance is cached. A cached instance that was
-                // destroyed still passes the ?? check, because that operator ignores Unity's
-                // overloaded null.
-                _instance = _instance ?? FindObjectOfType<WaypointRoot>();
+                // Searches the scene while no live instance is cached; a destroyed one counts as
+                // none, by Unity's overloaded bool test (which ?? would ignore).
+                if (!_instance)
+                    _instance = FindObjectOfType<WaypointRoot>();
                 return _instance;
             }
             set
