@@ -40,15 +40,14 @@ namespace VelbeRex.Tests
         }
 
         [Fact]
-        public void PoolsKeepNoMoreThanOneOverTheirCapacity()
+        public void PoolsKeepNoMoreThanTheirCapacity()
         {
             var lists = new ListPool<int>();
             lists.SetCapacity(1);
             var made = new List<List<int>> { lists.Create(), lists.Create(), lists.Create() };
             made.ForEach(lists.Store);
-            Assert.Same(made[1], lists.Create());
             Assert.Same(made[0], lists.Create());
-            Assert.NotSame(made[2], lists.Create());
+            Assert.NotSame(made[1], lists.Create());
         }
     }
 }

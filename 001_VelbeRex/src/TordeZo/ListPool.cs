@@ -88,9 +88,9 @@ namespace TordeZo
 
             lock (listStack)
             {
-                // Zero means unlimited; "<=" lets the stack hold capacity + 1 lists, so 17 by
+                // Zero means unlimited; otherwise the stack holds at most capacity lists, 16 by
                 // default. A list rejected here is simply left to the caller.
-                if (capacity == 0 || listStack.Count <= capacity)
+                if (capacity == 0 || listStack.Count < capacity)
                 {
                     obj.Clear();
                     // Emptying and trimming on store drops held references and the backing array,

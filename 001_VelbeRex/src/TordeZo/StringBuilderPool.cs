@@ -79,9 +79,9 @@ namespace TordeZo
         {
             lock (stack)
             {
-                // Zero means unlimited; "<=" allows up to 17 builders with the default. Setting
+                // Zero means unlimited; otherwise up to 16 builders with the default. Setting
                 // Length to 0 empties the text but keeps the buffer for reuse.
-                if (capacity == 0 || stack.Count <= capacity)
+                if (capacity == 0 || stack.Count < capacity)
                 {
                     obj.Length = 0;
                     stack.Push(obj);
