@@ -19,6 +19,8 @@ namespace VelbeRex.Tests
         public void QueuedEventsAndNotificationsArriveOnLaterFramesThirtyAFrame()
         {
             FrameLoop.Reset();
+            // Items an earlier test queued and never ran would take this test's first slots.
+            EventDispatcher.ExecuteQueue(0);
             var manager = EventManager.Instance;
             FrameLoop.RunFrame();
             var mediator = new CountingMediator();
