@@ -1040,7 +1040,7 @@ public partial class DelegateFactory
     }
     /// <summary>
     /// Builds a System.Action. Its wrapper, System_Action_Event, is split over this file and
-    /// DelegateFactory.6.cs.
+    /// DelegateFactory.DelegateEvents.cs.
     /// </summary>
     public System.Action System_Action(LuaFunction func, LuaTable self, bool flag)
     {
