@@ -68,11 +68,11 @@ namespace TordeZo
         {
             if (!_cache.ContainsKey(expression))
             {
-                var mid = new Formular();
-                mid._expression = expression;
-                if (mid.Compile())
+                var formular = new Formular();
+                formular._expression = expression;
+                if (formular.Compile())
                 {
-                    _cache.Add(expression, mid);
+                    _cache.Add(expression, formular);
                 }
                 else
                 {
@@ -109,7 +109,7 @@ namespace TordeZo
             }
 
             Stack<object> compileStack = new Stack<object>();
-            Stack<Operator> opds = new Stack<Operator>();
+            Stack<Operator> operatorStack = new Stack<Operator>();
             int offset;
             Operand operand;
             Operator theOperator;
@@ -161,23 +161,23 @@ namespace TordeZo
                     switch (theOperator.type)
                     {
                         case OperatorType.LEFT_BRACKET:
-                            opds.Push(theOperator);
+                            operatorStack.Push(theOperator);
                             expression = expression.Substring(offset).Trim();
                             isHead = true;
                             continue;
                         case OperatorType.RIGHT_BRACKET:
                             // Pops back to the matching "(" and drops it, so brackets never reach
                             // the output.
-                            while (opds.Count > 0)
+                            while (operatorStack.Count > 0)
                             {
-                                Operator op = opds.Peek();
+                                Operator op = operatorStack.Peek();
                                 if (op.type != OperatorType.LEFT_BRACKET)
                                 {
-                                    compileStack.Push(opds.Pop());
+                                    compileStack.Push(operatorStack.Pop());
                                 }
                                 else
                                 {
-                                    opds.Pop();
+                                    operatorStack.Pop();
                                     break;
                                 }
                             }
@@ -186,36 +186,36 @@ namespace TordeZo
                             continue;
                         default:
                             {
-                                if (opds.Count == 0)
+                                if (operatorStack.Count == 0)
                                 {
-                                    opds.Push(theOperator);
+                                    operatorStack.Push(theOperator);
                                 }
-                                else if (opds.Peek().type == OperatorType.LEFT_BRACKET)
+                                else if (operatorStack.Peek().type == OperatorType.LEFT_BRACKET)
                                 {
-                                    opds.Push(theOperator);
+                                    operatorStack.Push(theOperator);
                                 }
-                                else if (theOperator.priorty < opds.Peek().priorty)
+                                else if (theOperator.priorty < operatorStack.Peek().priorty)
                                 {
-                                    opds.Push(theOperator);
+                                    operatorStack.Push(theOperator);
                                 }
                                 else
                                 {
                                     // Equal priorty pops too, so operators on one level group left
                                     // to right. "5-2-1" gives 5 2 - 1 -, and "2^3^2" gives 64.
-                                    while (opds.Count > 0)
+                                    while (operatorStack.Count > 0)
                                     {
-                                        if (theOperator.priorty >= opds.Peek().priorty && opds.Peek().type != OperatorType.LEFT_BRACKET)
+                                        if (theOperator.priorty >= operatorStack.Peek().priorty && operatorStack.Peek().type != OperatorType.LEFT_BRACKET)
                                         {
-                                            compileStack.Push(opds.Pop());
-                                            if (opds.Count == 0)
+                                            compileStack.Push(operatorStack.Pop());
+                                            if (operatorStack.Count == 0)
                                             {
-                                                opds.Push(theOperator);
+                                                operatorStack.Push(theOperator);
                                                 break;
                                             }
                                         }
                                         else
                                         {
-                                            opds.Push(theOperator);
+                                            operatorStack.Push(theOperator);
                                             break;
                                         }
                                     }
@@ -229,9 +229,9 @@ namespace TordeZo
                 }
             }
 
-            while (opds.Count > 0)
+            while (operatorStack.Count > 0)
             {
-                compileStack.Push(opds.Pop());
+                compileStack.Push(operatorStack.Pop());
             }
 
             // compileStack holds postfix with the last token on top. Moving it over reverses it,
@@ -249,8 +249,8 @@ namespace TordeZo
         /// </summary>
         private bool CheckExpression(string exp)
         {
-            string opt = string.Empty;
-            // opt holds pending openers of all three kinds, and ":" counts as the closer of "?".
+            string openers = string.Empty;
+            // openers holds pending openers of all three kinds, and ":" counts as the closer of "?".
             // Only a closer that arrives with no opener of its kind pending returns true. Openers
             // still pending at the end do not throw.
             var check = new Func<string, string, bool>((brace, c) =>
@@ -261,13 +261,13 @@ namespace TordeZo
                 {
                     if (c == lf)
                     {
-                        opt += c;
+                        openers += c;
                     }
                     else if (c == rf)
                     {
-                        if (opt.Contains(lf))
+                        if (openers.Contains(lf))
                         {
-                            opt = opt.Remove(opt.IndexOf(lf), 1);
+                            openers = openers.Remove(openers.IndexOf(lf), 1);
                         }
                         else
                         {
@@ -400,14 +400,14 @@ namespace TordeZo
             // "1,2" leaves two operands.
             if (_opds.Count == 1)
             {
-                Operand op = _opds.Pop();
-                if (op.type == OperandType.NUMBER)
+                Operand result = _opds.Pop();
+                if (result.type == OperandType.NUMBER)
                 {
-                    ret = op.figure;
+                    ret = result.figure;
                 }
                 else
                 {
-                    ret = op.boolean;
+                    ret = result.boolean;
                 }
             }
             // Cleared so that leftovers from an uneven run do not reach the next evaluation of
