@@ -152,22 +152,22 @@ namespace TordeZo
 
             if (objectPoolItem == null)
             {
-                GameObject obj;
+                GameObject newObject;
                 if (prefab == null)
                 {
                     // Without a prefab an empty object is made; either way it is renamed to the
                     // lower-cased key.
-                    obj = new GameObject(key);
+                    newObject = new GameObject(key);
                 }
                 else
                 {
-                    obj = Object.Instantiate<GameObject>(prefab);
+                    newObject = Object.Instantiate<GameObject>(prefab);
                 }
 
-                obj.name = key;
+                newObject.name = key;
                 // Marking it as pool-created is what lets Store accept it later; items built by
                 // other means are ignored there.
-                objectPoolItem = new GameObjectPoolItem(key, obj, viewMediator) { IsCreatedFromPool = true };
+                objectPoolItem = new GameObjectPoolItem(key, newObject, viewMediator) { IsCreatedFromPool = true };
             }
 
             return objectPoolItem;

@@ -54,34 +54,34 @@ namespace TordeZo
         {
             lock (listStack)
             {
-                List<T> obj = null;
+                List<T> list = null;
                 if (listStack.Count > 0)
                 {
-                    obj = listStack.Pop();
+                    list = listStack.Pop();
                 }
 
-                if (obj == null)
+                if (list == null)
                 {
-                    obj = new List<T>();
+                    list = new List<T>();
                 }
                 else
                 {
                     // Cleared again on reuse in case a caller kept filling the list after storing
                     // it.
-                    obj.Clear();
+                    list.Clear();
                 }
 
-                return obj;
+                return list;
             }
         }
 
         /// <summary>
         /// 缓存
         /// </summary>
-        /// <param name="obj"></param>
-        public void Store(List<T> obj)
+        /// <param name="list"></param>
+        public void Store(List<T> list)
         {
-            if (obj == null)
+            if (list == null)
             {
                 return;
             }
@@ -92,11 +92,11 @@ namespace TordeZo
                 // default. A list rejected here is simply left to the caller.
                 if (capacity == 0 || listStack.Count < capacity)
                 {
-                    obj.Clear();
+                    list.Clear();
                     // Emptying and trimming on store drops held references and the backing array,
                     // so each reuse starts growing from a small buffer.
-                    obj.TrimExcess();
-                    listStack.Push(obj);
+                    list.TrimExcess();
+                    listStack.Push(list);
                 }
             }
         }

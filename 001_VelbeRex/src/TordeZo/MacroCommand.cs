@@ -26,8 +26,8 @@ namespace TordeZo
                 var commandType = _subCommands[0];
                 // Each sub-command type needs a public parameterless constructor and must
                 // implement ICommand.
-                object obj = Activator.CreateInstance(commandType);
-                ((ICommand)obj).Execute(notification);
+                object command = Activator.CreateInstance(commandType);
+                ((ICommand)command).Execute(notification);
 
                 // Removed only after Execute, so an exception leaves the failing command at the
                 // front.
