@@ -237,8 +237,7 @@ namespace TordeZo
             // Non-byte[] entries are dropped but still count toward the per-frame limit.
             while(_receivedMessages.Count > 0)
             {
-                object result = _receivedMessages.Dequeue();
-                byte[] data = result as byte[];
+                byte[] data = _receivedMessages.Dequeue() as byte[];
                 if(data != null)
                 {
                     OnReceive(data);
@@ -254,8 +253,7 @@ namespace TordeZo
 
             while(_sendMessages.Count > 0)
             {
-                object result = _sendMessages.Dequeue();
-                byte[] data = result as byte[];
+                byte[] data = _sendMessages.Dequeue() as byte[];
                 if(data != null)
                 {
                     if(OnSend(data))
