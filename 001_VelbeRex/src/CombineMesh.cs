@@ -13,7 +13,7 @@ public class CombineMesh : MonoBehaviour
         CombineInstance[] combines = new CombineInstance[filters.Length];
         Material[] materials = new Material[filters.Length];
 
-        Matrix4x4 myTransform = transform.worldToLocalMatrix;
+        Matrix4x4 worldToLocal = transform.worldToLocalMatrix;
         for (int i = 0; i < filters.Length; i++)
         {
             MeshFilter filter = filters[i];
@@ -23,7 +23,7 @@ public class CombineMesh : MonoBehaviour
                 continue;
             }
             combines[i].mesh = filter.sharedMesh;
-            combines[i].transform = myTransform * filter.transform.localToWorldMatrix;
+            combines[i].transform = worldToLocal * filter.transform.localToWorldMatrix;
             // The source renderers are hidden so the geometry is not drawn twice.
             renderer.enabled = false;
             materials[i] = renderer.sharedMaterial;

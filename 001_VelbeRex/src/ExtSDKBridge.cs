@@ -34,8 +34,8 @@ public class ExtSDKBridge : SimpleCommand
             {
                 // A non-empty saved code means an earlier login. It is replayed to the scripts
                 // without opening the login panel.
-                var str = UnityEngine.PlayerPrefs.GetString("HKGaltenixLoginCode");
-                if (string.IsNullOrEmpty(str))
+                var code = UnityEngine.PlayerPrefs.GetString("HKGaltenixLoginCode");
+                if (string.IsNullOrEmpty(code))
                 {
                     UIManager.Instance.Open<HKGaltenixLoginMediator>();
                 }
@@ -55,7 +55,7 @@ public class ExtSDKBridge : SimpleCommand
                         }
                     }
 
-                    LoginResponse(str);
+                    LoginResponse(code);
                 }
             }
                 break;
