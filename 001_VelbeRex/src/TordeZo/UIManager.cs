@@ -48,7 +48,7 @@ namespace TordeZo
             }
 
             //打开操作
-            Action doAction = () =>
+            Action openMediator = () =>
             {
                 //设置唯一模式
                 if (monopoly)
@@ -69,7 +69,7 @@ namespace TordeZo
             };
 
             //获取同级面板，Close
-            Action action = () =>
+            Action closeBrothersThenOpen = () =>
             {
                 // Brothers are copied into a pooled list first because Close removes names from
                 // the same child list that is being read.
@@ -92,7 +92,7 @@ namespace TordeZo
                     brotherCount = brotherList.Count;
                 }
 
-                // Only the close at index 0, the last one issued, carries doAction, so the new
+                // Only the close at index 0, the last one issued, carries openMediator, so the new
                 // panel initialises after the final brother reports closed.
                 if (brotherList != null && brotherCount > 0)
                 {
@@ -102,7 +102,7 @@ namespace TordeZo
                         var childName = brotherList[i];
                         //关闭后打开界面
                         if (i == 0)
-                            Close(childName, callback: doAction, immediately: false);
+                            Close(childName, callback: openMediator, immediately: false);
                         else
                             Close(childName, immediately: false);
                     }
@@ -114,13 +114,13 @@ namespace TordeZo
                     if (brotherList != null)
                         Singleton<ListPool<string>>.Instance.Store(brotherList);
 
-                    //doAction
-                    doAction();
+                    //openMediator
+                    openMediator();
                 }
             };
 
-            // When an exclusive page replaces another, action runs from the close callback of the
-            // old page instead of straight away, so the two never show together.
+            // When an exclusive page replaces another, closeBrothersThenOpen runs from the close
+            // callback of the old page instead of straight away, so the two never show together.
             var closeLast = false;
             //唯一界面直接替换当前界面
             if (monopoly)
@@ -133,13 +133,13 @@ namespace TordeZo
                     {
                         closeLast = true;
                         //关掉当前显示的page界面
-                        Close(currentMediator.MediatorName, false, callback: () => action());
+                        Close(currentMediator.MediatorName, false, callback: () => closeBrothersThenOpen());
                     }
                 }
             }
             if (!closeLast)
             {
-                action();
+                closeBrothersThenOpen();
             }
             return mediator.MediatorName;
         }
@@ -285,11 +285,11 @@ namespace TordeZo
             });
 
             //距离关闭是否已经结束
-            var distanceClosed = (immediately && mediator.state == ViewState.Close) || mediator.state == ViewState.Hide;
+            var alreadyClosed = (immediately && mediator.state == ViewState.Close) || mediator.state == ViewState.Hide;
 
             mediator.SetState(destroy ? ViewState.Close : ViewState.Hide);
 
-            if (distanceClosed)
+            if (alreadyClosed)
             {
                 mediator.ApplyState();
             }
@@ -578,8 +578,8 @@ namespace TordeZo
             }
             // The sprite's GameObject is hidden until the load finishes and shown again only if a
             // sprite was found.
-            ResourceItem ri = new ResourceItem(effectAsset, typeof(GameObject), true, false);
-            _resourceManager.Load(ri, () =>
+            ResourceItem resItem = new ResourceItem(effectAsset, typeof(GameObject), true, false);
+            _resourceManager.Load(resItem, () =>
             {
                 // The object may be destroyed while the load runs.
                 if (effect == null) return;
@@ -608,15 +608,15 @@ namespace TordeZo
             if (image == null) return;
             if (activeGameObject)
                 image.gameObject.SetActive(false);
-            ResourceItem ri = new ResourceItem(spriteAsset, typeof(Sprite), true, false);
-            _resourceManager.Load(ri, () =>
+            ResourceItem resItem = new ResourceItem(spriteAsset, typeof(Sprite), true, false);
+            _resourceManager.Load(resItem, () =>
             {
                 // The Image may be destroyed while the load runs; Unity's overloaded null test
                 // catches that.
                 if (image == null) return;
-                Sprite sp = _resourceManager.Get<Sprite>(spriteAsset, true);
-                if (sp == null) return;
-                image.sprite = sp;
+                Sprite sprite = _resourceManager.Get<Sprite>(spriteAsset, true);
+                if (sprite == null) return;
+                image.sprite = sprite;
                 if (activeGameObject)
                     image.gameObject.SetActive(true);
             }, true);
@@ -650,9 +650,8 @@ namespace TordeZo
         {
             // Throws if the type has no public ViewComponentAsset field, or if that field is not a
             // constant.
-            FieldInfo fi = type.GetField("ViewComponentAsset");
-            var value = fi.GetRawConstantValue().ToString();
-            return value;
+            FieldInfo assetField = type.GetField("ViewComponentAsset");
+            return assetField.GetRawConstantValue().ToString();
         }
         #endregion
     }
