@@ -179,11 +179,11 @@ namespace TordeZo
             ClearEffect();
             _effectGo = Object.Instantiate(_effectPrefab);
 
-            var go = new GameObject(CameraName);
+            var cameraGo = new GameObject(CameraName);
 
             // The camera lives under the game manager, not this UI object, so it must be destroyed
             // explicitly in ClearEffect.
-            go.transform.SetParent(GameManager.Instance.transform);
+            cameraGo.transform.SetParent(GameManager.Instance.transform);
 
             // Every effect is on the same layer, so each camera stands 100 units apart at a free
             // slot and sees only its own effect; ClearEffect frees the slot.
@@ -194,9 +194,9 @@ namespace TordeZo
                 _cameraSlots.Add(null);
             }
             _cameraSlots[slot] = this;
-            go.transform.position = new Vector3(slot * 100f, 0f, 0f);
+            cameraGo.transform.position = new Vector3(slot * 100f, 0f, 0f);
 
-            _camera = go.AddComponent<Camera>();
+            _camera = cameraGo.AddComponent<Camera>();
             _camera.orthographicSize = 1f;
             // Texture size is the rect's sizeDelta truncated to whole pixels; under a stretching
             // anchor it may be zero or negative.
@@ -216,7 +216,7 @@ namespace TordeZo
 
             // Parented without keeping world position, then given the prefab's local transform so
             // it sits relative to the camera.
-            _effectGo.transform.SetParent(go.transform, false);
+            _effectGo.transform.SetParent(cameraGo.transform, false);
             _effectGo.transform.localScale = _effectPrefab.transform.localScale;
             _effectGo.transform.localRotation = _effectPrefab.transform.localRotation;
             _effectGo.transform.localPosition = _effectPrefab.transform.localPosition;
