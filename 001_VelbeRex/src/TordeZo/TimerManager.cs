@@ -238,11 +238,11 @@ namespace TordeZo
                     item.nextRunTime = item.lastRunTime + item.delay;
                 }
                 
-                double serverTime = item.clock.GetTime();
-                float passTime = (float)(item.nextRunTime - serverTime );
-                if(passTime <= 0)
+                double currentTime = item.clock.GetTime();
+                float timeToNextRun = (float)(item.nextRunTime - currentTime );
+                if(timeToNextRun <= 0)
                 {
-                     item.action(serverTime, item.lastRunTime);
+                     item.action(currentTime, item.lastRunTime);
                      item.lastRunTime = item.clock.GetTime();
                      // The next run is measured from when the callback finished, so a late tick
                      // pushes back every later tick instead of catching up.
