@@ -149,8 +149,7 @@ namespace TordeZo
                 return null;
             }
 
-            var asset = this._assetCache[key].cachedObject;
-            return asset;
+            return this._assetCache[key].cachedObject;
         }
 
         public string GetString (string assetName, bool unref = false)

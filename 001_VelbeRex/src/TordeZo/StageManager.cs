@@ -63,8 +63,8 @@ namespace TordeZo
             {
                 // The constructor of T must accept the mediator name plus either a GameObject or
                 // an asset path string, or CreateInstance throws.
-                object[] objs = viewComponent!=null?new object[]{mediatorName, viewComponent} : new object[]{mediatorName, assetPath};
-                mediator = (T)Activator.CreateInstance(type, objs);
+                object[] args = viewComponent!=null?new object[]{mediatorName, viewComponent} : new object[]{mediatorName, assetPath};
+                mediator = (T)Activator.CreateInstance(type, args);
                 if (!_stageList.Contains(mediatorName))
                 {
                     _stageList.Add(mediatorName);
@@ -236,8 +236,8 @@ namespace TordeZo
         /// </summary>
         private static string GetAssetPath(Type type)
         {
-            FieldInfo listField = type.GetField("ViewComponentAsset");
-            string assetPath = listField.GetRawConstantValue().ToString();
+            FieldInfo assetField = type.GetField("ViewComponentAsset");
+            string assetPath = assetField.GetRawConstantValue().ToString();
             return assetPath;
         }
     }
