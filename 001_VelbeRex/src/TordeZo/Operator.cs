@@ -86,11 +86,11 @@ namespace TordeZo
             // the window GetOpertate tries.
             maxRange = 5;
             InitPool();
-            foreach (var pair in _factory.Keys)
+            foreach (var key in _factory.Keys)
             {
-                if (pair.Length > maxRange)
+                if (key.Length > maxRange)
                 {
-                    maxRange = pair.Length;
+                    maxRange = key.Length;
                 }
             }
         }
