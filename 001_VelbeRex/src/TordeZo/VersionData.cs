@@ -108,8 +108,7 @@ namespace TordeZo
 
         public byte[] ToByteArray()
         {
-            var data = Utils.Compress(Utils.Serialize(GetData()));
-            return data;
+            return Utils.Compress(Utils.Serialize(GetData()));
         }
 
         public void Update(string key, VersionItem item, bool force = false)

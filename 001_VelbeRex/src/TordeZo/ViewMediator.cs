@@ -242,17 +242,17 @@ namespace TordeZo
             }
             else
             {
-                var subAsset = viewObjectAsset.IndexOf('|');
-                if (subAsset < 0)
+                var prefabPathStart = viewObjectAsset.IndexOf('|');
+                if (prefabPathStart < 0)
                 {
-                    subAsset = 0;
+                    prefabPathStart = 0;
                 }
                 else
                 {
-                    subAsset++;
+                    prefabPathStart++;
                 }
 
-                var prefabPath = viewObjectAsset.Substring(subAsset);
+                var prefabPath = viewObjectAsset.Substring(prefabPathStart);
                 var resourceItem = new ResourceItem(prefabPath, typeof(GameObject));
                 Singleton<ResourceManager>.Instance.Load(resourceItem, LoadAssets);
             }
@@ -666,18 +666,17 @@ namespace TordeZo
                     // the list stays empty.
                     hasRootAnimator = true;
                     aniParams.Add(param);
-                    var objList = Singleton<ListPool<GameObject>>.Instance.Create();
-                    Utils.GetChildObjects(viewObject, objList);
-                    var objListCount = objList.Count;
-                    for (int i = 0, imax = objListCount; i < imax; i++)
+                    var childObjects = Singleton<ListPool<GameObject>>.Instance.Create();
+                    Utils.GetChildObjects(viewObject, childObjects);
+                    for (int i = 0, imax = childObjects.Count; i < imax; i++)
                     {
-                        param = objList[i].GetComponent<IAnimatorParam>();
+                        param = childObjects[i].GetComponent<IAnimatorParam>();
                         if (param != null)
                         {
                             aniParams.Add(param);
                         }
                     }
-                    Singleton<ListPool<GameObject>>.Instance.Store(objList);
+                    Singleton<ListPool<GameObject>>.Instance.Store(childObjects);
                 }
                 else
                 {
