@@ -172,9 +172,8 @@ namespace VelbeRex.CYTERIA
 
 		public static double GetServerTime()
 		{
-			double nowTime1 = Utils.CurrentTimeMillis()/1000.0;
-			double nowTime2 = nowTime1-_adjustTime;
-			return nowTime2;
+			double localTime = Utils.CurrentTimeMillis()/1000.0;
+			return localTime-_adjustTime;
 		}
         
         
@@ -189,8 +188,8 @@ namespace VelbeRex.CYTERIA
 			DateTime dt = Utils.GetDateTime((long)time*1000);
 			// Reformatting to midnight drops the time of day. 14:35 on a date becomes 00:00 of
 			// that same date.
-			DateTime dt1 = DateTime.Parse(dt.ToString("MM/dd/yyyy 00:00:00", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
-            return Utils.GetTimeInMillis(dt1.ToUniversalTime()) / 1000.0;
+			DateTime midnight = DateTime.Parse(dt.ToString("MM/dd/yyyy 00:00:00", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+            return Utils.GetTimeInMillis(midnight.ToUniversalTime()) / 1000.0;
 		}
 		
 		/// <summary>
@@ -201,18 +200,18 @@ namespace VelbeRex.CYTERIA
 		{
 			double time = GetServerTime();
 			DateTime dt = Utils.GetDateTime((long)time*1000);
-			DateTime dt1 = DateTime.Parse(dt.ToString("MM/dd/yyyy 00:00:00", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
-			double time1 = Utils.GetTimeInMillis(dt1.ToUniversalTime()) / 1000.0;
+			DateTime midnight = DateTime.Parse(dt.ToString("MM/dd/yyyy 00:00:00", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+			double midnightTime = Utils.GetTimeInMillis(midnight.ToUniversalTime()) / 1000.0;
 
 			// DayOfWeek gives Sunday as 0. It is remapped to 7 so Monday is 1 and Sunday ends the
 			// week. For a Wednesday, 3 - 1 = 2 days (172800 s) are subtracted to reach Monday's
 			// midnight.
-			int weekOfDay = int.Parse(dt1.DayOfWeek.ToString("D"));
-			if (weekOfDay == 0)
+			int dayOfWeek = int.Parse(midnight.DayOfWeek.ToString("D"));
+			if (dayOfWeek == 0)
 			{
-				weekOfDay = 7;
+				dayOfWeek = 7;
 			}
-			return time1-(weekOfDay-1)*86400;
+			return midnightTime-(dayOfWeek-1)*86400;
 		}
 
         public static void LoadGameConfig( TordeZo.Data gameConfig )
