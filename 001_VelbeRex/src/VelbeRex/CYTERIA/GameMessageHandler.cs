@@ -92,9 +92,7 @@ namespace VelbeRex.CYTERIA
                 DebugEx.Log("------ 发送SOCKET消息 ------");
             }
 
-            bool flag = true;
-
-            return flag;
+            return true;
 
         }
 

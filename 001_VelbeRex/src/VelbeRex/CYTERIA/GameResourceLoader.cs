@@ -59,14 +59,14 @@ namespace VelbeRex.CYTERIA
                     continue;
                 }
                 var versionInfo = versionManager.GetVersionInfo(path);
-                var isValid = versionInfo.type == VersionData.Type.Remote;
+                var isRemote = versionInfo.type == VersionData.Type.Remote;
                 var isPackingPath = path.Contains(packingName);
-                if (isValid && !remoteResPaths.Contains(path) && !path.Equals(versionManager.platform))
+                if (isRemote && !remoteResPaths.Contains(path) && !path.Equals(versionManager.platform))
                 {
                     remoteResPaths.Add(path);
                     totalSize += remoteVersionItem.fileSize;
                 }
-                if (!isPackingPath && !isValid)
+                if (!isPackingPath && !isRemote)
                 {
                     continue;
                 }

@@ -69,19 +69,19 @@ namespace VelbeRex.CYTERIA
                 DebugEx.Log("OnMsgFromNative: {0}", str);
             }
 
-            string[] strArray = str.Split(',');
+            string[] parts = str.Split(',');
 
             Data data = new Data();
-            data.Set("method", strArray[0]);
+            data.Set("method", parts[0]);
             string param = string.Empty;
 
-            if (strArray.Length > 1)
+            if (parts.Length > 1)
             {
-                param = strArray[1];
+                param = parts[1];
                 data.Set("param", param);
             }
 
-            if (!_startUpIsCalled && strArray[0].Equals("StartUp"))
+            if (!_startUpIsCalled && parts[0].Equals("StartUp"))
             {
                 _startUpIsCalled = true;
                 App.Instance.StartUp(param);

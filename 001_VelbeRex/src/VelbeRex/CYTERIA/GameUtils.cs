@@ -49,8 +49,7 @@ namespace VelbeRex.CYTERIA
 			var ray = camera.ScreenPointToRay(Input.mousePosition);
 			RaycastHit hit;
 			if (Physics.Raycast(ray, out hit)) {
-				var go = hit.transform.gameObject;
-				return go;
+				return hit.transform.gameObject;
 			}
 			return null;
 		}
@@ -147,12 +146,12 @@ namespace VelbeRex.CYTERIA
 			string[] units = new string[]{"B", "KB", "MB", "GB", "TB", "PB"};
 			double unit = 1024;
 			int step = 0;
-			double tmp = size;
-			while (tmp >= unit) {
-				tmp /= unit;
+			double scaled = size;
+			while (scaled >= unit) {
+				scaled /= unit;
 				step++;
 			}
-			return tmp.ToString("#.##") + units[step];
+			return scaled.ToString("#.##") + units[step];
 		}
 
 		public static string FormatNumber(float number)
@@ -191,14 +190,14 @@ namespace VelbeRex.CYTERIA
 					var arrValue = rewardSegment[1].Split('&');
 					for (int j = 0, m = arrValue.Length; j < m; j++) {
 						var value = arrValue[j].Split('=');
-						var tmpValue = value[0].Split('_');
-						var retValue = new Data();
-						retValue.Set("Type", rewardType);
-						retValue.Set("Value", param != null ? Utils.CountFormula(tmpValue[0], param).ToString("####") : tmpValue[0].Trim());
-						if (tmpValue.Length > 1) {
-							retValue.Set("Parameter", tmpValue[1]);
+						var valueParts = value[0].Split('_');
+						var reward = new Data();
+						reward.Set("Type", rewardType);
+						reward.Set("Value", param != null ? Utils.CountFormula(valueParts[0], param).ToString("####") : valueParts[0].Trim());
+						if (valueParts.Length > 1) {
+							reward.Set("Parameter", valueParts[1]);
 						}
-						listData.Add(retValue);
+						listData.Add(reward);
 					}
 				}
 			}
@@ -236,9 +235,8 @@ namespace VelbeRex.CYTERIA
 			byte[] data = System.Text.Encoding.UTF8.GetBytes(str);
 
 			System.Security.Cryptography.MD5 md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
-			byte[] OutStr = md5.ComputeHash(data);
-			string s = BitConverter.ToString(OutStr).Replace("-","").ToLower();
-			return s;
+			byte[] hash = md5.ComputeHash(data);
+			return BitConverter.ToString(hash).Replace("-","").ToLower();
 		}
 		public static string MakeSign(string str)
 		{
