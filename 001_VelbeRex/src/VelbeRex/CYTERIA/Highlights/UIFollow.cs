@@ -11,8 +11,8 @@ namespace VelbeRex.CYTERIA.Highlights
 
         public float showRangeX;
         public float showRangeY;
-        private float _rectWidth = -1;
-        private float _rectHeight = -1;
+        private float _halfWidth = -1;
+        private float _halfHeight = -1;
 
 		/// <summary>
 		/// The label's active state mirrors this component's enabled state.
@@ -51,20 +51,20 @@ namespace VelbeRex.CYTERIA.Highlights
 
             // Half sizes are read once, with -1 meaning unread. A later change to the rect's size
             // is not picked up.
-            if (_rectWidth < 0)
+            if (_halfWidth < 0)
             {
-                _rectWidth = rectTransform.rect.width / 2;
+                _halfWidth = rectTransform.rect.width / 2;
             }
-            if (_rectHeight < 0)
+            if (_halfHeight < 0)
             {
-                _rectHeight = rectTransform.rect.height / 2;
+                _halfHeight = rectTransform.rect.height / 2;
             }
 
             bool isShow = true;
             // Treats pos as the rect's centre. The label hides only once it is entirely off
             // screen.
-            if (pos.x - _rectWidth > Screen.width || pos.x + _rectWidth < 0 ||
-                pos.y - _rectHeight > Screen.height || pos.y + _rectHeight < 0)
+            if (pos.x - _halfWidth > Screen.width || pos.x + _halfWidth < 0 ||
+                pos.y - _halfHeight > Screen.height || pos.y + _halfHeight < 0)
             {
                 isShow = false;
             }

@@ -19,7 +19,7 @@ namespace VelbeRex.CYTERIA.Highlights.Object
 
         public override void SetPosition(Vector3 newPosition)
         {
-            Vector3 v = (new Vector3(newPosition.x, 0, newPosition.z)) - (new Vector3(transform.position.x, 0, transform.position.z));
+            Vector3 travel = (new Vector3(newPosition.x, 0, newPosition.z)) - (new Vector3(transform.position.x, 0, transform.position.z));
             float fDist = Vector3.Distance(newPosition, transform.position);
             // Height scaling: 1 on the ground, falling to 0 at y of 1 or more, floored at 0.01
             // below. Its fourth root is about 0.32 at the floor, so an airborne ball spins at
@@ -29,7 +29,7 @@ namespace VelbeRex.CYTERIA.Highlights.Object
             float angle = fDist / Mathf.PI * 360 * rotateSpeed;
             // The axis is the horizontal travel direction turned 90 degrees about up, so the spin
             // reads as forward rolling.
-            Vector3 swipeDir = Quaternion.AngleAxis(90, Vector3.up) * v;
+            Vector3 swipeDir = Quaternion.AngleAxis(90, Vector3.up) * travel;
             transform.RotateAround(Vector3.zero, swipeDir, angle);
 
             // Must come after the rotation. RotateAround pivots about the world origin and so also

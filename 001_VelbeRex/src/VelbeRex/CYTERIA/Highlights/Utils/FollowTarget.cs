@@ -188,18 +188,18 @@ namespace VelbeRex.CYTERIA.Highlights.Utils
                 {
                     if (Input.GetTouch(0).phase == TouchPhase.Moved || Input.GetTouch(1).phase == TouchPhase.Moved)
                     {
-                        var tempPosition1 = Input.GetTouch(0).position;
-                        var tempPosition2 = Input.GetTouch(1).position;
+                        var touchPosition1 = Input.GetTouch(0).position;
+                        var touchPosition2 = Input.GetTouch(1).position;
                         // Positive when the fingers spread. Each moved frame beyond
                         // zoomSensitivity pixels steps distance by zoomSpeed within distanceMin
                         // and distanceMax. Spreading 5 pixels takes 10 to 9.2.
-                        float tempFloat = getEnlarge(_oldPosition1, _oldPosition2, tempPosition1, tempPosition2);
-                        if (Mathf.Abs(tempFloat) > zoomSensitivity)
+                        float separationChange = getEnlarge(_oldPosition1, _oldPosition2, touchPosition1, touchPosition2);
+                        if (Mathf.Abs(separationChange) > zoomSensitivity)
                         {
-                            distance = tempFloat > 0 ? Mathf.Max(distance - zoomSpeed, distanceMin) : Mathf.Min(distance + zoomSpeed, distanceMax);
+                            distance = separationChange > 0 ? Mathf.Max(distance - zoomSpeed, distanceMin) : Mathf.Min(distance + zoomSpeed, distanceMax);
                         }
-                        _oldPosition1 = tempPosition1;
-                        _oldPosition2 = tempPosition2;
+                        _oldPosition1 = touchPosition1;
+                        _oldPosition2 = touchPosition2;
                     }
                 }
             }
@@ -274,9 +274,9 @@ namespace VelbeRex.CYTERIA.Highlights.Utils
         {
             // Previous finger separation. The new one is on the next line, and the result is their
             // difference.
-            var leng1 = Mathf.Sqrt((oP1.x - oP2.x) * (oP1.x - oP2.x) + (oP1.y - oP2.y) * (oP1.y - oP2.y));
-            var leng2 = Mathf.Sqrt((nP1.x - nP2.x) * (nP1.x - nP2.x) + (nP1.y - nP2.y) * (nP1.y - nP2.y));
-            return (leng2 - leng1);
+            var oldSeparation = Mathf.Sqrt((oP1.x - oP2.x) * (oP1.x - oP2.x) + (oP1.y - oP2.y) * (oP1.y - oP2.y));
+            var newSeparation = Mathf.Sqrt((nP1.x - nP2.x) * (nP1.x - nP2.x) + (nP1.y - nP2.y) * (nP1.y - nP2.y));
+            return (newSeparation - oldSeparation);
         }
 
         private static float ClampAngle(float angle, float min, float max)

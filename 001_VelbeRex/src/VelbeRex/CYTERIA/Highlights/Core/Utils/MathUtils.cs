@@ -15,11 +15,11 @@ namespace VelbeRex.CYTERIA.Highlights.Core.Utils
         /// </summary>
         public static float Modf(float x, float y)
         {
-            var floatResult = x / y;
+            var quotient = x / y;
 
-            var intExplorerT = (int)floatResult;
+            var wholePart = (int)quotient;
 
-            var result = floatResult - intExplorerT;
+            var result = quotient - wholePart;
 
             result = result * y;
 
@@ -51,18 +51,18 @@ namespace VelbeRex.CYTERIA.Highlights.Core.Utils
 
             midPos.y = p;
 
-            var pos = p2 - p1;
-            var pos2 = new Vector3(pos.x, 0, pos.z);
-            var angle = Vector3.Angle(pos - Vector3.zero, pos2 - Vector3.zero);
+            var offset = p2 - p1;
+            var flatOffset = new Vector3(offset.x, 0, offset.z);
+            var angle = Vector3.Angle(offset - Vector3.zero, flatOffset - Vector3.zero);
             // The axis is perpendicular to the horizontal projection of p1→p2. Turning by the
             // elevation angle around it tilts the arc to follow the slope toward p2.
-            var axis = Quaternion.AngleAxis(pos.y > 0 ? -90 : 90, Vector3.up) * pos2;
+            var axis = Quaternion.AngleAxis(offset.y > 0 ? -90 : 90, Vector3.up) * flatOffset;
             midPos = Quaternion.AngleAxis(angle, axis) * midPos;
 
             // Extra roll about the p1→p2 direction. Only positive r is applied.
             if (r > 0)
             {
-                midPos = Quaternion.AngleAxis(r, pos) * midPos;
+                midPos = Quaternion.AngleAxis(r, offset) * midPos;
             }
 
             return midPos;
