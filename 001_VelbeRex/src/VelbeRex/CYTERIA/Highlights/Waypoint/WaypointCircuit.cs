@@ -183,19 +183,19 @@ namespace VelbeRex.CYTERIA.Highlights.Waypoint
                 return maxIndex;
 
             int minIndex = 0;
-            int area = maxIndex;
-            while (minIndex <= area)
+            int upperIndex = maxIndex;
+            while (minIndex <= upperIndex)
             {
-                int num = (minIndex + area) / 2;
-                float enterTime = routes[num].enterTime;
+                int midIndex = (minIndex + upperIndex) / 2;
+                float enterTime = routes[midIndex].enterTime;
                 // A time exactly equal to the next enter time still matches the current route, so
                 // boundaries resolve to the earlier segment.
-                if (time >= enterTime && (num == maxIndex || time <= routes[num + 1].enterTime))
-                    return num;
+                if (time >= enterTime && (midIndex == maxIndex || time <= routes[midIndex + 1].enterTime))
+                    return midIndex;
                 if (time < enterTime)
-                    area = num - 1;
+                    upperIndex = midIndex - 1;
                 else if (time > enterTime)
-                    minIndex = num + 1;
+                    minIndex = midIndex + 1;
             }
             return -1;
         }
@@ -210,17 +210,17 @@ namespace VelbeRex.CYTERIA.Highlights.Waypoint
                 return maxIndex;
 
             int minIndex = 0;
-            int area = maxIndex;
-            while (minIndex <= area)
+            int upperIndex = maxIndex;
+            while (minIndex <= upperIndex)
             {
-                int num = (minIndex + area) / 2;
-                float enterTime = waypoints[num].enterTime;
-                if (time >= enterTime && (num == maxIndex || time <= waypoints[num + 1].enterTime))
-                    return num;
+                int midIndex = (minIndex + upperIndex) / 2;
+                float enterTime = waypoints[midIndex].enterTime;
+                if (time >= enterTime && (midIndex == maxIndex || time <= waypoints[midIndex + 1].enterTime))
+                    return midIndex;
                 if (time < enterTime)
-                    area = num - 1;
+                    upperIndex = midIndex - 1;
                 else if (time > enterTime)
-                    minIndex = num + 1;
+                    minIndex = midIndex + 1;
             }
             return -1;
         }
