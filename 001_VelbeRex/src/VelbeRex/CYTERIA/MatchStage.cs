@@ -313,12 +313,12 @@ namespace VelbeRex.CYTERIA
 				// when it matches the attacking side, both mirror flags are flipped so the
 				// template faces the correct goal. A null process (no row covers the time) throws
 				// here.
-				int id = process.GetInt("id") % 2;
+				int processParity = process.GetInt("id") % 2;
 
 				// Example: side 1 in a process with id 3 (3 % 2 = 1) flips mirrorX from false to
 				// true and inverts the sheet's is_mirror value for mirrorZ.
-				if ((atkSide == 1 && id == 1) ||
-					(atkSide == 0 && id == 0))
+				if ((atkSide == 1 && processParity == 1) ||
+					(atkSide == 0 && processParity == 0))
 				{
 					mirrorX = !mirrorX;
 					mirrorZ = !mirrorZ;
@@ -449,14 +449,14 @@ namespace VelbeRex.CYTERIA
 			circuits.Sort(_waypointCircuitComparer);
 
 			int length = circuits.Count;
-			bool specialState = false;
+			bool shiftEventIndex = false;
 			// com apenas uma ação, se algum circuito tiver índice de evento maior que 1,
 			// os índices de evento de todos os circuitos são deslocados em um
 			if (actionCount < 2)
 			{
 				for (int i = 0; i < length; i++)
 				{
-					var item = circuits[i] as WaypointCircuit;
+					var item = circuits[i];
 					if (!item)
 					{
 						continue;
@@ -465,14 +465,14 @@ namespace VelbeRex.CYTERIA
 					// name and part 2 an optional event index, which defaults to 0 when missing or
 					// not numeric.
 					var circuitName = item.name.Split('-');
-					var positionNum = 0;
+					var eventIndex = 0;
 					if (circuitName.Length > 2)
 					{
-						int.TryParse(circuitName[2], out positionNum);
+						int.TryParse(circuitName[2], out eventIndex);
 					}
-					if (positionNum > 1)
+					if (eventIndex > 1)
 					{
-						specialState = true;
+						shiftEventIndex = true;
 						break;
 					}
 				}
@@ -480,7 +480,7 @@ namespace VelbeRex.CYTERIA
 
 			for (int i = 0; i < length; i++)
 			{
-				var item = circuits[i] as WaypointCircuit;
+				var item = circuits[i];
 				if (!item)
 				{
 					continue;
@@ -491,7 +491,7 @@ namespace VelbeRex.CYTERIA
 				{
 					int.TryParse(circuitName[2], out eventIndex);
 				}
-				if (eventIndex > 0 && specialState)
+				if (eventIndex > 0 && shiftEventIndex)
 				{
 					eventIndex--;
 				}
@@ -548,7 +548,7 @@ namespace VelbeRex.CYTERIA
 						var posIdInSeq = eventPos[eventIndex][0];
 						// Queue entries must be integer strings; int.Parse throws on anything
 						// else.
-						var atkPosId = int.Parse(posIdInSeq);
+						var queuedPosId = int.Parse(posIdInSeq);
 
 						var keys = eventPos.Keys.ToArray();
 						for (int i = 0, length = keys.Length; i < length; i++)
@@ -559,9 +559,9 @@ namespace VelbeRex.CYTERIA
 							}
 						}
 
-						if (atkPosId != _gkPositionId && _tempPosData[side].ContainsKey(atkPosId))
+						if (queuedPosId != _gkPositionId && _tempPosData[side].ContainsKey(queuedPosId))
 						{
-							getPosId = atkPosId;
+							getPosId = queuedPosId;
 							break;
 						}
 					}
@@ -620,10 +620,10 @@ namespace VelbeRex.CYTERIA
 								}
 
 								var distance = useless ? 99f : Vector2.Distance(posXZ, new Vector2(playerPosInfo.GetInt("coord_x"), playerPosInfo.GetInt("coord_y")));
-								TordeZo.Data item1 = new TordeZo.Data();
-								item1.Set("position", posIdInData);
-								item1.Set("distance", distance);
-								list.Add(item1);
+								TordeZo.Data candidate = new TordeZo.Data();
+								candidate.Set("position", posIdInData);
+								candidate.Set("distance", distance);
+								list.Add(candidate);
 							}
 
 							Utils.SortDataList(ref list, new SortField[] { new SortField("distance", SortType.Asc) });
@@ -796,17 +796,17 @@ namespace VelbeRex.CYTERIA
 			goPlayer.transform.SetParent(container.transform);
 			goPlayer.transform.localScale = Vector3.one;
 
-			var smrDefPlayer = goPlayer.GetComponentInChildren<SkinnedMeshRenderer>();
+			var smrPlayer = goPlayer.GetComponentInChildren<SkinnedMeshRenderer>();
 			// A race value above 2 selects the second face material; 0 to 2 select the first.
 			var race = playerData.GetInt("race") > 2 ? 1 : 0;
 			if (posId == _gkPositionId)
 			{
 				// The goalkeeper uses the GK cloth and face materials, chosen by side and race.
-				smrDefPlayer.materials = new Material[] { _clothGkMaterials[side], _faceGkMaterials[race] };
+				smrPlayer.materials = new Material[] { _clothGkMaterials[side], _faceGkMaterials[race] };
 			}
 			else
 			{
-				smrDefPlayer.materials = new Material[] { _clothMaterials[side], _faceMaterials[race] };
+				smrPlayer.materials = new Material[] { _clothMaterials[side], _faceMaterials[race] };
 			}
 
 			// 添加球员姓名
