@@ -60,7 +60,7 @@ namespace VelbeRex.CYTERIA
 		{
 			// The data is built inside the open callback, so it reaches the mediator only after
 			// the popup exists.
-			Action clickAction = delegate()
+			Action onOpen = delegate()
 			{
 				UnityAction action = delegate()
 				{
@@ -79,7 +79,7 @@ namespace VelbeRex.CYTERIA
 					mediator.Show(data);
 				}
 			};
-			this._uiManager.Open<AlertMediator>(false, null, clickAction, null, true);
+			this._uiManager.Open<AlertMediator>(false, null, onOpen, null, true);
 		}
 
 		public void CloseAlert()
@@ -89,7 +89,7 @@ namespace VelbeRex.CYTERIA
 
 		public void ShowConfirm(string title, string message, Action onConfirmAction = null, Action onCloseAction = null, string confirmText = null, string closeText = null)
 		{
-			Action clickAction = delegate()
+			Action onOpen = delegate()
 			{
 				UnityAction confirmAction = delegate()
 				{
@@ -116,7 +116,7 @@ namespace VelbeRex.CYTERIA
 					mediator.Show(data);
 				}
 			};
-			this._uiManager.Open<ConfirmMediator>(false, null, clickAction, null, true);
+			this._uiManager.Open<ConfirmMediator>(false, null, onOpen, null, true);
 		}
 
 		public void CloseConfirm()
@@ -126,25 +126,25 @@ namespace VelbeRex.CYTERIA
 
 		public void ShowHelp(string module)
 		{
-			Action clickAction = delegate()
+			Action onOpen = delegate()
 			{
 				Data data = new Data();
                 data.Set("module", module);
 				SingletonMono<PopupManager>.Instance.facade.SendNotification(PopupNoti.SetHelpData, data);
 			};
-			SingletonMono<LuaManager>.Instance.OpenPanel("UI/Popup/HelpPanel", false, clickAction);
+			SingletonMono<LuaManager>.Instance.OpenPanel("UI/Popup/HelpPanel", false, onOpen);
 		}
 
 		public void ShowHelp(string title, string content)
 		{
-			Action clickAction = delegate()
+			Action onOpen = delegate()
 			{
 				Data data = new Data();
 				data.Set("title", title);
 				data.Set("content", content);
 				SingletonMono<PopupManager>.Instance.facade.SendNotification(PopupNoti.SetHelpData, data);
 			};
-			SingletonMono<LuaManager>.Instance.OpenPanel("UI/Popup/HelpPanel", false, clickAction);
+			SingletonMono<LuaManager>.Instance.OpenPanel("UI/Popup/HelpPanel", false, onOpen);
 		}
 
 		public void CloseHelp()
@@ -156,7 +156,7 @@ namespace VelbeRex.CYTERIA
 		                               string icon = null, string title = null,
 		                               string costType = null, int costPrice = 0, Action callbackNotEnough = null)
 		{
-			Action clickAction = delegate()
+			Action onOpen = delegate()
 			{
 				Data data = new Data();
 				data.Set("onConfirmAction", onConfirmAction);
@@ -170,7 +170,7 @@ namespace VelbeRex.CYTERIA
 				data.Set("callbackNotEnough", callbackNotEnough);
 				SingletonMono<PopupManager>.Instance.facade.SendNotification(PopupNoti.SetNumberSelectorData, data);
 			};
-			this._uiManager.Open<NumberSelectorMediator>(false, null, clickAction, null, true);
+			this._uiManager.Open<NumberSelectorMediator>(false, null, onOpen, null, true);
 		}
 
 		public void CloseNumberSelector()
@@ -206,7 +206,7 @@ namespace VelbeRex.CYTERIA
 		private void ShowProgressPanelExecute()
 		{
 			if (this._uiManager == null) return;
-			Action clickAction = delegate()
+			Action onOpen = delegate()
 			{
 				Data data = new Data();
 				data.Set("title", _progressTitle);
@@ -214,7 +214,7 @@ namespace VelbeRex.CYTERIA
 				data.Set("autoClose", _progressAutoClose);
 				SingletonMono<PopupManager>.Instance.facade.SendNotification(PopupNoti.SetProgressData, data);
 			};
-			this._uiManager.Open<ProgressMediator>(false, _progressPanel, clickAction, null, true);
+			this._uiManager.Open<ProgressMediator>(false, _progressPanel, onOpen, null, true);
 		}
 
 		public void CloseProgressPanel(string panel, string id = null)
@@ -266,7 +266,7 @@ namespace VelbeRex.CYTERIA
 		private void ShowLoadingPanelExecute()
 		{
 			if (this._uiManager == null) return;
-			Action clickAction = delegate()
+			Action onOpen = delegate()
 			{
 				Data data = new Data();
 				data.Set("title", _loadingTitle);
@@ -274,7 +274,7 @@ namespace VelbeRex.CYTERIA
 				data.Set("autoClose", _loadingAutoClose);
 				SingletonMono<PopupManager>.Instance.facade.SendNotification(PopupNoti.SetLoadingData, data);
 			};
-			this._uiManager.Open<LoadingMediator>(false, _loadingPanel, clickAction, null, true);
+			this._uiManager.Open<LoadingMediator>(false, _loadingPanel, onOpen, null, true);
 		}
 
 		public void CloseLoadingPanel(string panel, string id = null)
@@ -333,7 +333,7 @@ namespace VelbeRex.CYTERIA
 
 		public void ShowToast(string message, UnityAction onClickAction = null, float closeDelay = 4)
 		{
-			Action clickAction = delegate()
+			Action onOpen = delegate()
 			{
 				Data data = new Data();
 				data.Set("message", message);
@@ -341,7 +341,7 @@ namespace VelbeRex.CYTERIA
 				data.Set("closeDelay", closeDelay);
 				SingletonMono<PopupManager>.Instance.facade.SendNotification(PopupNoti.SetToastData, data);
 			};
-			this._uiManager.Open<ToastMediator>(false, null, clickAction, null, true);
+			this._uiManager.Open<ToastMediator>(false, null, onOpen, null, true);
 		}
 
 		public void CloseToast()
@@ -379,11 +379,11 @@ namespace VelbeRex.CYTERIA
 		public void ShowMenu(GameObject target, List<IData> menuItems, float width = 400, string direction = "Auto")
 		{
 			Menu menu = new Menu(){target = target, menuItems = menuItems, direction = direction, width = width};
-			Action clickAction = delegate()
+			Action onOpen = delegate()
 			{
 				SingletonMono<PopupManager>.Instance.facade.SendNotification(PopupNoti.SetMenuData, menu);
 			};
-			this._uiManager.Open<MenuMediator>(false, null, clickAction, null, true);
+			this._uiManager.Open<MenuMediator>(false, null, onOpen, null, true);
 		}
 
 		public void CloseMenu()
