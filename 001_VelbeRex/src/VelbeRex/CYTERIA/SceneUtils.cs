@@ -18,10 +18,10 @@ namespace VelbeRex.CYTERIA
 
 		public static void SetSceneState(Scene scene, bool state)
 		{
-			var obj = GetSceneStageGameObject(scene);
-			if (obj != null)
+			var goStage = GetSceneStageGameObject(scene);
+			if (goStage != null)
 			{
-				obj.SetActive(state);
+				goStage.SetActive(state);
 			}
 		}
 

@@ -115,13 +115,13 @@ namespace VelbeRex.CYTERIA
 							if (!string.IsNullOrEmpty(specialVersion))
 							{
 				
-								var array = specialVersion.Split('=');
-								if (array.Length >= 2)
+								var versionAndFlag = specialVersion.Split('=');
+								if (versionAndFlag.Length >= 2)
 								{
-									if (array[0].Equals(Application.version))
+									if (versionAndFlag[0].Equals(Application.version))
 									{
 										special = true;
-										AppConst.VersionFlag = array[1].ToLower();
+										AppConst.VersionFlag = versionAndFlag[1].ToLower();
 										gameConfigUrl = string.Format("https://gm.config.example/version/config.{0}.json?{1}",
 											AppConst.PlatformFlag, App.GetServerTime().ToString("####"));
 										gameConfigUrl += "&param=" +
@@ -326,19 +326,19 @@ namespace VelbeRex.CYTERIA
 
 			// static event callbacks
 			App.managersInited = true;
-			LinkImageText.asyncActionLoadImage = (image, s) =>
+			LinkImageText.asyncActionLoadImage = (image, path) =>
 			{
-				Singleton<UIManager>.Instance.ShowSprite(image, s, true);
+				Singleton<UIManager>.Instance.ShowSprite(image, path, true);
 			};
 			LinkImageText.globalOnHrefClick = new LinkImageText.HrefClickEvent();
 			LinkImageText.globalOnHrefClick.AddListener(name =>
 			{
-				var n = name.ToLower();
-				if (n.StartsWith("lua:"))
+				var lowerName = name.ToLower();
+				if (lowerName.StartsWith("lua:"))
 				{
 					SingletonMono<LuaManager>.Instance.RunCode(name.Substring(4), @"LuaState.cs");
 				}
-				else if (n.StartsWith("http:") || n.StartsWith("https:"))
+				else if (lowerName.StartsWith("http:") || lowerName.StartsWith("https:"))
 				{
 					Application.OpenURL(name);
 				}
