@@ -43,7 +43,6 @@ namespace VelbeRex.CYTERIA
 		}
 
 		static void ParseThread(object jsonStr) {
-			bool condition = true;
 			string aJSON = (string)jsonStr;
 			object ctx = null;
 			int i = 0;
@@ -133,7 +132,7 @@ namespace VelbeRex.CYTERIA
 					_token.Length = 0;
 					break;
 				case '"':
-					TokenIsQuoted ^= condition;
+					TokenIsQuoted ^= true;
 					break;
 				case ',':
 					if(TokenIsQuoted) {

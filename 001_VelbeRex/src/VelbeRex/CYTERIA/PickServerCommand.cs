@@ -10,7 +10,7 @@ namespace VelbeRex.CYTERIA
         public override void Execute(TordeZo.INotification notification)
         {
             // Expects the global record that LoginEntrance inserts.
-            var globalRecord = (TordeZo.Data)(object)App.Database.GetRecord(App.GlobalTable);
+            var globalRecord = (TordeZo.Data)App.Database.GetRecord(App.GlobalTable);
 
             switch (notification.name)
             {
