@@ -22,7 +22,7 @@ namespace VelbeRex.CYTERIA.UI
         private GameObject _goMenuItem;
         private RectTransform _panelRectTransform;
 
-        public MenuMediator(string mediatorName, string assetPath) : base(mediatorName ?? "MenuMediator", assetPath ?? "UI/Popup/MenuPanel", 2)
+        public MenuMediator(string mediatorName, string assetPath) : base(mediatorName ?? Name, assetPath ?? ViewComponentAsset, Layer)
         {
         }
 
@@ -46,17 +46,17 @@ namespace VelbeRex.CYTERIA.UI
                     gameObject.transform.SetParent(_goMenuItem.transform.parent);
                     gameObject.transform.localScale = Vector3.one;
                 }
-                ButtonEx component = gameObject.GetComponent<ButtonEx>();
-                Text componentInChildren = gameObject.GetComponentInChildren<Text>();
-                string str = menuItems[i].Get("text") as string;
-                componentInChildren.text = Singleton<LanguageManager>.Instance.DealArabic(str, componentInChildren);
+                ButtonEx button = gameObject.GetComponent<ButtonEx>();
+                Text label = gameObject.GetComponentInChildren<Text>();
+                string text = menuItems[i].Get("text") as string;
+                label.text = Singleton<LanguageManager>.Instance.DealArabic(text, label);
                 // Pooled or reused buttons may keep listeners from an earlier menu, so they are
                 // cleared before the new one is added.
-                component.onClick.RemoveAllListeners();
+                button.onClick.RemoveAllListeners();
                 UnityAction callback = GameUtils.AsUnityAction(menuItems[i].Get("callback"));
                 // Every item closes the menu after its callback runs, and also closes it when
                 // there is no callback.
-                component.onClick.AddListener(delegate {
+                button.onClick.AddListener(delegate {
                     if (callback != null)
                     {
                         callback();
@@ -113,8 +113,6 @@ namespace VelbeRex.CYTERIA.UI
                 string name = notification.name;
                 if ((name != null) && (name == "SetMenuData"))
                 {
-                    RectTransform vector;
-                    Vector3 vector23;
                     PopupManager.Menu body = (PopupManager.Menu) notification.body;
                     CreateMenuItems(body.menuItems);
                     // The height comes from the layout with this call's items created.
@@ -131,73 +129,66 @@ namespace VelbeRex.CYTERIA.UI
                     // gives 100 + 50 - 50 = 100.
                     float x = (transform.position.x + (rect.width / 2f)) + rect.x;
                     float y = (transform.position.y + (rect.height / 2f)) + rect.y;
-                    RectTransform vector3 = ViewMediator.uiRoot.transform as RectTransform;
-                    float num4 = Screen.width;
-                    float num5 = Screen.height;
-                    float num = body.width * vector3.localScale.x;
-                    float num2 = num / 2f;
-                    float num6 = _panelRectTransform.rect.height;
+                    RectTransform uiRootTransform = ViewMediator.uiRoot.transform as RectTransform;
+                    float screenWidth = Screen.width;
+                    float screenHeight = Screen.height;
+                    float panelWidth = body.width * uiRootTransform.localScale.x;
+                    float halfPanelWidth = panelWidth / 2f;
+                    float panelHeight = _panelRectTransform.rect.height;
                     // Clamped so a panel centred here stays on screen, e.g. width 300 on a
                     // 1080-wide screen keeps x in [150, 930].
-                    x = Mathf.Max(num2, Mathf.Min(num4 - num2, x));
-                    y = Mathf.Max(_panelRectTransform.rect.height / 2f, Mathf.Min(num5 - (num6 / 2f), y));
+                    x = Mathf.Max(halfPanelWidth, Mathf.Min(screenWidth - halfPanelWidth, x));
+                    y = Mathf.Max(_panelRectTransform.rect.height / 2f, Mathf.Min(screenHeight - (panelHeight / 2f), y));
                     string direction = body.direction;
                     // "Auto" opens away from the nearer screen edge along the axis where the
                     // target is farther from the centre.
                     if (direction.Equals("Auto"))
                     {
-                        float num7 = x - (num4 / 2f);
-                        float num8 = y - (num5 / 2f);
-                        if (Mathf.Abs(num7) > Mathf.Abs(num8))
+                        float offsetX = x - (screenWidth / 2f);
+                        float offsetY = y - (screenHeight / 2f);
+                        if (Mathf.Abs(offsetX) > Mathf.Abs(offsetY))
                         {
-                            direction = (num7 <= 0f) ? "Right" : "Left";
+                            direction = (offsetX <= 0f) ? "Right" : "Left";
                         }
                         else
                         {
-                            direction = (num8 >= 0f) ? "Bottom" : "Top";
+                            direction = (offsetY >= 0f) ? "Bottom" : "Top";
                         }
                     }
-                    float num9 = 0f;
-                    float num11 = 0f;
+                    float panelX = 0f;
+                    float panelY = 0f;
                     switch (direction)
                     {
                         case "Left":
-                            vector = _panelRectTransform;
-                            _panelRectTransform.anchorMax = vector.anchorMin = new Vector2(1f, 0.5f);
+                            _panelRectTransform.anchorMax = _panelRectTransform.anchorMin = new Vector2(1f, 0.5f);
                             _panelRectTransform.pivot = new Vector2(1f, 0.5f);
-                            vector23 = transform.position;
-                            num9 = vector23.x + rect.x;
-                            num11 = y;
+                            panelX = transform.position.x + rect.x;
+                            panelY = y;
                             break;
 
                         case "Right":
-                            vector = _panelRectTransform;
-                            _panelRectTransform.anchorMax = vector.anchorMin = new Vector2(0f, 0.5f);
+                            _panelRectTransform.anchorMax = _panelRectTransform.anchorMin = new Vector2(0f, 0.5f);
                             _panelRectTransform.pivot = new Vector2(0f, 0.5f);
-                            vector23 = transform.position;
-                            num9 = (vector23.x + rect.x) + rect.width;
-                            num11 = y;
+                            panelX = (transform.position.x + rect.x) + rect.width;
+                            panelY = y;
                             break;
 
                         case "Bottom":
-                            vector = _panelRectTransform;
-                            _panelRectTransform.anchorMax = vector.anchorMin = new Vector2(0.5f, 1f);
+                            _panelRectTransform.anchorMax = _panelRectTransform.anchorMin = new Vector2(0.5f, 1f);
                             _panelRectTransform.pivot = new Vector2(0.5f, 1f);
-                            num9 = x;
-                            vector23 = transform.position;
-                            num11 = vector23.y + rect.y;
+                            panelX = x;
+                            panelY = transform.position.y + rect.y;
                             break;
 
                         // "Top" and any unknown direction both place the panel above the target.
                         default:
-                            vector = _panelRectTransform;
-                            _panelRectTransform.anchorMax = vector.anchorMin = new Vector2(0.5f, 0f);
+                            _panelRectTransform.anchorMax = _panelRectTransform.anchorMin = new Vector2(0.5f, 0f);
                             _panelRectTransform.pivot = new Vector2(0.5f, 0f);
-                            num9 = x;
-                            num11 = (transform.position.y + rect.y) + rect.height;
+                            panelX = x;
+                            panelY = (transform.position.y + rect.y) + rect.height;
                             break;
                     }
-                    _panelRectTransform.position = new Vector3(num9, num11);
+                    _panelRectTransform.position = new Vector3(panelX, panelY);
                 }
             }
         }
