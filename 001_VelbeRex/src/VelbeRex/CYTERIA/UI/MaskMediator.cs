@@ -22,7 +22,7 @@ namespace VelbeRex.CYTERIA.UI
         private CoroutineProvider _coroutineProvider = SingletonMono<CoroutineProvider>.Instance;
         private Color _colorHidden = new Color(1f, 1f, 1f, 0f);
 
-        public MaskMediator(string mediatorName, string assetPath) : base(mediatorName ?? "MaskMediator", assetPath ?? "UI/Popup/MaskPanel", 2)
+        public MaskMediator(string mediatorName, string assetPath) : base(mediatorName ?? Name, assetPath ?? ViewComponentAsset, Layer)
         {
         }
 

@@ -30,7 +30,7 @@ namespace VelbeRex.CYTERIA.UI
         private Text _txtLabel;
         private Slider _sliderVol;
 
-        public MicphoneMediator(string mediatorName, string assetPath) : base(mediatorName ?? "MicphoneMediator", assetPath ?? "UI/Popup/MicphonePanel", 2)
+        public MicphoneMediator(string mediatorName, string assetPath) : base(mediatorName ?? Name, assetPath ?? ViewComponentAsset, Layer)
         {
             if (_updateTimerEvent == null)
             {
@@ -52,10 +52,10 @@ namespace VelbeRex.CYTERIA.UI
                 _micphone.StopRecord();
                 // Stops recording, trims silence and converts to 2 bytes per sample; no callback
                 // is made when the result is null.
-                byte[] src = AudioUtils.SamplesToBytes(AudioUtils.TrimSilence(_micphone.audioSource.clip, 0f), 2);
-                if (src != null)
+                byte[] bytes = AudioUtils.SamplesToBytes(AudioUtils.TrimSilence(_micphone.audioSource.clip, 0f), 2);
+                if (bytes != null)
                 {
-                    callback(src, _micphone.length);
+                    callback(bytes, _micphone.length);
                 }
             }
         }
@@ -68,14 +68,14 @@ namespace VelbeRex.CYTERIA.UI
                 if (_micphone && _micphone.audioSource.clip)
                 {
                     _micphone.StopRecord();
-                    byte[] inArray = AudioUtils.SamplesToBytes(AudioUtils.TrimSilence(_micphone.audioSource.clip, 0f), 2);
-                    if (inArray == null)
+                    byte[] bytes = AudioUtils.SamplesToBytes(AudioUtils.TrimSilence(_micphone.audioSource.clip, 0f), 2);
+                    if (bytes == null)
                     {
                         // A null conversion returns without calling back at all, unlike the
                         // no-clip case, which still reports a length of 0.
                         return;
                     }
-                    data.Set("content", Convert.ToBase64String(inArray));
+                    data.Set("content", Convert.ToBase64String(bytes));
                     data.Set("length", _micphone.length);
                 }
                 else
@@ -103,10 +103,10 @@ namespace VelbeRex.CYTERIA.UI
         public override void Start()
         {
             base.Start();
-            Transform transform = ViewObject.transform.Find("Panel");
-            _txtLabel = transform.Find("Text").GetComponent<Text>();
-            _sliderVol = transform.Find("SliderVol").GetComponent<Slider>();
-            _micphone = transform.Find("Micphone").GetComponent<Micphone>();
+            Transform panel = ViewObject.transform.Find("Panel");
+            _txtLabel = panel.Find("Text").GetComponent<Text>();
+            _sliderVol = panel.Find("SliderVol").GetComponent<Slider>();
+            _micphone = panel.Find("Micphone").GetComponent<Micphone>();
             _btnClose = ViewObject.GetComponent<ButtonEx>();
             // Listeners are cleared first so a restart does not stack extra close handlers.
             _btnClose.onClick.RemoveAllListeners();
@@ -214,9 +214,9 @@ namespace VelbeRex.CYTERIA.UI
             }
         }
 
-        private static void SetVolUpdateState(bool flag)
+        private static void SetVolUpdateState(bool enabled)
         {
-            if (flag)
+            if (enabled)
             {
                 _timerManager.AddTimer(_updateTimerEvent);
             }

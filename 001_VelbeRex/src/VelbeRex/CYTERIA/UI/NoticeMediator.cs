@@ -39,7 +39,7 @@ namespace VelbeRex.CYTERIA.UI
         private bool _isPlaying;
         private bool _needPlay;
 
-        public NoticeMediator(string mediatorName, string assetPath) : base(mediatorName ?? "NoticeMediator", assetPath ?? "UI/Popup/NoticePanel", 3)
+        public NoticeMediator(string mediatorName, string assetPath) : base(mediatorName ?? Name, assetPath ?? ViewComponentAsset, Layer)
         {
         }
 
@@ -87,9 +87,9 @@ namespace VelbeRex.CYTERIA.UI
                 }
                 builder.Append(_messageList[i]);
             }
-            string str = builder.ToString();
+            string message = builder.ToString();
             Singleton<StringBuilderPool>.Instance.Store(builder);
-            return str;
+            return message;
         }
 
         public override IList<string> ListNotifications()
@@ -135,10 +135,10 @@ namespace VelbeRex.CYTERIA.UI
                 _txtComponent.text = Singleton<LanguageManager>.Instance.DealArabic(message, _txtComponent);
                 // The text starts fully off the right edge and travels to -containerWidth at
                 // scrollSpeed units per second, e.g. (600 + 2*400)/120 ≈ 11.7 s.
-                float to = _txtComponent.preferredWidth + (_containerWidth * 2f);
+                float distance = _txtComponent.preferredWidth + (_containerWidth * 2f);
                 Vector3 localPosition = _txtRectTransform.localPosition;
                 _txtRectTransform.localPosition = new Vector3(_txtComponent.preferredWidth + _containerWidth, localPosition.y);
-                _txtRectTransform.DOLocalMoveX(-_containerWidth, to / scrollSpeed, false).SetEase<Tweener>(Ease.Linear).OnComplete(delegate {
+                _txtRectTransform.DOLocalMoveX(-_containerWidth, distance / scrollSpeed, false).SetEase<Tweener>(Ease.Linear).OnComplete(delegate {
                     if (!_needPlay)
                     {
                         _messageList.Clear();
@@ -156,18 +156,18 @@ namespace VelbeRex.CYTERIA.UI
         public override void Start()
         {
             base.Start();
-            Transform transform = ViewObject.transform.Find("Panel");
-            _btnClose = transform.Find("BtnClose").GetComponent<ButtonEx>();
+            Transform panel = ViewObject.transform.Find("Panel");
+            _btnClose = panel.Find("BtnClose").GetComponent<ButtonEx>();
             _btnClose.onClick.RemoveAllListeners();
             _btnClose.onClick.AddListener(new UnityAction(SingletonMono<PopupManager>.Instance.CloseNotice));
-            _txtComponent = transform.Find("Message/Text").GetComponent<Text>();
+            _txtComponent = panel.Find("Message/Text").GetComponent<Text>();
             _txtRectTransform = _txtComponent.transform as RectTransform;
             if (_txtRectTransform != null)
             {
-                RectTransform transform2 = _txtRectTransform.parent.transform as RectTransform;
-                if (transform2 != null)
+                RectTransform container = _txtRectTransform.parent.transform as RectTransform;
+                if (container != null)
                 {
-                    _containerWidth = transform2.rect.width + transform2.rect.x;
+                    _containerWidth = container.rect.width + container.rect.x;
                 }
             }
         }
