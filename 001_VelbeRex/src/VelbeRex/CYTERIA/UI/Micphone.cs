@@ -39,7 +39,7 @@ namespace VelbeRex.CYTERIA.UI
 					float max = 0;
 					for (int i = 0; i < N; ++i)
 					{	
-						float element = (float)samples[i];
+						float element = samples[i];
 						if (max < element)
 						{
 							max = element;
