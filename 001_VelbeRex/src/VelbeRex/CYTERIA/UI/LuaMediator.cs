@@ -32,7 +32,7 @@ namespace VelbeRex.CYTERIA.UI
         {
         }
 
-        public LuaMediator(string mediatorName, string viewComponentAsset) : this(mediatorName, viewComponentAsset, 1)
+        public LuaMediator(string mediatorName, string viewComponentAsset) : this(mediatorName, viewComponentAsset, Layer)
         {
         }
 
@@ -40,21 +40,21 @@ namespace VelbeRex.CYTERIA.UI
         {
         }
 
-        public LuaMediator(string mediatorName, GameObject viewComponent) : this(mediatorName, viewComponent, 1)
+        public LuaMediator(string mediatorName, GameObject viewComponent) : this(mediatorName, viewComponent, Layer)
         {
         }
 
         public string BindMediator(string scriptPath, GameObject viewGo)
         {
-            string text = scriptPath + FrameworkConst.LuaExtension;
+            string scriptFile = scriptPath + FrameworkConst.LuaExtension;
             // The returned key joins this instance's hash code with the script path, e.g.
             // "12345|UI/Shop", so two binds of the same script get different mediator names.
             string assetPath = GetHashCode() + "|" + scriptPath;
-            ResourceItem pack = new ResourceItem(text, typeof(TextAsset), true, false);
+            ResourceItem pack = new ResourceItem(scriptFile, typeof(TextAsset), true, false);
             // The script must be required before binding, because binding starts the mediator,
             // which calls functions in that module.
             UnityAction callback = delegate {
-                _luaManager.Require(text, true);
+                _luaManager.Require(scriptFile, true);
                 Singleton<TordeZo.UIManager>.Instance.BindMediator<LuaMediator>(viewGo, assetPath, null);
             };
             Singleton<ResourceManager>.Instance.Load(pack, callback, true);
@@ -123,13 +123,13 @@ namespace VelbeRex.CYTERIA.UI
             _listNotifications.Clear();
             // Rebuilt on every call, so the module's answer can change between calls; the same
             // list instance is returned each time.
-            object[] objArray = _luaManager.CallFunction(moduleName, "ListNotifications", true, new object[0]);
-            if (objArray != null)
+            object[] names = _luaManager.CallFunction(moduleName, "ListNotifications", true, new object[0]);
+            if (names != null)
             {
                 int index = 0;
-                for (int j = objArray.Length; index < j; index++)
+                for (int j = names.Length; index < j; index++)
                 {
-                    _listNotifications.Add(objArray[index].ToString());
+                    _listNotifications.Add(names[index].ToString());
                 }
             }
             return _listNotifications;
@@ -142,31 +142,31 @@ namespace VelbeRex.CYTERIA.UI
             if (_preloadList == null)
             {
                 List<TordeZo.ResourceItem> list = new List<TordeZo.ResourceItem>();
-                object[] objArray = _luaManager.CallFunction(moduleName, "RequireList", true, new object[] { this });
-                if (objArray != null)
+                object[] entries = _luaManager.CallFunction(moduleName, "RequireList", true, new object[] { this });
+                if (entries != null)
                 {
                     int index = 0;
-                    for (int j = objArray.Length; index < j; index++)
+                    for (int j = entries.Length; index < j; index++)
                     {
                         // Entries take the form "path@type", e.g. "Sounds/click@AudioClip"; the
                         // type is matched in lower case, and without '@' it is empty.
-                        string[] strArray = objArray[index].ToString().Split(new char[] { '@' });
-                        string str = (strArray.Length <= 1) ? string.Empty : strArray[1].ToLower();
-                        string str2 = strArray[0];
+                        string[] parts = entries[index].ToString().Split(new char[] { '@' });
+                        string typeName = (parts.Length <= 1) ? string.Empty : parts[1].ToLower();
+                        string path = parts[0];
                         // Empty paths and modules that are already required are skipped.
-                        if (!string.IsNullOrEmpty(str2) && !_luaManager.IsRequired(str2))
+                        if (!string.IsNullOrEmpty(path) && !_luaManager.IsRequired(path))
                         {
-                            if (VersionManager.IsScene(str2))
+                            if (VersionManager.IsScene(path))
                             {
                                 // Only the last scene entry is kept. Its "Scenes" folder prefix
                                 // and the separator after it are stripped, e.g. "Scenes/Lobby"
                                 // becomes "Lobby".
-                                preloadScene = str2.Substring("Scenes".Length + 1);
+                                preloadScene = path.Substring("Scenes".Length + 1);
                             }
                             else
                             {
                                 Type assetType;
-                                switch (str)
+                                switch (typeName)
                                 {
                                     case "audioclip":
                                         assetType = typeof(AudioClip);
@@ -179,10 +179,10 @@ namespace VelbeRex.CYTERIA.UI
                                     default:
                                         // With no type given, a script-extension path loads as
                                         // TextAsset and anything else as GameObject.
-                                        assetType = !str2.EndsWith(FrameworkConst.LuaExtension) ? typeof(GameObject) : typeof(TextAsset);
+                                        assetType = !path.EndsWith(FrameworkConst.LuaExtension) ? typeof(GameObject) : typeof(TextAsset);
                                         break;
                                 }
-                                list.Add(new TordeZo.ResourceItem(str2, assetType, true, false));
+                                list.Add(new TordeZo.ResourceItem(path, assetType, true, false));
                             }
                         }
                     }
