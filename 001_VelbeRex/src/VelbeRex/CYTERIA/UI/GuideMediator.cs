@@ -392,10 +392,10 @@ namespace VelbeRex.CYTERIA.UI
             if (targetRt == null) return;
             // The spot is shown only while the target is active, because the target may be
             // activated after the guide is shown.
-            var reExecute = targetRt.gameObject.activeInHierarchy;//entity在show之后才设置active的
-            if (!_spotRectTransform.gameObject.activeInHierarchy.Equals(reExecute))
+            var targetActive = targetRt.gameObject.activeInHierarchy;//entity在show之后才设置active的
+            if (!_spotRectTransform.gameObject.activeInHierarchy.Equals(targetActive))
             {
-                _spotRectTransform.gameObject.SetActive(reExecute);
+                _spotRectTransform.gameObject.SetActive(targetActive);
             }
             // Repositions only when the target moved, and caches the position used for choosing
             // the text side.

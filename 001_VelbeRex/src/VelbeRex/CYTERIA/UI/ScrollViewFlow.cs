@@ -412,15 +412,15 @@ namespace VelbeRex.CYTERIA.UI{
 			// Iterates backwards because reclaimed rows are removed from _listItem inside the
 			// loop.
 			for(int i = itemCount - 1;i >= 0;i--){
-				ScrollViewItem scrollView = _listItem[i];
-                int itemIndex = scrollView.Index;
+				ScrollViewItem item = _listItem[i];
+                int itemIndex = item.Index;
 				if(itemIndex < startIndex || itemIndex > endIndex){
                     if(onReclaimItem != null){
-                        onReclaimItem(scrollView.gameObject,itemIndex );
+                        onReclaimItem(item.gameObject,itemIndex );
                     }
-                    scrollView.Index = -1;
-                    _listItem.Remove(scrollView);
-					_unUseItem.Enqueue(scrollView);
+                    item.Index = -1;
+                    _listItem.Remove(item);
+					_unUseItem.Enqueue(item);
 				}
 			}
             // Runs on the shared coroutine provider, so row creation does not depend on this
@@ -635,7 +635,7 @@ namespace VelbeRex.CYTERIA.UI{
 
             if(goPrefab == null || parent == null) return null;
 
-            GameObject go = Instantiate(goPrefab) as GameObject;
+            GameObject go = Instantiate(goPrefab);
 
             go.layer = parent.gameObject.layer;
             // worldPositionStays is false, so the prefab keeps its local layout under the content.
