@@ -264,12 +264,12 @@ public class Events
         /// <summary>
         /// 物体X轴偏移值
         /// </summary>
-        float _cellFixedWidth;
+        float _cellOffsetX;
 
         /// <summary>
         /// 物体Y轴偏移值
         /// </summary>
-        float _cellFixedHeight;
+        float _cellOffsetY;
 
         /// <summary>
         /// 当前显示的行索引
@@ -416,14 +416,14 @@ public class Events
             {
                 // Target offset from the content start over the scrollable width; e.g. offset 330,
                 // content 1000, viewport 400 gives 0.55, capped at 1 near the end.
-                float nextPos = Mathf.Min(1f, (position.x - paddingLeft - _cellFixedWidth)/(_content.rect.width - _rectTransform.rect.width));
+                float nextPos = Mathf.Min(1f, (position.x - paddingLeft - _cellOffsetX)/(_content.rect.width - _rectTransform.rect.width));
                 scrollRect.DOHorizontalNormalizedPos(nextPos, scrollDuration);
             }
             else
             {
                 // Vertical normalized position is 1 at the top, so the ratio is inverted; e.g. 330
                 // over 600 scrollable gives 0.45.
-                float nextPos = 1f - Mathf.Min(1f, (-position.y - paddingTop + _cellFixedHeight)/(_content.rect.height - _rectTransform.rect.height));
+                float nextPos = 1f - Mathf.Min(1f, (-position.y - paddingTop + _cellOffsetY)/(_content.rect.height - _rectTransform.rect.height));
                 scrollRect.DOVerticalNormalizedPos(nextPos, scrollDuration);
             }
         }
@@ -518,9 +518,9 @@ public class Events
                     break;
             }
             // pivot.x - parent.pivot.x
-            _cellFixedWidth = (itemRectTransform.pivot.x - contentRectTransform.pivot.x)*_cellWidth;
+            _cellOffsetX = (itemRectTransform.pivot.x - contentRectTransform.pivot.x)*_cellWidth;
             // pivot.y - parent.pivot.y
-            _cellFixedHeight = (itemRectTransform.pivot.y - contentRectTransform.pivot.y)*_cellHeight;
+            _cellOffsetY = (itemRectTransform.pivot.y - contentRectTransform.pivot.y)*_cellHeight;
 
             // Cells per line end up within 1 to 20; lines are raised to minLineCount, cut by a
             // positive maxLineCount, then kept within 1 to 200.
@@ -752,8 +752,8 @@ public class Events
         /// <summary>
         /// 当前Index发生变化时
         /// </summary>
-        /// <param name="vt2"></param>
-        private void OnValueChanged(Vector2 vt2)
+        /// <param name="normalizedPosition"></param>
+        private void OnValueChanged(Vector2 normalizedPosition)
         {
             // Flags the scroll for sibling re-sorting in Update.
             _scrollDirty = true;
@@ -1065,9 +1065,9 @@ public class Events
                     break;
             }
             // X轴偏移
-            x = x + _cellFixedWidth;
+            x = x + _cellOffsetX;
             // Y轴偏移
-            y = y + _cellFixedHeight;
+            y = y + _cellOffsetY;
             return new Vector3(x, y, z);
         }
 
@@ -1127,15 +1127,15 @@ public class Events
                 case Layout.Horizontal:
                     // Horizontal content moves left as it advances, so x is negated; e.g. -250
                     // over 110 is -2.27, line 2 by ceiling or rounding.
-                    float nextIndex = _content.anchoredPosition.x / (_cellWidth + childWidthSpace);
-                    index = round ? -Mathf.RoundToInt(nextIndex) : -Mathf.CeilToInt(nextIndex);
+                    float linePosition = _content.anchoredPosition.x / (_cellWidth + childWidthSpace);
+                    index = round ? -Mathf.RoundToInt(linePosition) : -Mathf.CeilToInt(linePosition);
                     break;
                 // 纵向滚动
                 case Layout.Vertical:
                     // Vertical content moves up as it advances, so y is used as is; e.g. 250 over
                     // 120 gives line 2.
-                    nextIndex = _content.anchoredPosition.y / (_cellHeight + childHeightSpace);
-                    index = round ? Mathf.RoundToInt(nextIndex) : Mathf.FloorToInt(nextIndex);
+                    linePosition = _content.anchoredPosition.y / (_cellHeight + childHeightSpace);
+                    index = round ? Mathf.RoundToInt(linePosition) : Mathf.FloorToInt(linePosition);
                     break;
                 default:
                     break;
@@ -1324,22 +1324,22 @@ public class Events
                     // scaleRatio is 1 at scalePivot within the viewport and falls toward 0 at the
                     // farther edge.
                     float scaleDiffer = _scrollView.maxScale - _scrollView.minScale;
-                    float posWith;
+                    float posInViewport;
                     if (_scrollView.layout == Layout.Horizontal)
                     {
-                        float wthdiff = _scrollView._rectTransform.rect.width;
+                        float viewportWidth = _scrollView._rectTransform.rect.width;
                         // Item position inside the viewport: local position minus how far the
                         // content has scrolled.
-                        posWith = transform.localPosition.x - (_scrollView._content.rect.width - wthdiff) * _scrollView.scrollRect.normalizedPosition.x;
-                        scaleRatio = (_scrollView.scalePivot > 0.5 ? _scrollView.scalePivot : 1f - _scrollView.scalePivot) - Mathf.Abs(_scrollView.scalePivot - posWith/wthdiff);
+                        posInViewport = transform.localPosition.x - (_scrollView._content.rect.width - viewportWidth) * _scrollView.scrollRect.normalizedPosition.x;
+                        scaleRatio = (_scrollView.scalePivot > 0.5 ? _scrollView.scalePivot : 1f - _scrollView.scalePivot) - Mathf.Abs(_scrollView.scalePivot - posInViewport/viewportWidth);
                     }
                     else
                     {
-                        float hgtdiff = _scrollView._rectTransform.rect.height;
+                        float viewportHeight = _scrollView._rectTransform.rect.height;
                         // Uses negated y and 1 - normalized position because vertical scrolling
                         // starts at the top.
-                        posWith = -transform.localPosition.y - (_scrollView._content.rect.height - hgtdiff) * (1f - _scrollView.scrollRect.normalizedPosition.y);
-                        scaleRatio = (_scrollView.scalePivot > 0.5 ? _scrollView.scalePivot : 1f - _scrollView.scalePivot) - Mathf.Abs(_scrollView.scalePivot - posWith/hgtdiff);
+                        posInViewport = -transform.localPosition.y - (_scrollView._content.rect.height - viewportHeight) * (1f - _scrollView.scrollRect.normalizedPosition.y);
+                        scaleRatio = (_scrollView.scalePivot > 0.5 ? _scrollView.scalePivot : 1f - _scrollView.scalePivot) - Mathf.Abs(_scrollView.scalePivot - posInViewport/viewportHeight);
                     }
                     // Divides by the larger pivot side so the farther edge maps to 0; e.g. pivot
                     // 0.5, item at 0.25 of the viewport gives 0.25 / 0.5 = 0.5, halfway between
