@@ -68,21 +68,21 @@ namespace VelbeRex.CYTERIA.UI
 
 		private static void AddLabel(TipsLabel tipsLabel)
 		{
-			int num = tipsLabelList.Count;
-			// Destroy also removes that label from the list, so decrementing num keeps it in step
+			int labelCount = tipsLabelList.Count;
+			// Destroy also removes that label from the list, so decrementing labelCount keeps it in step
 			// with the shrunken list.
-			if (num >= queueMaxLength)	// 如果大于最大数量，立即销毁最底部的
+			if (labelCount >= queueMaxLength)	// 如果大于最大数量，立即销毁最底部的
 			{
 				TipsLabel first = tipsLabelList[0];
 
                 first.Destroy();
 
-                --num;
+                --labelCount;
 			}
 
 			int count = 0;
 			// 将已有的上移
-			for (int i = num - 1; i >= 0; --i)
+			for (int i = labelCount - 1; i >= 0; --i)
 			{
 				// The newest existing label moves up one height and older ones further. With
 				// height 50 and three shown, they go to y 50, 100 and 150.
@@ -190,9 +190,9 @@ namespace VelbeRex.CYTERIA.UI
 			AddLabel(this);
 		}
 
-		public void ScrollUp(int num)
+		public void ScrollUp(int steps)
 		{
-			rectTransform.DOLocalMoveY(num * height, scrollUpDuration, false);
+			rectTransform.DOLocalMoveY(steps * height, scrollUpDuration, false);
 		}
 
 		/// <summary>
