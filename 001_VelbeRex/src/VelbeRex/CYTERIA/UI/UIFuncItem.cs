@@ -120,13 +120,13 @@ namespace VelbeRex.CYTERIA.UI
         /// <summary>
         /// Clamped at zero: a count of 1 given -1 twice ends at 0, not -1.
         /// </summary>
-        private void UpdateActivedFuncItemsCount(int num)
+        private void UpdateActivedFuncItemsCount(int delta)
         {
             var flag = this.flag.ToLower();
             if (!_countActivedFuncItems.ContainsKey(flag))
-                _countActivedFuncItems.Add(flag, System.Math.Max(0, num));
+                _countActivedFuncItems.Add(flag, System.Math.Max(0, delta));
             else
-                _countActivedFuncItems[flag] = System.Math.Max(0, _countActivedFuncItems[flag] + num);
+                _countActivedFuncItems[flag] = System.Math.Max(0, _countActivedFuncItems[flag] + delta);
         }
 
         /// <summary>
@@ -222,12 +222,12 @@ namespace VelbeRex.CYTERIA.UI
 
                 mask.name = "FuncItemMask";
 
-                var cItem = transform as RectTransform;
-                var cGround = mask.gameObject.transform as RectTransform;
+                var itemRect = transform as RectTransform;
+                var maskRect = mask.gameObject.transform as RectTransform;
 
-                cGround.localScale = cItem.localScale;
-                cGround.localPosition = Vector3.zero;
-                cGround.sizeDelta = cItem.sizeDelta;
+                maskRect.localScale = itemRect.localScale;
+                maskRect.localPosition = Vector3.zero;
+                maskRect.sizeDelta = itemRect.sizeDelta;
 
                 maskButton = mask.gameObject.GetComponent<ButtonEx>();
             }
