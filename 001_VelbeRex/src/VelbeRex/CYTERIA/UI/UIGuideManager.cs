@@ -516,24 +516,24 @@ namespace VelbeRex.CYTERIA.UI{
                 return null;
             }
 
-            string[] arr = dataFilter.Split('|');
-            string itemName = arr.Length > 1 ? arr[1] : string.Empty;
+            string[] filterParts = dataFilter.Split('|');
+            string itemName = filterParts.Length > 1 ? filterParts[1] : string.Empty;
             DataProvider provider = scrollView.dataProvider;
 
             if(provider != null) {
-                string[] arr1 = arr[0].Split('&');
+                string[] conditions = filterParts[0].Split('&');
 
                 for(int i = 0, count = provider.Count; i < count; i++) {
                     Data dataItem = provider.Get(i);
                     bool found = true;
 
-                    for(int j = 0, len = arr1.Length; j < len; j++) {
-                        string[] arr2 = arr1[j].Split('=');
+                    for(int j = 0, len = conditions.Length; j < len; j++) {
+                        string[] pair = conditions[j].Split('=');
 
-                        for(int k = 0, len2 = arr2.Length; k < len2; k++) {
+                        for(int k = 0, len2 = pair.Length; k < len2; k++) {
                             // Every pair must be of the form name=value. A pair with no "="
                             // throws.
-                            if(dataItem.GetString(arr2[0]) != arr2[1]) {
+                            if(dataItem.GetString(pair[0]) != pair[1]) {
                                 found = false;
                                 break;
                             }
@@ -596,24 +596,24 @@ namespace VelbeRex.CYTERIA.UI{
                 return;
             }
 
-            int code = target.GetHashCode();
+            int targetHashCode = target.GetHashCode();
             int seq = guideInfo == null ? -1 : guideInfo.GetInt("seq");
 
             // Does nothing if the same object and step are already shown; the step is compared as
             // it is stored below, seq 0 as -1.
-            if(code.Equals(_currentTargetHashCode) && _currentSeq == (seq == 0 ? -1 : seq)) {
+            if(targetHashCode.Equals(_currentTargetHashCode) && _currentSeq == (seq == 0 ? -1 : seq)) {
                 return;
             }
 
             Data param;
-            int _seq = -1;
+            int storedSeq = -1;
 
             if(guideInfo != null) {
                 param = (Data)guideInfo.Clone();
 
                 // Seq 0 and a missing guideInfo are both stored as -1.
                 if(seq != 0) {
-                    _seq = seq;
+                    storedSeq = seq;
                 }
             } else {
                 param = new Data();
@@ -626,9 +626,9 @@ namespace VelbeRex.CYTERIA.UI{
             }
 
             currentTarget = target;
-            _currentTargetHashCode = code;
+            _currentTargetHashCode = targetHashCode;
             _currentKey = key;
-            _currentSeq = _seq;
+            _currentSeq = storedSeq;
 
             // A new call cancels a pending open or close, so only the latest target opens. An
             // inactive provider cannot run delayed calls, so the panel opens at once.
@@ -657,7 +657,7 @@ namespace VelbeRex.CYTERIA.UI{
                         // using layer 2.
                         mediator.ViewObject.transform.SetParent(target.transform.parent);
                     } else {
-                        mediator.SetLayer(2);
+                        mediator.SetLayer(GuideMediator.Layer);
                     }
                 }
 
