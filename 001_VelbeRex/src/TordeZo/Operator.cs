@@ -184,7 +184,7 @@ namespace TordeZo
             _factory.Add("sqrt", new Opt_Sqrt());
             _factory.Add("max", new Opt_Max());
             _factory.Add("min", new Opt_Min());
-            _factory.Add("floor", new Opt_FLoor());
+            _factory.Add("floor", new Opt_Floor());
             _factory.Add("ceil", new Opt_Ceil());
             _factory.Add("round", new Opt_Round());
             _factory.Add("abs", new Opt_Abs());
@@ -417,7 +417,7 @@ namespace TordeZo
     /// <summary>
     /// floor数
     /// </summary>
-    internal class Opt_FLoor : Opt_Unary
+    internal class Opt_Floor : Opt_Unary
     {
         internal override int priorty
         {
@@ -425,7 +425,7 @@ namespace TordeZo
         }
         internal override Operator Create()
         {
-            return new Opt_FLoor();
+            return new Opt_Floor();
         }
 
         internal override Operand caculate(Operand a)
